@@ -8,7 +8,8 @@ namespace DALTEDOR.FEMInterface
         Normal = 0,
         Highlight = 1,
         Warning = 2,
-        ErrorMessage = 3
+        ErrorMessage = 3,
+        Ok = 4
     }
 
     /// <summary>

@@ -484,11 +484,7 @@ namespace DALTEDOR.ApplicationLevel.My {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XM" +
-            "LSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string>&lt;?xml ver" +
-            "sion=\"1.0\" encoding=\"utf-16\"?&gt;</string>\r\n  <string>&lt;ArrayOfString xmlns:xsi=\"http:" +
-            "//www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"&gt" +
-            ";</string>\r\n  <string>  &lt;string /&gt;</string>\r\n  <string>&lt;/ArrayOfString&gt;</stri" +
-            "ng>\r\n</ArrayOfString>")]
+            "LSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
         public global::System.Collections.Specialized.StringCollection RecentProjects {
             get {
                 return ((global::System.Collections.Specialized.StringCollection)(this["RecentProjects"]));

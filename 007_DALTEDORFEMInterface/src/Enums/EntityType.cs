@@ -54,6 +54,7 @@ namespace DALTEDOR.FEMInterface.Enums
         TmgControl = 113,
         TmgInterger = 114,
         TmgReal = 115,
-        TmgOption = 116
+        TmgOption = 116,
+        None = 0
     }
 }

@@ -28,6 +28,20 @@ namespace DALTEDOR.FEMInterface.Enums
         /// <summary>
         /// Last equals Other, so First..Last inclusive spans 0 to 16.
         /// </summary>
-        Last = 16
+        Last = 16,
+        SingleElement = 17,
+        Support = 18,
+        SPC = 19,
+        MPC = 20,
+        Connector = 21,
+        Missing = 22,
+        PointMass = 23,
+        AVG_FLUX = 24,
+        RigidElement = 25,
+        RigidLink = 26,
+        /// <summary>
+        /// Fitting is the last type that element reading walks to.
+        /// </summary>
+        Fitting = 27
     }
 }

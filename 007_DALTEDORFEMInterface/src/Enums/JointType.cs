@@ -11,6 +11,18 @@ namespace DALTEDOR.FEMInterface.Enums
         Joint3D = 3,
         PlateJoint = 4,
         UserDefined = 5,
-        Free = 6
+        Free = 6,
+        Beam = 7,
+        Panel = 8,
+        Master = 9,
+        Spring = 10,
+        Rigid = 11,
+        Weld = 12,
+        Bearing = 13,
+        ElementAxes = 14,
+        PlateAxes = 15,
+        Element = 16,
+        LengthBased = 17,
+        System = 18
     }
 }

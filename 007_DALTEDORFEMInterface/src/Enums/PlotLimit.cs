@@ -9,6 +9,10 @@ namespace DALTEDOR.FEMInterface.Enums
         AboveMax = 1,
         BelowMin = 2,
         Between = 3,
-        Outside = 4
+        Outside = 4,
+        MaximumBegin = 5,
+        MinimumBegin = 6,
+        MaximumBeginAndMinimumEnd = 7,
+        MinimumBeginAndMaximumEnd = 8
     }
 }
