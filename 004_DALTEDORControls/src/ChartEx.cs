@@ -99,7 +99,6 @@ namespace DALTEDOR.Controls
             if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
                 this.SaveImage(saveFileDialog.FileName, ImageFormat.Bmp);
-                MessageBox.Show(Type.Missing.ToString());
             }
         }
 
@@ -107,6 +106,7 @@ namespace DALTEDOR.Controls
         {
             Stream stream = new MemoryStream();
             this.SaveImage(stream, ImageFormat.Bmp);
+            stream.Position = 0;
             Image img = Image.FromStream(stream);
             Clipboard.SetImage(img);
         }

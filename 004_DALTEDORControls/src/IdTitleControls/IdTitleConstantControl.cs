@@ -48,11 +48,11 @@ namespace DALTEDOR.Controls.IdTitleControls
                 // input must be rejected.
                 if (txtValue.Text.Length != 0)
                 {
-                    result = Double.Parse(txtValue.Text);
+                    result = Double.Parse(txtValue.Text, CultureInfo.InvariantCulture);
                 }
                 return result;
             }
-            // Written with the invariant culture, so 2.5 always shows as "2.5".
+            // Written and read with the invariant culture, so 2.5 always shows as "2.5".
             set { txtValue.Text = value.ToString(CultureInfo.InvariantCulture); }
         }
 
@@ -84,7 +84,7 @@ namespace DALTEDOR.Controls.IdTitleControls
             if (txtValue.Text.Length > 0)
             {
                 double val;
-                if (!(Double.TryParse(txtValue.Text, out val)))
+                if (!(Double.TryParse(txtValue.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out val)))
                 {
                     MessageBox.Show(string.Format(Resources.ObjectInvalidNumber, Resources.Report_Value));
                     txtValue.Focus();

@@ -173,7 +173,7 @@ namespace DALTEDOR.Controls.ListSelectors
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
 			this.BackColor = System.Drawing.SystemColors.Control;
-			this.CancelButton = this.btnOK;
+			this.CancelButton = this.Button1;
 			this.Controls.Add(this.GroupBox1);
 			this.Controls.Add(this.btnUnselectAll);
 			this.Controls.Add(this.btnSelectAll);
