@@ -343,7 +343,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetOutputVectorEntityType(int outputSetId, int outputVectorId, ref int location)
         {
-            return FemProgram.GetOutputVectorEntityType(outputSetId, outputVectorId, out location);
+            return FemProgram.GetOutputVectorEntityType(outputSetId, outputVectorId, ref location);
         }
 
         public static bool ShowThickness(bool show)
@@ -353,12 +353,12 @@ namespace DALTEDOR.FEM
 
         public static bool GetElementsByShapes(int[] shapes, ref int[] elementIDs)
         {
-            return FemProgram.GetElementsByShape(shapes, out elementIDs);
+            return FemProgram.GetElementsByShape(shapes, ref elementIDs);
         }
 
         public static bool GetElementsByTypes(int[] types, ref int[] elementIDs)
         {
-            return FemProgram.GetElementsByType(types, out elementIDs);
+            return FemProgram.GetElementsByType(types, ref elementIDs);
         }
 
         public static bool GetFemLoadInfo(int femLoadId, ref List<string> definitionNames, ref List<string> definitionItems, ref List<string> definitionDoFs, ref List<string> definitionAppliedOn, ref List<int> nodes, ref List<int> elements)
@@ -381,7 +381,7 @@ namespace DALTEDOR.FEM
             {
                 return false;
             }
-            return FemProgram.GetElementsByCoordinate(axis, coordinate, out ids, tolerance);
+            return FemProgram.GetElementsByCoordinate(axis, coordinate, ref ids, tolerance);
         }
 
         public static bool GetGroups(ref int[] ids, ref string[] titles)
@@ -390,7 +390,7 @@ namespace DALTEDOR.FEM
             {
                 return false;
             }
-            return FemProgram.GetGroups(out ids, out titles);
+            return FemProgram.GetGroups(ref ids, ref titles);
         }
 
         public static bool GetLayers(ref int[] ids, ref string[] titles)
@@ -399,7 +399,7 @@ namespace DALTEDOR.FEM
             {
                 return false;
             }
-            return FemProgram.GetLayers(out ids, out titles);
+            return FemProgram.GetLayers(ref ids, ref titles);
         }
 
         public static bool GetCoordinateSystems(ref int[] ids, ref string[] titles)
@@ -408,7 +408,7 @@ namespace DALTEDOR.FEM
             {
                 return false;
             }
-            return FemProgram.GetCoordinateSystems(out ids, out titles);
+            return FemProgram.GetCoordinateSystems(ref ids, ref titles);
         }
 
         /// <summary>
@@ -426,17 +426,17 @@ namespace DALTEDOR.FEM
 
         public static bool GetConnectors(out int[] ids, ref string[] titles)
         {
-            return FemProgram.GetConnectors(out ids, out titles);
+            return FemProgram.GetConnectors(out ids, ref titles);
         }
 
         public static bool GetConnectorProperties(ref int[] ids, ref string[] titles)
         {
-            return FemProgram.GetConnectorProperties(out ids, out titles);
+            return FemProgram.GetConnectorProperties(ref ids, ref titles);
         }
 
         public static bool GetConnectorRegions(ref int[] ids, ref string[] titles)
         {
-            return FemProgram.GetConnectorRegions(out ids, out titles);
+            return FemProgram.GetConnectorRegions(ref ids, ref titles);
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace DALTEDOR.FEM
             // Starts as an empty string, but the out call overwrites it, so the result is whatever
             // the program reports for the id.
             var title = "";
-            FemProgram.GetEntityTitle(type, id, out title);
+            FemProgram.GetEntityTitle(type, id, ref title);
             return title;
         }
 
@@ -465,31 +465,31 @@ namespace DALTEDOR.FEM
         /// </summary>
         public static bool GetEntitiesFromGroup(int groupId, Enums.EntityTypeNe entityType, ref int[] entitiesIDs)
         {
-            if (entityType == Enums.EntityTypeNe.Nodes)
+            if (entityType == Enums.EntityTypeNe.Node)
             {
-                return FemProgram.GetEntitiesFromGroup(groupId, Enums.EntityType.Node, out entitiesIDs);
+                return FemProgram.GetEntitiesFromGroup(groupId, Enums.EntityType.Node, ref entitiesIDs);
             }
-            return FemProgram.GetEntitiesFromGroup(groupId, Enums.EntityType.Element, out entitiesIDs);
+            return FemProgram.GetEntitiesFromGroup(groupId, Enums.EntityType.Element, ref entitiesIDs);
         }
 
         public static bool PutClippingGroup(string title, double minVal, double maxVal, int coordClipDir, ref int groupId)
         {
-            return FemProgram.PutClippingGroup(title, minVal, maxVal, coordClipDir, out groupId);
+            return FemProgram.PutClippingGroup(title, minVal, maxVal, coordClipDir, ref groupId);
         }
 
         public static bool GetEntitiesFromGroup(int groupId, EntityType entityType, ref int[] entitiesIDs)
         {
-            return FemProgram.GetEntitiesFromGroup(groupId, entityType, out entitiesIDs);
+            return FemProgram.GetEntitiesFromGroup(groupId, entityType, ref entitiesIDs);
         }
 
         public static bool GetMultipleGroups(int[] groupIDs, ImportGroupType entityType, ref int[][] entitiesIDs)
         {
-            return FemProgram.GetMultipleGroups(groupIDs, entityType, out entitiesIDs);
+            return FemProgram.GetMultipleGroups(groupIDs, entityType, ref entitiesIDs);
         }
 
         public static bool GetLoads(ref int[] ids, ref string[] titles)
         {
-            return FemProgram.GetLoads(out ids, out titles);
+            return FemProgram.GetLoads(ref ids, ref titles);
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ namespace DALTEDOR.FEM
 
                 // The title is only read after the property fields were read successfully. On
                 // failure the caller's title keeps its previous value.
-                FemProgram.GetEntityTitle(TitledEntityType.Property, propId, out title);
+                FemProgram.GetEntityTitle(TitledEntityType.Prop, propId, ref title);
             }
             catch (Exception)
             {
@@ -538,7 +538,7 @@ namespace DALTEDOR.FEM
             {
                 // This list call goes through _femProgram directly, so it does not re-activate the
                 // model. A missing connection throws here and ends in the catch with false.
-                var connected = _femProgram.GetProperties(out ids, out titles);
+                var connected = _femProgram.GetProperties(ref ids, ref titles);
                 if (!connected)
                 {
                     return false;
@@ -574,7 +574,7 @@ namespace DALTEDOR.FEM
             {
                 // A missing connection throws here. The catch then shows the read-nodes error and
                 // returns false.
-                if (!_femProgram.GetNodes(out ids, out xyz))
+                if (!_femProgram.GetNodes(ref ids, ref xyz))
                 {
                     return false;
                 }
@@ -595,7 +595,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetMaterials(ref int[] ids, ref string[] titles, ref double[][] prop)
         {
-            var connected = FemProgram.GetMaterials(out ids, out titles);
+            var connected = FemProgram.GetMaterials(ref ids, ref titles);
             if (!connected)
             {
                 return false;
@@ -614,7 +614,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetConstrainSets(ref int[] ids, ref string[] titles)
         {
-            return FemProgram.GetConstraints(out ids, out titles);
+            return FemProgram.GetConstraints(ref ids, ref titles);
         }
 
         public static double GetOutputSetValue(int outputSetId)
@@ -624,14 +624,14 @@ namespace DALTEDOR.FEM
 
         public static bool GetOutputSets(ref int[] ids, ref string[] titles, bool readSetValues, ref double[] setValues)
         {
-            return FemProgram.GetOutputSets(out ids, out titles, readSetValues, out setValues);
+            return FemProgram.GetOutputSets(ref ids, ref titles, readSetValues, ref setValues);
         }
 
         public static bool GetOutputSets(ref int[] ids, ref string[] titles)
         {
-            // Set values are not requested. The array is filled only to satisfy the out parameter.
-            double[] setValues;
-            return FemProgram.GetOutputSets(out ids, out titles, false, out setValues);
+            // Set values are not requested. The array is filled only to satisfy the ref parameter.
+            double[] setValues = null;
+            return FemProgram.GetOutputSets(ref ids, ref titles, false, ref setValues);
         }
 
         public static double[] GetBeamGlobalVector(int elemId, int axis)
@@ -675,13 +675,13 @@ namespace DALTEDOR.FEM
 
         public static bool GetElements(Enums.FemElementType n, ref int count, ref int[] elIDs, ref int[] propIDs, ref Enums.FemElementType[] elType, ref int[] elTopology, ref double[] elOrient, ref int[] elOrientId, ref int[] elNodes, ref int[] elRelease, ref double[] elOffset, ref int[] layers)
         {
-            return FemProgram.GetElementList(n, out count, out elIDs, out propIDs, out elType, out elTopology, out elOrient, out elOrientId, out elNodes, out elRelease, out elOffset, out layers);
+            return FemProgram.GetElementList(n, ref count, ref elIDs, ref propIDs, ref elType, ref elTopology, ref elOrient, ref elOrientId, ref elNodes, ref elRelease, ref elOffset, ref layers);
         }
 
         public static bool GetOutputVector(int outputSetId, int outputVectorId, ref int location, ref int[] entities,
                                           ref double[] values, ref string title)
         {
-            return FemProgram.GetOutputVector(outputSetId, outputVectorId, out location, out entities, out values, out title);
+            return FemProgram.GetOutputVector(outputSetId, outputVectorId, ref location, ref entities, ref values, ref title);
         }
 
         public static int FeOutputTransform(int outputSetId, int[] elemIds, double[] orientVec)
@@ -749,7 +749,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetViewBackground(ref bool solid, ref int color1, ref int color2, ref int color3)
         {
-            return FemProgram.GetViewBackground(out solid, out color1, out color2, out color3);
+            return FemProgram.GetViewBackground(ref solid, ref color1, ref color2, ref color3);
         }
 
         /// <summary>
@@ -805,7 +805,7 @@ namespace DALTEDOR.FEM
         /// <returns>true if succeeded</returns>
         public static bool GetElemViewState(ref int elemColorMode, ref int contourMode, ref List<int> matlColors, ref List<int> propColors)
         {
-            return FemProgram.GetElemViewState(out elemColorMode, out contourMode, out matlColors, out propColors);
+            return FemProgram.GetElemViewState(ref elemColorMode, ref contourMode, ref matlColors, ref propColors);
         }
 
         /// <summary>
@@ -915,7 +915,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetViewOptions(ref int[] draw, ref int[] color, ref int[] colorMode, ref int[] label, ref int[] contourColor)
         {
-            return FemProgram.GetViewOptions(out draw, out color, out colorMode, out label, out contourColor);
+            return FemProgram.GetViewOptions(ref draw, ref color, ref colorMode, ref label, ref contourColor);
         }
 
         // restores default settings of postprocess view ("Femap Default" view)
@@ -945,7 +945,7 @@ namespace DALTEDOR.FEM
            ref int[] draw, ref int[] color, ref int[] colorMode, ref int[] label,
            ref Enums.EDeformedFormat deformedFormat, ref int[] contourColor, ref PlotType plotType,
            ref double maximum, ref double minimum, ref int transparency, ref EViewColor background,
-           ref EViewColor background2, EViewColor background3, ref int deformationPercent, ref int digits,
+           ref EViewColor background2, ref EViewColor background3, ref int deformationPercent, ref int digits,
            ref bool shadeBack, ref bool eraseBack, ref int shadeHorizontal, ref EWindowShadeBackOpt shadeBackOpt, int sourceViewId = 0)
         {
             // center and rotation must be allocated by the caller with at least three entries. If
@@ -955,10 +955,10 @@ namespace DALTEDOR.FEM
                 return false;
             }
 
-            return FemProgram.Import(out draw, out color, out colorMode, out label,
-                                     out transparency, out plotType, out maximum, out minimum,
-                                     out deformationPercent, out digits, out deformedFormat, out contourColor, out background, out background2, out background3,
-                                     out shadeBack, out eraseBack, out shadeHorizontal, out shadeBackOpt, sourceViewId);
+            return FemProgram.Import(ref draw, ref color, ref colorMode, ref label,
+                                     ref transparency, ref plotType, ref maximum, ref minimum,
+                                     ref deformationPercent, ref digits, ref deformedFormat, ref contourColor, ref background, ref background2, ref background3,
+                                     ref shadeBack, ref eraseBack, ref shadeHorizontal, ref shadeBackOpt, sourceViewId);
         }
 
         // show all og the nodes
@@ -1114,7 +1114,7 @@ namespace DALTEDOR.FEM
           PlotType plotType, int groupId, bool bringToFront)
         {
             return
-                FemProgram.PlotNodalResult(outputSetTitle, verctorTitle, ref outputSetId, outputVectorId, deformVectorId,
+                FemProgram.PlotNodalResult(verctorTitle, outputSetTitle, ref outputSetId, outputVectorId, deformVectorId,
                                           forceDirection, nodeIDs, elemIDs, values, valueX, valueY, valueZ, plotType, groupId, bringToFront);
         }
 
@@ -1302,10 +1302,10 @@ namespace DALTEDOR.FEM
         public static bool PutText(string text, double x, double y, double z, ref int textId, bool drawPointer = false,
                                    double pointerPositionX = 0, double pointerPositionY = 0, double pointerPositionZ = 0,
                                    EViewColor color = EViewColor.Black, bool allViews = true, bool drawBorder = false,
-                                   EViewColor borderColor = EViewColor.Black, EViewColor backgroundColor = EViewColor.DarkGray,
+                                   EViewColor borderColor = EViewColor.Black, EViewColor backgroundColor = EViewColor.Darkgray,
                                    int fontId = 3)
         {
-            return FemProgram.PutText(text, x, y, z, out textId, drawPointer, pointerPositionX, pointerPositionY,
+            return FemProgram.PutText(text, x, y, z, ref textId, drawPointer, pointerPositionX, pointerPositionY,
                                       pointerPositionZ, color, allViews, drawBorder, borderColor, backgroundColor, fontId);
         }
 
@@ -1338,7 +1338,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetMinMaxPlotValues(ref double min, ref int minId, ref double max, ref int maxId)
         {
-            return FemProgram.GetMinMaxPlotValues(out min, out minId, out max, out maxId);
+            return FemProgram.GetMinMaxPlotValues(ref min, ref minId, ref max, ref maxId);
         }
 
         public static bool PlotILoad(int fLoadId, int constraintId, double[] center, double[] rotation,
@@ -1387,7 +1387,7 @@ namespace DALTEDOR.FEM
             return ApplyView(center, rotation, magnification, false, draw, color, colorMode,
                              label, transparency, plotType, max, min, deformationPercent, actual,
                              digits, deformedFormat, contourColor, imported, whiteBackGround, femapViewId) && FemProgram.ShowThickness(thickness) &&
-                   FemProgram.PreviewConstraint(constraintSetId, ref nodeIds, bringToTop);
+                   FemProgram.PreviewConstraint(constraintSetId, ref nodeIds, bringToTop, 0);
         }
 
         public static bool PreviewConstraint(int constraintSetId, ref int[] nodeIds, bool bringToTop, bool thickness, int groupId)
@@ -1457,7 +1457,7 @@ namespace DALTEDOR.FEM
 
         public static bool SelectCoords(string title, ref double[] xyz)
         {
-            return FemProgram.SelectCoords(title, out xyz);
+            return FemProgram.SelectCoords(title, ref xyz);
         }
 
         public static int SelectId(Enums.EntityType type, string title)
@@ -1467,7 +1467,7 @@ namespace DALTEDOR.FEM
 
         public static bool SelectEntity(EntityType entityType, string title, ref int id)
         {
-            return FemProgram.SelectEntity(Convert.ToByte(entityType), title, out id);
+            return FemProgram.SelectEntity(Convert.ToByte(entityType), title, ref id);
         }
 
         // it does disconnect --> need to connect again to Femap
@@ -1478,20 +1478,20 @@ namespace DALTEDOR.FEM
             if(restoreViewSetting)
                 RestoreView();
 
-            return FemProgram.SelectEntities(Convert.ToByte(FemProgram.ConvertEnToEntityEnum(entityType)), title, out ids, out count);
+            return FemProgram.SelectEntities(Convert.ToByte(FemProgram.ConvertEnToEntityEnum(entityType)), title, ref ids, ref count);
         }
 
         // for selecting of few entity --> it does disconnect --> need to connect again to Femap
         public static bool SelectEntities(EntityTypeNe entityType, string title, ref int[] ids, ref int count)
         {
-            return FemProgram.SelectEntities(Convert.ToByte(FemProgram.ConvertEnToEntityEnum(entityType)), title, out ids, out count);
+            return FemProgram.SelectEntities(Convert.ToByte(FemProgram.ConvertEnToEntityEnum(entityType)), title, ref ids, ref count);
         }
 
         // for selecting of few entity in right order --> it does not disconnect --> no need to connect again to Femap
         // this selection does not save the id in the femap data --> is not using the model data
         public static bool SelectSortEntities(byte entityType, string title, ref int[] ids, ref int count)
         {
-            return FemProgram.SelectSortEntities(entityType, title, out ids, out count);
+            return FemProgram.SelectSortEntities(entityType, title, ref ids, ref count);
         }
 
         public static double[] SelectVector(string title)
@@ -1501,7 +1501,7 @@ namespace DALTEDOR.FEM
 
         public static bool SelectVector(string title, ref double[] vector)
         {
-            return FemProgram.SelectVector(title, out vector);
+            return FemProgram.SelectVector(title, ref vector);
         }
 
         public static bool CheckIfFemapAccessible()
@@ -1568,7 +1568,7 @@ namespace DALTEDOR.FEM
 
         public static bool CreateProperty(FemPropertyType propType, string title, int materialId, ref int propId)
         {
-            return FemProgram.CreateProperty(propType, title, materialId, out propId);
+            return FemProgram.CreateProperty(propType, title, materialId, ref propId);
         }
 
         // creates a femap view with default settings
@@ -1586,7 +1586,7 @@ namespace DALTEDOR.FEM
         //If a factor is set to 0 then this effectively deletes the item from the set
         public static bool PutLoadSetCombination(string loadSetTitle, int[] itemIDs, double[] factors, ref int loadSetId)
         {
-            return FemProgram.PutLoadSetCombination(loadSetTitle, itemIDs, factors, out loadSetId);
+            return FemProgram.PutLoadSetCombination(loadSetTitle, itemIDs, factors, ref loadSetId);
         }
 
         public static bool CreateLoadMeshFace(int loadSetId, int elementId, int faceId, double pressure)
@@ -1596,12 +1596,12 @@ namespace DALTEDOR.FEM
 
         public static bool PutLoadSetReferenceCombination(string loadSetTitle, int[] itemIDs, double[] factors, ref int loadSetId)
         {
-            return FemProgram.PutLoadSetReferenceCombination(loadSetTitle, itemIDs, factors, out loadSetId);
+            return FemProgram.PutLoadSetReferenceCombination(loadSetTitle, itemIDs, factors, ref loadSetId);
         }
 
         public static bool CombineFemLoads(string loadSetTitle, int[] itemIDs, double[] factors, ref int loadSetId)
         {
-            return FemProgram.CombineFemLoads(loadSetTitle, itemIDs, factors, out loadSetId);
+            return FemProgram.CombineFemLoads(loadSetTitle, itemIDs, factors, ref loadSetId);
         }
 
         public static bool Combine2FemLoads(int loadToCombineId, double factor, int parentLoadSetId)
@@ -1611,66 +1611,66 @@ namespace DALTEDOR.FEM
 
         public static bool PutLoadSet(string title, ref int id)
         {
-            return FemProgram.PutLoadSet(title, out id);
+            return FemProgram.PutLoadSet(title, ref id);
         }
 
         // method for PFGENGROUP appendix --> programs that use this method: Heagg,Panel,CA-CRIT(Beams)
         // creates a load which is applied on all node id's in input --> give same load force on all nodes
         public static bool PutNodalLoadSet(int[] nodeIDs, double[] forces, Enums.EForceType forceType, string title, ref int id)
         {
-            return FemProgram.PutNodalLoadSet(nodeIDs, forces, forceType, title, out id);
+            return FemProgram.PutNodalLoadSet(nodeIDs, forces, forceType, title, ref id);
         }
 
         // method for PFGENGROUP appendix in Heagg, multiple loads on all nodes put into same femap load
         public static bool PutNodalLoadSet(int[] nodeIDs, List<List<double[]>> forces, List<int> cSystems, string title, ref int id)
         {
-            return FemProgram.PutNodalLoadSet(nodeIDs, forces, cSystems, title, out id);
+            return FemProgram.PutNodalLoadSet(nodeIDs, forces, cSystems, title, ref id);
         }
 
         // this method puts one nodal load to one node
         public static bool PutNodalLoadDefinition(int[] nodeIDs, double[] forces, Enums.EForceType forceType, string loadSetTitle, string loadDefinitionTitle, ref int id)
         {
-            return FemProgram.PutNodalLoadDefinition(nodeIDs, forces, forceType, loadSetTitle, loadDefinitionTitle, out id);
+            return FemProgram.PutNodalLoadDefinition(nodeIDs, forces, forceType, loadSetTitle, loadDefinitionTitle, ref id);
         }
 
         #region Creating and setting femap objects
 
         public static bool PutNode(double[] xyz, ref int nodeId)
         {
-            return FemProgram.PutNode(xyz, out nodeId);
+            return FemProgram.PutNode(xyz, ref nodeId);
         }
 
         public static bool PutMassElement(int propId, int nodeId, ref int elementId)
         {
-            return FemProgram.PutMassElement(propId, nodeId, out elementId);
+            return FemProgram.PutMassElement(propId, nodeId, ref elementId);
         }
 
         public static bool PutRigidElement(int masterNodeId, int[] nodes, ref int elemId, bool[] masterDof = null, bool[] slaveDof = null)
         {
-            return FemProgram.PutRigidElement(masterNodeId, nodes, out elemId, masterDof, slaveDof);
+            return FemProgram.PutRigidElement(masterNodeId, nodes, ref elemId, masterDof, slaveDof);
         }
 
         public static bool PutMassProp(string title, double massX, double massY, double massZ, ref int massPropId)
         {
-            return FemProgram.PutMassProp(title, massX, massY, massZ, out massPropId);
+            return FemProgram.PutMassProp(title, massX, massY, massZ, ref massPropId);
         }
 
         public static bool PutDistributeLoadSet(int[] elementIDs, double[] forces, string title = "", int id = 0)
         {
             // id is passed by value, so the id the program assigns is not visible to the caller.
-            return FemProgram.PutDistributeLoadSet(elementIDs, forces, title, out id);
+            return FemProgram.PutDistributeLoadSet(elementIDs, forces, title, ref id);
         }
 
         public static bool PutPressureLoadSet(int[] elementIDs, double[] pressures, int[] faces, double[] direction, string title = "", int id = 0)
         {
             // As with the distributed load, the assigned id is not returned to the caller.
-            return FemProgram.PutPressureLoadSet(elementIDs, pressures, faces, direction, title, out id);
+            return FemProgram.PutPressureLoadSet(elementIDs, pressures, faces, direction, title, ref id);
         }
 
         // defines gravity vector
         public static bool PutBodyLoad(double ax, double ay, double az, ref int id)
         {
-            return FemProgram.PutBodyLoad(ax, ay, az, out id);
+            return FemProgram.PutBodyLoad(ax, ay, az, ref id);
         }
 
         // puts property to the model with specific material and specific values
@@ -1747,7 +1747,7 @@ namespace DALTEDOR.FEM
 
         public static bool PutGroup(EntityTypeNe type, int[] entityIDs, ref int groupId, string groupTitle = "")
         {
-            var accepted = FemProgram.PutGroup(FemProgram.ConvertEnToEntityEnum(type), entityIDs, out groupId, groupTitle);
+            var accepted = FemProgram.PutGroup(FemProgram.ConvertEnToEntityEnum(type), entityIDs, ref groupId, groupTitle);
             RefreshView();
             return accepted;
         }
@@ -1756,7 +1756,7 @@ namespace DALTEDOR.FEM
         {
             // The created group id is not returned. Use the overload with ref groupId to get it.
             var groupId = 0;
-            var accepted = FemProgram.PutGroup(FemProgram.ConvertEnToEntityEnum(type), entityIDs, out groupId, groupTitle);
+            var accepted = FemProgram.PutGroup(FemProgram.ConvertEnToEntityEnum(type), entityIDs, ref groupId, groupTitle);
             RefreshView();
             return accepted;
         }
@@ -1772,7 +1772,7 @@ namespace DALTEDOR.FEM
         // evaluates the given property --> gives warping and offset values (wy wz cw)
         public static bool EvaluateProperty(int propertyId, ref double warping, ref double yOffset, ref double zOffset)
         {
-            return FemProgram.EvaluateProperty(propertyId, out warping, out yOffset, out zOffset);
+            return FemProgram.EvaluateProperty(propertyId, ref warping, ref yOffset, ref zOffset);
         }
 
         public static bool GetActiveModelPath(ref string modelFileName, ref string errMessage)
@@ -1786,7 +1786,7 @@ namespace DALTEDOR.FEM
 
                 // The null check covers a reconnect that threw nothing but left no usable
                 // instance.
-                return _femProgram != null && _femProgram.GetActiveModelPath(out modelFileName, out errMessage);
+                return _femProgram != null && _femProgram.GetActiveModelPath(ref modelFileName, ref errMessage);
             }
             catch (Exception)
             {
@@ -1797,8 +1797,8 @@ namespace DALTEDOR.FEM
         }
 
         /// <summary>
-        /// Always connects non-embedded and throws away the model output id. The result of Connect
-        /// is not checked, so callers test Connected or null afterward.
+        /// Always connects non-embedded and throws away the model output id. A failed Connect
+        /// leaves no connection, so callers test for null afterward.
         /// </summary>
         private static void ConnectToFemap()
         {
@@ -1806,7 +1806,7 @@ namespace DALTEDOR.FEM
             ((FemapApplication)_femProgram).Error += new FemapApplication.ErrorMessage(FEMProhram_ErrorMessage);
             ((FemapApplication)_femProgram).DefaultM += new FemapApplication.DefaultMessage(FEMProhram_Message);
             var modelOutputId = 0;
-            _femProgram.Connect(ref modelOutputId, false);
+            if (!_femProgram.Connect(ref modelOutputId, false)) _femProgram = null;
         }
 
         // gets the color number that is closest to the given color
@@ -1818,7 +1818,7 @@ namespace DALTEDOR.FEM
         // gets ids of free ednges for selectedElements
         public static bool GetFreeEdges(int[] elementIDs, ref int[] freeEdges)
         {
-            return FemProgram.GetFreeEdges(elementIDs, out freeEdges);
+            return FemProgram.GetFreeEdges(elementIDs, ref freeEdges);
         }
 
         //slices a solid mesh at coordinates for a coordinate direction, cuts the elements
@@ -1860,18 +1860,18 @@ namespace DALTEDOR.FEM
 
         public static bool CalculateCog(int[] elementIDs, ref double coGx, ref double coGy, ref double cogZ)
         {
-            return FemProgram.CalcualteCog(elementIDs, out coGx, out coGy, out cogZ);
+            return FemProgram.CalcualteCog(elementIDs, ref coGx, ref coGy, ref cogZ);
         }
 
         public static bool CalculateMassAndCog(int[] elementIDs, ref double coGx, ref double coGy, ref double cogZ,
                                                 ref double mass)
         {
-            return FemProgram.CalculateMassAndCog(elementIDs, out coGx, out coGy, out cogZ, out mass);
+            return FemProgram.CalculateMassAndCog(elementIDs, ref coGx, ref coGy, ref cogZ, ref mass);
         }
 
         public static bool CalculateStructMassAndCog(int[] elementIDs, ref double[] coG, ref double mass)
         {
-            return FemProgram.CalculateStructMassAndCog(elementIDs, out coG, out mass);
+            return FemProgram.CalculateStructMassAndCog(elementIDs, ref coG, ref mass);
         }
 
         public static bool SetDefaultPlotOptions()
@@ -1941,7 +1941,7 @@ namespace DALTEDOR.FEM
         // gets the strain energy in the arrays --> used in energycounter.cs
         public static bool GetStrainEnergy(int outputSetId, ref int[] ids, out double[][] values)
         {
-            return FemProgram.GetStrainEnergy(outputSetId, out ids, out values);
+            return FemProgram.GetStrainEnergy(outputSetId, ref ids, out values);
         }
 
         // gets the gridpoint forces for each node in the model
@@ -1949,7 +1949,7 @@ namespace DALTEDOR.FEM
         // return false if could not find the values in the current load set
         public static bool GetGridPointForces(int outputSetId, ref int[] ids, ref double[][,] values)
         {
-            return FemProgram.GetGridPointForces(outputSetId, out ids, out values);
+            return FemProgram.GetGridPointForces(outputSetId, ref ids, ref values);
         }
 
         // gets the grid point forces and center coordinates for each plane element
@@ -1958,7 +1958,7 @@ namespace DALTEDOR.FEM
         // 2nd dim = TOP-LEFT, BOTTOM-RIGHT, BOTTOM-LEFT, TOP_RIGHT, CENTER
         public static bool GetPlaneElemenentForces(int outputSet, ref int[] ids, ref double[,][] values)
         {
-            return FemProgram.GetPlaneElemenentForces(outputSet, out ids, out values);
+            return FemProgram.GetPlaneElemenentForces(outputSet, ref ids, ref values);
         }
 
         // gets the calculated beam forces (axial and shear) from the current outputset --> returns false if not exist
@@ -1967,7 +1967,7 @@ namespace DALTEDOR.FEM
         // GetBeamElemForces(1,7)= fx1 GetBeamElemForces(1,8)= fy1 GetBeamElemForces(1,9)= fz1 GetBeamElemForces(1,10)= mx1 GetBeamElemForces(1,11)= my1 GetBeamElemForces(1,12)= mz1
         public static bool GetBeamElemForces(int outputSetId, ref int[] ids, ref double[,][] values)
         {
-            return FemProgram.GetBeamElemForces(outputSetId, out ids, out values);
+            return FemProgram.GetBeamElemForces(outputSetId, ref ids, ref values);
         }
 
         // gets the calculated beam forces (axial and shear) from the current outputset --> returns false if not exist
@@ -1976,12 +1976,12 @@ namespace DALTEDOR.FEM
         // GetBeamElemForces(1,7)= fx1 GetBeamElemForces(1,8)= fy1 GetBeamElemForces(1,9)= fz1 GetBeamElemForces(1,10)= mx1 GetBeamElemForces(1,11)= my1 GetBeamElemForces(1,12)= mz1
         public static bool GetBarElemForces(int outputSetId, ref int[] ids, ref double[,][] values)
         {
-            return FemProgram.GetBarElemForces(outputSetId, out ids, out values);
+            return FemProgram.GetBarElemForces(outputSetId, ref ids, ref values);
         }
 
         public static bool GetSumOfForces(int loadSetId, ref double forceX, ref double forceY, ref double forceZ)
         {
-            return FemProgram.GetSumOfForces(loadSetId, out forceX, out forceY, out forceZ);
+            return FemProgram.GetSumOfForces(loadSetId, ref forceX, ref forceY, ref forceZ);
         }
 
         public static bool GetAllSummedForces(int[] elementsIds, double[] centerForce, out double[] summedForces)
@@ -1991,13 +1991,13 @@ namespace DALTEDOR.FEM
 
         public static bool GetSumOfForcesAndMoments(int loadSetId, ref double forceX, ref double forceY, ref double forceZ, ref double momentX, ref double momentY, ref double momentZ, int coordSysId)
         {
-            return FemProgram.GetSumOfForcesAndMoments(loadSetId, out forceX, out forceY, out forceZ, out momentX, out momentY, out momentZ, coordSysId);
+            return FemProgram.GetSumOfForcesAndMoments(loadSetId, ref forceX, ref forceY, ref forceZ, ref momentX, ref momentY, ref momentZ, coordSysId);
         }
 
         // gets the calculated rod forces, s.
         public static bool GetRodElemForces(int outputSetId, ref int[] ids, ref double[][] values)
         {
-            return FemProgram.GetRodElemForces(outputSetId, out ids, out values);
+            return FemProgram.GetRodElemForces(outputSetId, ref ids, ref values);
         }
 
         // gets the output from the model depending on the category and result
@@ -2005,7 +2005,7 @@ namespace DALTEDOR.FEM
         // 2nd dim = value
             public static bool GetNodalResultVector(int outputSet, ResultCategory category, int resultIndex, ref double[] values, ref int[] ids)
         {
-            return FemProgram.GetNodalResultVector(outputSet, category, resultIndex, out values, out ids);
+            return FemProgram.GetNodalResultVector(outputSet, category, resultIndex, ref values, ref ids);
         }
 
         // fetches results from the specified output and returns the data
@@ -2014,7 +2014,7 @@ namespace DALTEDOR.FEM
         // in order the reaction forces from 1 - 6 and the the nodal results 1 as sigma1 then all that are selected
         public static int GetResultsFromOutput(int outputSet, int outputId, ref int[] ids, ref double[] values)
         {
-            return FemProgram.GetResultsFromOutput(outputSet, outputId, out values, out ids);
+            return FemProgram.GetResultsFromOutput(outputSet, outputId, ref values, ref ids);
         }
 
         //loads the values nx ist the 2nd dimension(array of 8) and ids 1dimension in
@@ -2022,45 +2022,45 @@ namespace DALTEDOR.FEM
                                           ref int[] ids, ref double[,][] values,
                                           int[] topologies)
         {
-            return FemProgram.GetPlateStress(category, outputSet, out ids, out values, topologies);
+            return FemProgram.GetPlateStress(category, outputSet, ref ids, ref values, topologies);
         }
 
         public static bool GetBeamStress(ResultCategory category, int outputSet, ref int[] ids, ref double[][] values)
         {
-            return FemProgram.GetBeamStress(category, outputSet, out ids, out values);
+            return FemProgram.GetBeamStress(category, outputSet, ref ids, ref values);
         }
 
         public static bool GetLineStresses(int outputSet, ref int[] beamIDs, ref double[][] beamValues, ref int[] barIDs, ref double[][] barValues, ref int[] rodTubeIDs, ref double[][] rodTubeValues)
         {
-            return FemProgram.GetLineStresses(outputSet, out beamIDs, out beamValues, out barIDs, out barValues, out rodTubeIDs, out rodTubeValues);
+            return FemProgram.GetLineStresses(outputSet, ref beamIDs, ref beamValues, ref barIDs, ref barValues, ref rodTubeIDs, ref rodTubeValues);
         }
 
         public static bool GetBeamAxialForces(int outputSet, ref int[] beamIDs, ref double[] endAValues, ref double[] endBValues)
         {
-            return FemProgram.GetBeamAxialForces(outputSet, out beamIDs, out endAValues, out endBValues);
+            return FemProgram.GetBeamAxialForces(outputSet, ref beamIDs, ref endAValues, ref endBValues);
         }
 
         public static bool GetSolidStress(ResultCategory category, int outputSet, ref int[] ids, ref double[,][] values)
         {
-            return FemProgram.GetSolidStress(category, outputSet, out ids, out values);
+            return FemProgram.GetSolidStress(category, outputSet, ref ids, ref values);
         }
 
         public static bool GetBarStress(ResultCategory category, int outputSet, ref int[] ids, ref double[][] values)
         {
-            return FemProgram.GetBarStress(category, outputSet, out ids, out values);
+            return FemProgram.GetBarStress(category, outputSet, ref ids, ref values);
         }
 
         // gets the RodTube stresses
         public static bool GetRodTubeStress(ResultCategory category, int outputSet, ref int[] ids, ref double[][] values)
         {
-            return FemProgram.GetRodTubeStress(category, outputSet, out ids, out values);
+            return FemProgram.GetRodTubeStress(category, outputSet, ref ids, ref values);
         }
 
         // run an analysis --> new inertia relief param
         public static bool Analyze(string title, IList<AnalysisOptions> aparams, IList<object> avalues, int[] femLoads, int[] constraints,
             string[] titles, ref int[][] outputs, ref double[][] outputValues, int[] elements, ref bool abortAnalysis, ref int groupId, bool isInertiaRelief)
         {
-            return FemProgram.Analyze(title, titles, femLoads, constraints, aparams, avalues, out outputs, out outputValues, elements, out abortAnalysis, out groupId, isInertiaRelief);
+            return FemProgram.Analyze(title, titles, femLoads, constraints, aparams, avalues, ref outputs, ref outputValues, elements, ref abortAnalysis, ref groupId, isInertiaRelief);
         }
 
         public static bool ImportAnalysisOptions(int analysisId, out List<AnalysisOptions> parameters, out List<object> values)
@@ -2075,7 +2075,7 @@ namespace DALTEDOR.FEM
 
         public static bool GetForceBalance(int outputSetId, int[] nodeIDs, ref List<double[]> forces)
         {
-            return FemProgram.GetForceBalance(outputSetId, nodeIDs, out forces);
+            return FemProgram.GetForceBalance(outputSetId, nodeIDs, ref forces);
         }
 
         #endregion

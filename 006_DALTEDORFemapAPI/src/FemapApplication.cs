@@ -98,13 +98,9 @@ namespace DALTEDOR.FemapAPI
             return EntityReader.GetMassNodes(elementIDs);
         }
         
-        /// <summary>
-        /// ids is passed by value to the reader, so any array the reader builds is not returned to
-        /// the caller.
-        /// </summary>
         public bool GetPlaneElemenentForces(int outputSet, ref int[] ids, ref double[,][] values)
         {
-            return EntityReader.GetPlaneElemenentForces(outputSet, ids, ref values);
+            return EntityReader.GetPlaneElemenentForces(outputSet, ref ids, ref values);
         }
 
         public bool GetBarElemForces(int outputSetId, ref int[] ids, ref double[,][] values)
@@ -257,13 +253,9 @@ namespace DALTEDOR.FemapAPI
             return EntityReader.GetNodes(ref ids, ref xyz);
         }
         
-        /// <summary>
-        /// The flag is inverted before it reaches the reader, so readSetValues == true reaches the
-        /// reader as false. Keep the negation if either signature changes.
-        /// </summary>
         public bool GetOutputSets(ref int[] ids, ref string[] titles, bool readSetValues, ref double[] setValues)
         {
-            return EntityReader.GetOutputSets(ref ids, ref titles, !readSetValues, ref setValues);
+            return EntityReader.GetOutputSets(ref ids, ref titles, readSetValues, ref setValues);
         }
         
         public bool GetOutputVector(int outputSetId, int outputVectorId, ref int location,
@@ -611,13 +603,9 @@ namespace DALTEDOR.FemapAPI
             return Plotter.DrawLegend(text, x, y, h, v, fontId);
         }
         
-        /// <summary>
-        /// min, minId, max and maxId are passed by value, so the plotter cannot update the caller's
-        /// ref variables through this wrapper.
-        /// </summary>
         public bool GetMinMaxPlotValues(ref double min, ref int minId, ref double max, ref int maxId)
         {
-            return Plotter.GetMinMaxPlotValues(min, minId, max, maxId);
+            return Plotter.GetMinMaxPlotValues(ref min, ref minId, ref max, ref maxId);
         }
         
         public bool HighlightElements(int[] elementIDs, int highlightcolor, int notdefinedColor)
@@ -835,8 +823,7 @@ namespace DALTEDOR.FemapAPI
             ref EViewColor windowBackColor2, ref EViewColor windowBackColor3, ref bool windowShadeBack, ref bool windowEraseBack,
             ref int windowShadeHorizon, ref EWindowShadeBackOpt windowShadeBackOpt, int sourceViewId = 0)
         {
-            // plotType is passed by value, so the imported plot type does not reach the caller.
-            return ViewManager.Import(ref draw, ref color, ref colorMode, ref label, ref transparency, plotType, ref maximum, ref minimum,
+            return ViewManager.Import(ref draw, ref color, ref colorMode, ref label, ref transparency, ref plotType, ref maximum, ref minimum,
             ref deformedRelScale, ref digits, ref deformedFormat, ref contourColor, ref windowBackColor, ref windowBackColor2, 
                 ref windowBackColor3, ref windowShadeBack, ref windowEraseBack, ref windowShadeHorizon, ref windowShadeBackOpt, sourceViewId);
         }
@@ -1493,7 +1480,7 @@ namespace DALTEDOR.FemapAPI
         /// <summary>
         /// The MessageColor enum value is passed as its integer code.
         /// </summary>
-        public bool PrintMessage(string message, MessageColor color = MessageColor.Black)
+        public bool PrintMessage(string message, MessageColor color = MessageColor.Normal)
         {
             return EntityWriter.PrintMessage(message, (int)color);
         }

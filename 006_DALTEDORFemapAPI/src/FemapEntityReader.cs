@@ -1371,9 +1371,9 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 dynamic entity = FemapObjectFactory.CreateTitled(this._femap, type);
-                // The entity's Get is compared against -1, the Femap success code. A missing
+                // The entity's Get is compared against FE_OK, the Femap success code. A missing
                 // entity gives an empty title, but the method still returns true.
-                title = (entity.Get(id) == -1) ? Convert.ToString(entity.title) : "";
+                title = (entity.Get(id) == femap.zReturnCode.FE_OK) ? Convert.ToString(entity.title) : "";
 
                 return true;
             }
@@ -2080,7 +2080,7 @@ namespace DALTEDOR.FemapAPI
                 femap.Group femapGroup = _femap.feGroup;
                 femapGroup.Get(groupId);
                 femap.Set femapSet = femapGroup.List(
-                    ConvertFromEntityToGroupEntityType(entityType));
+                    (femap.zGroupListType)ConvertFromEntityToGroupEntityType(entityType));
                 int count = 0;
                 object objIds = null;
                 femapSet.GetArray(ref count, ref objIds);
@@ -2093,7 +2093,7 @@ namespace DALTEDOR.FemapAPI
                 // the group lists but the model no longer holds are dropped.
                 int[] finalIds = (int[])objIds;
                 femap.Set femapSetOfAll = _femap.feSet;
-                femapSetOfAll.AddAll(entityType);
+                femapSetOfAll.AddAll((femap.zDataType)Constants.Entity2ZDataType[(int)entityType]);
                 objIds = null;
                 femapSetOfAll.GetArray(ref count, ref objIds);
                 int[] allEntitiesIDs = (int[])objIds;
@@ -2135,7 +2135,7 @@ namespace DALTEDOR.FemapAPI
             {
                 // The return value of each GetEntitiesFromGroup call is ignored. A group with no
                 // matching entities gets an empty array in its slot.
-                if (entityType == ImportGroupType.Nodes)
+                if (entityType == ImportGroupType.Nodal)
                 {
                     entitiesIDs = new int[groupIDs.Length][];
                     for (int i = 0; i <= groupIDs.Length - 1; i++)
@@ -2143,12 +2143,12 @@ namespace DALTEDOR.FemapAPI
                         GetEntitiesFromGroup(groupIDs[i], EntityType.Node, ref entitiesIDs[i]);
                     }
                 }
-                else if (entityType == ImportGroupType.Elements)
+                else if (entityType == ImportGroupType.Elemental)
                 {
                     entitiesIDs = new int[groupIDs.Length][];
                     for (int i = 0; i <= groupIDs.Length - 1; i++)
                     {
-                        GetEntitiesFromGroup(groupIDs[i], EntityType.Elem, ref entitiesIDs[i]);
+                        GetEntitiesFromGroup(groupIDs[i], EntityType.Element, ref entitiesIDs[i]);
                     }
                 }
                 else
@@ -2158,7 +2158,7 @@ namespace DALTEDOR.FemapAPI
                     for (int i = 0; i <= groupIDs.Length - 1; i++)
                     {
                         GetEntitiesFromGroup(groupIDs[i], EntityType.Node, ref entitiesIDs[2 * i]);
-                        GetEntitiesFromGroup(groupIDs[i], EntityType.Elem, ref entitiesIDs[2 * i + 1]);
+                        GetEntitiesFromGroup(groupIDs[i], EntityType.Element, ref entitiesIDs[2 * i + 1]);
                     }
                 }
             }
@@ -2179,9 +2179,9 @@ namespace DALTEDOR.FemapAPI
                 case EntityType.Surface: return GroupEntityType.Surface;
                 case EntityType.Solid: return GroupEntityType.Solid;
                 case EntityType.Node: return GroupEntityType.Node;
-                case EntityType.Elem: return GroupEntityType.Elem;
-                case EntityType.Csys: return GroupEntityType.CoordinateSystem;
-                case EntityType.Mat: return GroupEntityType.Material;
+                case EntityType.Element: return GroupEntityType.Elem;
+                case EntityType.CoordinateSystem: return GroupEntityType.CoordinateSystem;
+                case EntityType.Material: return GroupEntityType.Material;
                 case EntityType.Prop: return GroupEntityType.Prop;
                 case EntityType.Text: return GroupEntityType.Text;
                 // Unmapped types fall back to CoordinateSystem.
@@ -2567,7 +2567,7 @@ namespace DALTEDOR.FemapAPI
                     case FemElementType.Mass:
                         selection.AddRule(2, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //mass
                         break;
-                    case FemElementType.Spring:
+                    case FemElementType.SpringDumper:
                         selection.AddRule(1, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //springs
                         selection.AddRule(3, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //dampers
                         break;
@@ -2599,7 +2599,7 @@ namespace DALTEDOR.FemapAPI
 						selection.AddRule(21, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //beam
 						selection.AddRule(22, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //tube
 					    break;
-                    case FemElementType.GAP:
+                    case FemElementType.Gap:
                     {    // the gap does not really have a type, so we just select all but the above types
                         selection.AddAll(femap.zDataType.FED_ELEMENT);
                         femap.Set select = _femap.feSet;
@@ -2755,7 +2755,7 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 //protection against empty output-sets
-                if (!modelInfo.GetEntityExist(EntityType.OutSet, outputSetId))
+                if (!modelInfo.GetEntityExist(EntityType.OutputSet, outputSetId))
                 {
                     return false;
                 }
@@ -3219,6 +3219,61 @@ namespace DALTEDOR.FemapAPI
         }
 
         /// <summary>
+        /// Method that gets values from Plate stress output request in Femap, for the bottom and the
+        /// top fibre: values[fibre, component] holds one value per item of ids.
+        /// </summary>
+        /// <param name="category">Result category.</param>
+        /// <param name="outputSet">ID of the output-set which is going to be read.</param>
+        /// <param name="ids">IDs of output set.</param>
+        /// <param name="values">Values read from the output set.</param>
+        /// <param name="topologies">Topologies of the plates.</param>
+        /// <param name="plotter">Femap plotter.</param>
+        /// <param name="version">Version of Femap with API.</param>
+        /// <returns>True if at least one output was read, false otherwise.</returns>
+        public bool GetPlateStressForAnySolver(ResultCategory category, int outputSet, ref int[] ids, ref double[,][] values,
+            int[] topologies, FemapPlotter plotter, int version)
+        {
+            if (!((category == ResultCategory.Stress) || (category == ResultCategory.Strain)))
+            {
+                return false;
+            }
+
+            int[,] resultIndex = Constants.PlateStressOutputAll;
+            if (category == ResultCategory.Strain)
+            {
+                resultIndex = Constants.PlateStrainOutputAll;
+            }
+
+            return GetResultsFromOutputTable(outputSet, resultIndex, ref ids, ref values);
+        }
+
+        /// <summary>
+        /// Method that gets values from Solid stress output request in Femap: values[0, component]
+        /// holds one value per item of ids.
+        /// </summary>
+        /// <param name="category">Result category.</param>
+        /// <param name="outputSet">ID of the output-set which is going to be read.</param>
+        /// <param name="ids">IDs of output set.</param>
+        /// <param name="values">Values read from the output set.</param>
+        /// <param name="version">Version of Femap with API.</param>
+        /// <returns>True if at least one output was read, false otherwise.</returns>
+        public bool GetSolidStress(ResultCategory category, int outputSet, ref int[] ids, ref double[,][] values, int version)
+        {
+            if (!((category == ResultCategory.Stress) || (category == ResultCategory.Strain)))
+            {
+                return false;
+            }
+
+            int[,] resultIndex = Constants.SolidStressOutput;
+            if (category == ResultCategory.Strain)
+            {
+                resultIndex = Constants.SolidStrainOutput;
+            }
+
+            return GetResultsFromOutputTable(outputSet, resultIndex, ref ids, ref values);
+        }
+
+        /// <summary>
         /// Method that gets values from rod elem forces.
         /// </summary>
         /// <param name="outputSetId">ID of the output-set which is going to be read.</param>
@@ -3244,6 +3299,46 @@ namespace DALTEDOR.FemapAPI
             values = tempValues;
 
             return true;
+        }
+
+        /// <summary>
+        /// Method that gets end forces of bars: values[end, component] with ends A and B and
+        /// components axial, shear Y, shear Z, torque, moment Y and moment Z.
+        /// </summary>
+        /// <param name="outputSetId">ID of the output-set which is going to be read.</param>
+        /// <param name="values">Values read from the output set.</param>
+        /// <param name="ids">IDs of output set.</param>
+        /// <param name="version">Version of Femap with API.</param>
+        /// <returns>True if at least one output was read, false otherwise.</returns>
+        public bool GetBarElemForces(int outputSetId, ref double[,][] values, ref int[] ids, int version)
+        {
+            return GetResultsFromOutputTable(outputSetId, Constants.LineElementForceOutput, ref ids, ref values);
+        }
+
+        /// <summary>
+        /// Method that gets end forces of beams, laid out as in GetBarElemForces.
+        /// </summary>
+        /// <param name="outputSetId">ID of the output-set which is going to be read.</param>
+        /// <param name="values">Values read from the output set.</param>
+        /// <param name="ids">IDs of output set.</param>
+        /// <param name="version">Version of Femap with API.</param>
+        /// <returns>True if at least one output was read, false otherwise.</returns>
+        public bool GetBeamElemForces(int outputSetId, ref double[,][] values, ref int[] ids, int version)
+        {
+            return GetResultsFromOutputTable(outputSetId, Constants.LineElementForceOutput, ref ids, ref values);
+        }
+
+        /// <summary>
+        /// Method that gets plate forces: values[0, component] with components Nx, Ny, Nxy, Mx,
+        /// My, Mxy, Qx and Qy.
+        /// </summary>
+        /// <param name="outputSet">ID of the output-set which is going to be read.</param>
+        /// <param name="ids">IDs of output set.</param>
+        /// <param name="values">Values read from the output set.</param>
+        /// <returns>True if at least one output was read, false otherwise.</returns>
+        public bool GetPlaneElemenentForces(int outputSet, ref int[] ids, ref double[,][] values)
+        {
+            return GetResultsFromOutputTable(outputSet, Constants.PlaneElementForceOutput, ref ids, ref values);
         }
 
         /// <summary>
@@ -3348,6 +3443,33 @@ namespace DALTEDOR.FemapAPI
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Reads the output vector of each cell of table into the same cell of values. A solver
+        /// that writes only some of the vectors leaves the other cells empty; ids holds the IDs of
+        /// the last vector that held any.
+        /// </summary>
+        private bool GetResultsFromOutputTable(int outputSet, int[,] table, ref int[] ids, ref double[,][] values)
+        {
+            values = new double[table.GetLength(0), table.GetLength(1)][];
+            ids = new int[0];
+            bool succ = false;
+            for (int i = 0; i <= table.GetLength(0) - 1; i++)
+            {
+                for (int j = 0; j <= table.GetLength(1) - 1; j++)
+                {
+                    int[] temIds = null;
+                    int count = GetResultsFromOutput(outputSet, table[i, j], ref values[i, j], ref temIds);
+                    if (count > 0)
+                    {
+                        ids = temIds;
+                    }
+                    succ = succ | (count > -1);
+                }
+            }
+
+            return succ;
         }
 
         /// <summary>

@@ -217,9 +217,9 @@ namespace DALTEDOR.FemapAPI
 
                 var factorList = new int[nodes.Length];
                 var weightingFactorList = new double[nodes.Length];
-                // Each dependent node has six release flags. With slaveDof given, all six flags of
-                // node i use slaveDof[i], so slaveDof is indexed per node and needs nodes.Length
-                // entries. Weights are all 1 and the factor list stays zero.
+                // Each dependent node has six release flags. With slaveDof given, flag r of every
+                // node uses slaveDof[r], as masterDof does for the master node. Weights are all 1
+                // and the factor list stays zero.
                 var releaseFlagList = new int[nodes.Length*6];
 
                 if (slaveDof == null)
@@ -242,7 +242,7 @@ namespace DALTEDOR.FemapAPI
 
                         for (int r = 0; r <= 5; r++)
                         {
-                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[i]);
+                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[r]);
                         }
                     }
                 }
@@ -276,9 +276,6 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 femap.Elem element = _femap.feElem;
-                // Reads element 6 into the shared object before it is overwritten. If that element
-                // is missing, fields not set below keep their previous values.
-                element.Get(06);
                 if (elementId <= 0)
                 {
                     elementId = System.Convert.ToInt32(element.NextEmptyID());
@@ -1269,7 +1266,7 @@ namespace DALTEDOR.FemapAPI
                     string load;
                     if (forceType != femap.zLoadType.FLT_NFORCE)
                     {
-                        load = String.Format(SharedResources.Properties.Resources.Force + " ");
+                        load = String.Format(SharedResources.Properties.Resources.Moment + " ");
                     }
                     else
                     {
@@ -1531,7 +1528,7 @@ namespace DALTEDOR.FemapAPI
                 }
 
                 titledObject.Get(id);
-                titledObject.Title = title;
+                titledObject.title = title;
                 titledObject.Put(id);
             }
             catch (Exception e)
@@ -2191,8 +2188,8 @@ namespace DALTEDOR.FemapAPI
                 {
                     // Each ID is checked with the entity's deletable test. Only those that pass
                     // are deleted together, and isRemoved records the result for each position.
-                    if ((bool) FemapObjectFactory
-                        .Create(_femap, (EntityType) Constants.Entity2ZDataType[(int) type]).deletable(ids[i]))
+                    if ((int) ((dynamic) FemapObjectFactory
+                        .Create(_femap, (EntityType) Constants.Entity2ZDataType[(int) type])).deletable(ids[i]) == (int) RetCode.FE_OK)
                     {
                         isRemoved[i] = true;
                         finalIdsRemoved.Add(ids[i]);

@@ -157,7 +157,7 @@ namespace DALTEDOR.FemapAPI
                 // return empty FemapManager variable
                 try
                 {
-                    FemapApp = (femap.model)Interaction.GetObject(null, "femap.model");
+                    FemapApp = (femap.model)Interaction.GetObject("", "femap.model");
                     return true;
                 }
                 catch (Exception)
@@ -302,7 +302,7 @@ namespace DALTEDOR.FemapAPI
             bool result = true;
             try
             {
-                FemapApp = (femap.model)Interaction.GetObject(null, "femap.model");
+                FemapApp = (femap.model)Interaction.GetObject("", "femap.model");
             }
             catch (Exception)
             {
@@ -317,7 +317,7 @@ namespace DALTEDOR.FemapAPI
                     if (FemapComRegistryExist())
                         return false;
                     if (CreateFemapComKeys())
-                        FemapApp = (femap.model)Interaction.GetObject(null, "femap.model");
+                        FemapApp = (femap.model)Interaction.GetObject("", "femap.model");
                 }
                 catch (Exception)
                 {

@@ -108,7 +108,7 @@ namespace DALTEDOR.FemapAPI
             
             // The output set titled DALTEDOR.WorkOutputSet is excluded from the count; at most one
             // such set is subtracted because the loop stops at the first match.
-            if (type == EntityType.FeOutputSet)
+            if (type == EntityType.OutputSet)
             {
                 var feOs = _femap.feOutputSet;
 
@@ -141,7 +141,7 @@ namespace DALTEDOR.FemapAPI
             dynamic feEntity = FemapObjectFactory.Create(_femap, (EntityType)Constants.Entity2ZDataType[(int) type]);
             // Femap signals true with -1 (FE_OK style), so only -1 counts as deletable; no null
             // check here, so an unmapped type throws instead of returning false.
-            return feEntity.deletable(id) == -1;
+            return (int)feEntity.deletable(id) == -1;
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace DALTEDOR.FemapAPI
             if (feEntity == null) return false;
             
             // Only -1 means the ID exists; 0 or any other code is false.
-            return feEntity.exist(id) == -1;
+            return (int)feEntity.exist(id) == -1;
         }
 
         /// <summary>

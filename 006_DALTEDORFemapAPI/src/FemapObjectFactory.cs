@@ -18,102 +18,102 @@ namespace DALTEDOR.FemapAPI
             object obj = null;
             switch (type)
             {
-                case EntityType.FePoint:
+                case EntityType.Point:
                     obj = femap.fePoint;
                     break;
-                case EntityType.FeCurve:
+                case EntityType.Curve:
                     obj = femap.feCurve;
                     break;
-                case EntityType.FeSurface:
+                case EntityType.Surface:
                     obj = femap.feSurface;
 
                     break;
-                case EntityType.FeSolid:
+                case EntityType.Solid:
                     obj = femap.feSolid;
 
                     break;
-                case EntityType.FeMatl:
+                case EntityType.Material:
                     obj = femap.feMatl;
 
                     break;
-                case EntityType.FeNode:
+                case EntityType.Node:
                     obj = femap.feNode;
 
                     break;
-                case EntityType.FeElem:
+                case EntityType.Element:
                     obj = femap.feElem;
 
                     break;
-                case EntityType.FeGroup:
+                case EntityType.Group:
                     obj = femap.feGroup;
 
                     break;
-                case EntityType.FeCsys:
+                case EntityType.CoordinateSystem:
                     obj = femap.feCSys;
                     break;
-                case EntityType.FeView:
+                case EntityType.View:
                     obj = femap.feView;
                     break;
-                case EntityType.FeText:
+                case EntityType.Text:
                     obj = femap.feText;
                     break;
-                case EntityType.FeLoadSet:
+                case EntityType.LoadSet:
                     obj = femap.feLoadSet;
                     break;
-                case EntityType.FeBCSet:
+                case EntityType.ConstraintSet:
                     obj = femap.feBCSet;
                     break;
-                case EntityType.FeProp:
+                case EntityType.Prop:
                     obj = femap.feProp;
 
                     break;
-                case EntityType.FeConnectionProp:
+                case EntityType.ConnectionProperty:
                     obj = femap.feConnectionProp;
                     break;
 
-                case EntityType.FeAnalysisMgr:
+                case EntityType.Analysis:
                     obj = femap.feAnalysisMgr;
                     break;
                 // Output sets and output directories share the same Femap object, so both types
                 // resolve to feOutputSet.
-                case EntityType.FeOutputSet:
-                case EntityType.FeOutputDir:
+                case EntityType.OutputSet:
+                case EntityType.OutputDir:
                     obj = femap.feOutputSet;
                     break;
-                case EntityType.FeVar:
+                case EntityType.Variable:
                     obj = femap.feVar;
                     break;
-                case EntityType.FeBCNode:
+                case EntityType.NodalContraint:
                     obj = femap.feBCNode;
                     break;
-                case EntityType.FeBCGeom:
+                case EntityType.ConstraintGeometry:
                     obj = femap.feBCGeom;
                     break;
-                case EntityType.FeBCDefinition:
+                case EntityType.ConstraintDefinition:
                     obj = femap.feBCDefinition;
                     break;
-                case EntityType.FeBCEqn:
+                case EntityType.ConstraintEquation:
                     obj = femap.feBCEqn;
                     break;
-                case EntityType.FeLoadDefinition:
+                case EntityType.LoadDefinition:
                     obj = femap.feLoadDefinition;
                     break;
-                case EntityType.FeOutput:
+                case EntityType.OutputVector:
                     obj = femap.feOutput;
                     break;
-                case EntityType.FeContact:
+                case EntityType.Contact:
                     obj = femap.feContact;
                     break;
-                case EntityType.FeConnection:
+                case EntityType.Connection:
                     obj = femap.feConnection;
                     break;
-                case EntityType.FeDataSurf:
+                case EntityType.DataSurface:
                     obj = femap.feDataSurf;
                     break;
-                case EntityType.FeLayup:
+                case EntityType.Layup:
                     obj = femap.feLayup;
                     break;
-                case EntityType.FeLayer:
+                case EntityType.Layer:
                     obj = femap.feLayer;
                     break;
             }
@@ -130,35 +130,35 @@ namespace DALTEDOR.FemapAPI
             object obj = null;
             switch (type)
             {
-                case TitledEntityType.Mt:
-                    obj = Create(femap, EntityType.FeMatl);
+                case TitledEntityType.Material:
+                    obj = Create(femap, EntityType.Material);
                     break;
-                case TitledEntityType.Pr:
-                    obj = Create(femap, EntityType.FeProp);
+                case TitledEntityType.Prop:
+                    obj = Create(femap, EntityType.Prop);
                     break;
-                case TitledEntityType.Bc:
-                    obj = Create(femap, EntityType.FeBCSet);
+                case TitledEntityType.ConstraintSet:
+                    obj = Create(femap, EntityType.ConstraintSet);
                     break;
-                case TitledEntityType.Lp:
-                    obj = Create(femap, EntityType.FeLoadSet);
+                case TitledEntityType.LoadSet:
+                    obj = Create(femap, EntityType.LoadSet);
                     break;
-                case TitledEntityType.Vw:
-                    obj = Create(femap, EntityType.FeView);
+                case TitledEntityType.View:
+                    obj = Create(femap, EntityType.View);
                     break;
-                case TitledEntityType.Am:
-                    obj = Create(femap, EntityType.FeAnalysisMgr);
+                case TitledEntityType.Analysis:
+                    obj = Create(femap, EntityType.Analysis);
                     break;
-                case TitledEntityType.Os:
-                    obj = Create(femap, EntityType.FeOutputSet);
+                case TitledEntityType.OutputSet:
+                    obj = Create(femap, EntityType.OutputSet);
                     break;
-                case TitledEntityType.Ov:
-                    obj = Create(femap, EntityType.FeOutput);
+                case TitledEntityType.OutputVectorData:
+                    obj = Create(femap, EntityType.OutputVector);
                     break;
-                case TitledEntityType.Gr:
-                    obj = Create(femap, EntityType.FeGroup);
+                case TitledEntityType.Group:
+                    obj = Create(femap, EntityType.Group);
                     break;
-                case TitledEntityType.Cp:
-                    obj = Create(femap, EntityType.FeCsys);
+                case TitledEntityType.CoordinateSystem:
+                    obj = Create(femap, EntityType.CoordinateSystem);
                     break;
             }
             // Null when the titled type has no case here, matching Create's behaviour for unmapped

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DALTEDOR.FEMInterface.Constants;
 using SharedResources.Properties;
 
 namespace DALTEDOR.FemapAPI
@@ -69,7 +68,7 @@ namespace DALTEDOR.FemapAPI
             object pCoord = null;
 
             var success = (_femap.feCoordPick(title, ref pCoord) == femap.zReturnCode.FE_OK);
-            
+            if (success) xyz = (double[])pCoord;
             return success;
         }
 

@@ -91,12 +91,12 @@ namespace DALTEDOR.FemapAPI
         }
 
         /// <summary>
-        ///     Calculate the total mass of elements with the given color.
+        ///     Calculate the total mass of elements of the given material.
         /// </summary>
         public double CalculateMass(int materialId)
         {
             var elems = _femap.feSet;
-            elems.AddRule(materialId, femap.zGroupDefinitionType.FGD_ELEM_COLOR);
+            elems.AddRule(materialId, femap.zGroupDefinitionType.FGD_ELEM_BYMATL);
             int arrayCount = 0;
             object arrIds = null;
             elems.GetArray(ref arrayCount, ref arrIds);
@@ -446,7 +446,7 @@ namespace DALTEDOR.FemapAPI
                 // The text sits 10 model units above the centre of gravity in z, with a leader
                 // pointing back to the centre of gravity itself.
                 entityWriter.PutText(text, cogX, cogY, cogZ + 10, ref returnCode, true, cogX, cogY, cogZ,
-                    EViewColor.EV_COL_WHITE, true, true, EViewColor.EV_COL_WHITE, EViewColor.EV_COL_RED, 3);
+                    EViewColor.White, true, true, EViewColor.White, EViewColor.Red, 3);
             }
             catch (Exception)
             {
@@ -618,8 +618,9 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 var cs = _femap.feSet;
-                cs.AddAll(entityType);
-                _femap.feRenumber(entityType, cs.ID, 1);
+                var dataType = (femap.zDataType)Constants.Entity2ZDataType[(int)entityType];
+                cs.AddAll(dataType);
+                _femap.feRenumber(dataType, cs.ID, 1);
             }
             catch (Exception)
             {
@@ -793,9 +794,6 @@ namespace DALTEDOR.FemapAPI
                 lSet2 = null;
                 lSet2 = _femap.feSet;
 
-                // The value 8 is added to the load-set set before the loop starts.
-                lSet2.Add(8);
-
                 var forceBalance = new double[8];
                 int[] lcIDs;
                 lcIDs = null;
@@ -814,6 +812,7 @@ namespace DALTEDOR.FemapAPI
                     nSet2.Add(nodeIDs[n]);
 
                     // find load sets for this node
+                    lSet2.clear();
                     lSet2.AddRule(nodeIDs[n], femap.zGroupDefinitionType.FGD_LOAD_AT_SET);
                     lcIDs = null;
                     lSet2.GetArray(ref cnt, ref value);

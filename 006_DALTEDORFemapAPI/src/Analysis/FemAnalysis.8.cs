@@ -1,11 +1,9 @@
 using System;
 using DALTEDOR.FEMInterface;
-using DALTEDOR.InterOp.Dispatch;
 using System.Resources;
 using System.Reflection;
 using femap;
 using SharedResources;
-using SharedResources.FEA;
 using System.ComponentModel;
 
 namespace DALTEDOR.FemapAPI.Analysis

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using DALTEDOR.FemapAPI.UIElements;
-using DALTEDOR.FemapAPI.V2;
 using DALTEDOR.FEMInterface;
-using Femap;
 
 namespace DALTEDOR.FemapAPI.Analysis
 {
