@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DALTEDOR.FEMInterface;
+using DALTEDOR.FEMInterface.Enums;
 
 namespace ThicknessPlot
 {

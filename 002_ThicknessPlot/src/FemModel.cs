@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using DALTEDOR.FEM;
 using DALTEDOR.FEMInterface.Enums;
+using ElementType = DALTEDOR.FemapAPI.Enums.FemapElementType;
 
 namespace ThicknessPlot {
     public class FemModel {
         private ElementCollection _elements = new ElementCollection();
         private SubjectCollection<FemNode> _nodes = new SubjectCollection<FemNode>();
-        private TitledSubjectCollectionList<FemProperty> _properties = new TitledSubjectCollectionList<FemProperty>();
+        private TitledSubjectCollection<FemProperty> _properties = new TitledSubjectCollection<FemProperty>();
         private JointFinder _jointFinder;
 
         public List<Int32>[] ElementsInNode { get; private set; }
@@ -23,7 +24,7 @@ namespace ThicknessPlot {
         public ElementCollection Elements {
             get { return _elements; }
         }
-        public TitledSubjectCollectionList<FemProperty> Properties {
+        public TitledSubjectCollection<FemProperty> Properties {
             get { return _properties; }
         }
 
@@ -50,7 +51,7 @@ namespace ThicknessPlot {
             var nCount = FemApplication.EntityCount(EntityType.Node);
 
             //Get the nodes
-            if (!FemApplication.GetNodes(ref femapNodes, ref femapPositions)) return true;
+            if (!FemApplication.GetNodes(ref femapNodes, ref femapPositions)) return false;
             // Sizes the collection by the highest ID so AddAndNotResize can place each node
             // without growing.
             if (femapNodes != null && femapNodes.Length > 0) _nodes.DefineMaxId(femapNodes.Max());
@@ -81,7 +82,7 @@ namespace ThicknessPlot {
 
 
             if (!FemApplication.GetProperties(ref propIds, ref propTitles, ref doubleProps, ref
-                intProps, ref propTypes, ref doubleOutlineProps, ref propOutlineColors, ref propColors)) return false;
+                intProps, ref propTypes, ref doubleOutlineProps, ref propColors, ref propOutlineColors)) return false;
 
             if (propIds != null && propIds.Length != 0) {
                 Properties.DefineMaxId(propIds.Max());
@@ -116,14 +117,14 @@ namespace ThicknessPlot {
                 // return.
                 var propertiesDictionaries = Properties.ToDictionary(p => p.ID, p => p);
 
-                Elements.DefineMaxId(FemApplication.MaxEntityId(EntityType.Elem));
+                Elements.DefineMaxId(FemApplication.MaxEntityId(EntityType.Element));
 
                 // Walks every element type up to Fitting, appending each batch to the same
                 // collection.
                 for (var elType = FemElementType.First; elType <= FemElementType.Fitting; elType++) {
                     // Fitting is skipped once the collection already holds as many elements as the
                     // application reports.
-                    if (elType == FemElementType.Fitting && Elements.Count == FemApplication.EntityCount(EntityType.Elem)) continue;
+                    if (elType == FemElementType.Fitting && Elements.Count == FemApplication.EntityCount(EntityType.Element)) continue;
 
 
                     int[] femapElements = null;

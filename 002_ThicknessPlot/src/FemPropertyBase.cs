@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 using DALTEDOR.FEM;
 using DALTEDOR.FEMInterface.Enums;
+using ElementType = DALTEDOR.FemapAPI.Enums.FemapElementType;
 
 namespace ThicknessPlot {
     public class FemNode : Subject {
@@ -120,7 +121,9 @@ namespace ThicknessPlot {
         public virtual int StressResultCount { get { return 0; } }
 
 
-        public virtual FemPropertyType Type { get { return FemPropertyType.None; } }
+        private readonly FemPropertyType _type = FemPropertyType.None;
+
+        public virtual FemPropertyType Type { get { return _type; } }
 
         public virtual bool HasMaterial {
             get { return true; }
@@ -199,11 +202,44 @@ namespace ThicknessPlot {
                     DaltedorTopology = DaltedorElementTopology.None;
                     break;
             }
+            _type = GetPropertyType(type);
             // Runs after DaltedorTopology is set, so overrides of the readers can rely on it.
             ReadData(props, flags);
         }
 
         public FemProperty(int id, string title) : base(id, title, "") {
+        }
+
+        /// <summary>
+        /// The kind of the host's property type; types with no kind here give None.
+        /// </summary>
+        private static FemPropertyType GetPropertyType(ElementType type) {
+            switch (type) {
+                case ElementType.LRod: return FemPropertyType.Rod;
+                case ElementType.LBar: return FemPropertyType.Bar;
+                case ElementType.LTube: return FemPropertyType.Tube;
+                case ElementType.LBeam:
+                case ElementType.PBeam: return FemPropertyType.Beam;
+                case ElementType.LSpring: return FemPropertyType.Spring;
+                case ElementType.LCurvedBeam: return FemPropertyType.CurvedBeam;
+                case ElementType.LCurvedTube: return FemPropertyType.CurvedTube;
+                case ElementType.LGap: return FemPropertyType.Gap;
+                case ElementType.LShear:
+                case ElementType.PShear: return FemPropertyType.ShearPanel;
+                case ElementType.LMembrane:
+                case ElementType.PMembrane: return FemPropertyType.Membrane;
+                case ElementType.LBending:
+                case ElementType.PBending: return FemPropertyType.Bending;
+                case ElementType.LPlate:
+                case ElementType.PPlate: return FemPropertyType.Plate;
+                case ElementType.LPlaneStrain:
+                case ElementType.PPlaneStrain: return FemPropertyType.PlaneStrain;
+                case ElementType.LSolid:
+                case ElementType.PSolid: return FemPropertyType.Solid;
+                case ElementType.LMass: return FemPropertyType.Mass;
+                case ElementType.LRigid: return FemPropertyType.Rigid;
+                default: return FemPropertyType.None;
+            }
         }
 
         private void ReadData(double[] props, int[] flags) {

@@ -101,9 +101,8 @@ namespace ThicknessPlot {
             for (var i = 2; i <= neighboursNodes.Count - 1; i++) {
                 var angle = Vector.AngleBetweenSurfaceAndLine(surfaceNormal, new[] { neighboursNodes[i].X - secondNode.X, neighboursNodes[i].Y - secondNode.Y, neighboursNodes[i].Z - secondNode.Z });
                 var angleDeg = angle * 180 / Math.PI;
-                // Compares radians with 180 - AngleTolerance; only the degree value checks the
-                // lower bound.
-                if (angleDeg < AngleTolerance | angle > 180 - AngleTolerance) continue;
+                // A neighbour within AngleTolerance degrees of the plane lies in it.
+                if (angleDeg < AngleTolerance | angleDeg > 180 - AngleTolerance) continue;
                 return true;
             }
             return false;

@@ -10,10 +10,10 @@
       /// </summary>
       public class MaterialUpdater
       {
-          private TitledSubjectCollectionList<FemMaterial> _materials = new TitledSubjectCollectionList<FemMaterial>();
+          private TitledSubjectCollection<FemMaterial> _materials = new TitledSubjectCollection<FemMaterial>();
           public double ExtraMass { get; set; }
 
-          public TitledSubjectCollectionList<FemMaterial> Materials
+          public TitledSubjectCollection<FemMaterial> Materials
           {
               get {
                   return _materials;

@@ -411,8 +411,7 @@ namespace ThicknessPlot
         /// </summary>
         public bool CalculateParameters(ref string errMessage)
         {
-            FemApplication.GetEntitiesFromGroup(_elementGroupId, EntityType.Elem, ref _elemIDs);
-            if (_elemIDs.Count() == 0)
+            if (!FemApplication.GetEntitiesFromGroup(_elementGroupId, EntityType.Element, ref _elemIDs) || _elemIDs.Count() == 0)
             {
                 errMessage = "Group is empty. Select Group with elements";
                 return false;
@@ -453,7 +452,7 @@ namespace ThicknessPlot
             FemApplication.SetElementColorProperty();
             // _plotGroupId is passed by ref, so the group ID returned here is the one the texts
             // are attached to.
-            FemApplication.PutGroup(EntityTypeNe.Elem, _elemIDs, ref _plotGroupId, "ThicknessPlot");
+            FemApplication.PutGroup(EntityTypeNe.Element, _elemIDs, ref _plotGroupId, "ThicknessPlot");
 
             _texts.Clear();
 

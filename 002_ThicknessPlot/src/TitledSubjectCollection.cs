@@ -1,6 +1,5 @@
   using System.Collections.Generic;
   using System.Linq;
-  using DALTEDOR.Core.Extensions;
   using DALTEDOR.Core.GenericModels;
 
   namespace ThicknessPlot

@@ -39,7 +39,7 @@ namespace MassTuner {
 	    int _signsAfterComa = Settings.Default.DigitsForComa;
 
         private MaterialUpdater _updater;
-		const string DeltaMassColumnName = "ColumnDeltaMass";
+		const string DeltaMassColumnName = "columnDeltaMass";
 
 		private TextBox txtModel;
 		private Label lblModel;
@@ -97,18 +97,18 @@ namespace MassTuner {
 
 		private void ConnectToFemap()
 		{
-
+			// A failed connection leaves an empty updater, so the window opens with no materials.
+			_updater = new MaterialUpdater();
 			if ( FemApplication.Connect2(false))
 			{
 				// Update ActiveModelName and ActiveModelPath
 				GetModelName();
 				// Update Active Model Id
-				if ( FemApplication.GetActivateModelId( ref _temporaryId ))
+				if ( FemApplication.GetActivateModelId( out _temporaryId ))
 				{
 					_activeModelId = _temporaryId;
 				}
 				_connected = true;
-				_updater = new MaterialUpdater();
 				_updater.ReadData( );
 			}
 		}
@@ -137,7 +137,7 @@ namespace MassTuner {
 			if ( _connected )
 			{
 				// Disconnected?
-				if ( FemApplication.GetActivateModelId( ref _temporaryId ))
+				if ( FemApplication.GetActivateModelId( out _temporaryId ))
 				{
 					// Model changed?
 					if ( _activeModelId != _temporaryId )
@@ -155,7 +155,7 @@ namespace MassTuner {
 			}
 		}
 
-		private void DisplayOnGridView( TitledSubjectCollectionList<FemMaterial> material )
+		private void DisplayOnGridView( TitledSubjectCollection<FemMaterial> material )
 		{
 			dataGridView1.Rows.Clear();
 
@@ -466,7 +466,7 @@ namespace MassTuner {
 		private bool IsSameModel()
 		{
 			long temporaryId = 0;
-			if ( FemApplication.GetActivateModelId( ref _temporaryId ))
+			if ( FemApplication.GetActivateModelId( out _temporaryId ))
 				temporaryId = _temporaryId;
 			
 			if(temporaryId == _activeModelId)
@@ -769,6 +769,7 @@ namespace MassTuner {
 			// 
 			// timer1
 			// 
+			timer1.Enabled = true;
 			timer1.Tick += timer1_Tick;
 			// 
 			// btnDistribute

@@ -1154,8 +1154,8 @@ namespace DALTEDOR.FEM
         }
 
         /// <summary>
-        /// Each non-empty assignment adds another copy of the name step to the chain, and every
-        /// copy draws the latest name. Null or empty values are ignored and add nothing.
+        /// Each non-empty assignment puts the name step in the chain once; it draws the latest
+        /// name. Null or empty values are ignored and add nothing.
         /// </summary>
         public static string CorporateName
         {
@@ -1166,6 +1166,7 @@ namespace DALTEDOR.FEM
                 AddWatermarkDelegate corporateWatermark = AddCorporateName;
                 // In a multicast delegate the return value of the last step wins. All steps draw
                 // on the same bitmap and return it, so the result is the drawn-on bitmap.
+                _addWatermark -= corporateWatermark;
                 _addWatermark += corporateWatermark;
             }
         }

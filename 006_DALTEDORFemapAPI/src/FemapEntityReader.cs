@@ -2624,6 +2624,8 @@ namespace DALTEDOR.FemapAPI
 						select.AddRule(27, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //connector
 						select.AddRule(29, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //rigid elem 
 						select.AddRule(9, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //rod
+						select.AddRule(21, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //beam
+						select.AddRule(22, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE); //tube
                         selection.RemoveSet(select.ID); // leaves out above ones
 						break;
                     }
@@ -3004,15 +3006,14 @@ namespace DALTEDOR.FemapAPI
                         }
                     }
                     break;
-                // The plot has content only if some value is both at or below minimum and at or
-                // above maximum. Such a value exists only when maximum is not greater than
-                // minimum.
+                // The plot has content if any value lies outside the range: at or below minimum, or
+                // at or above maximum.
                 case PlotLimit.MinimumBeginAndMaximumEnd:
                     if (absolute)
                     {
                         for (int i = 0; i <= values.Count() - 1; i++)
                         {
-                            if ((Math.Abs(values[i]) <= minimum && (Math.Abs(values[i]) >= maximum)))
+                            if ((Math.Abs(values[i]) <= minimum || (Math.Abs(values[i]) >= maximum)))
                             {
                                 return false;
                             }
@@ -3022,7 +3023,7 @@ namespace DALTEDOR.FemapAPI
                     {
                         for (int i = 0; i <= values.Count() - 1; i++)
                         {
-                            if ((values[i] <= minimum && (values[i] >= maximum)))
+                            if ((values[i] <= minimum || (values[i] >= maximum)))
                             {
                                 return false;
                             }

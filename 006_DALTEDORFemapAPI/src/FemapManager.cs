@@ -220,7 +220,9 @@ namespace DALTEDOR.FemapAPI
 
             foreach (Process process in allProcesses)
             {
-                if (!process.ProcessName.ToLower().Contains(global::FemapAPI.Resources.Resources.FemapProcessName)) continue;
+                // A process that has ended since the listing has no name to read any more.
+                try { if (!process.ProcessName.ToLower().Contains(global::FemapAPI.Resources.Resources.FemapProcessName)) continue; }
+                catch (InvalidOperationException) { continue; }
                 femProcesses.Add(process);       
             }
 

@@ -161,10 +161,11 @@ namespace femap
         internal string WriteLine()
         {
             var sb = new StringBuilder(Kind).Append(' ').Append(ID.ToString(CultureInfo.InvariantCulture));
+            var blank = Activator.CreateInstance(GetType(), true);
             foreach (var f in Fields(GetType()).Skip(1))
             {
                 if (f.FieldType.IsGenericType && f.FieldType != typeof(List<int>)) continue; // written by ExtraFields
-                var text = Format(f.GetValue(this));
+                var text = Format(f.GetValue(this), f.GetValue(blank) is Array d && d.Length == 0);
                 if (text != null) sb.Append(' ').Append(FileName(f)).Append('=').Append(text);
             }
             foreach (var extra in ExtraFields()) sb.Append(' ').Append(extra);
@@ -173,8 +174,11 @@ namespace femap
 
         private static string Num(double d) { return d.ToString("R", CultureInfo.InvariantCulture); }
 
-        /// <summary>A value's text, or null for a default (0, false, empty) value, which is not written.</summary>
-        internal static string Format(object v)
+        /// <summary>
+        /// A value's text, or null for a default (0, false, empty) value, which is not written. An
+        /// array that starts empty (whole) is written whole, so that it keeps its length.
+        /// </summary>
+        internal static string Format(object v, bool whole = false)
         {
             switch (v)
             {
@@ -186,6 +190,7 @@ namespace femap
                 case int i: return i == 0 ? null : i.ToString(CultureInfo.InvariantCulture);
                 case Array a:
                     var items = a.Cast<object>().Select(x => x is double d2 ? Num(d2) : x is bool b2 ? (b2 ? "1" : "0") : Convert.ToString(x, CultureInfo.InvariantCulture)).ToList();
+                    if (whole && items.Count > 0) return string.Join(",", items);
                     var nonDefault = items.Select((x, i) => new { x, i }).Where(p => p.x != "0" && p.x != "").ToList();
                     if (nonDefault.Count == 0) return null;
                     var last = nonDefault[nonDefault.Count - 1].i;
