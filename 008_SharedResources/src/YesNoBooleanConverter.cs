@@ -26,10 +26,5 @@ namespace SharedResources
             }
             return base.ConvertFrom(context, culture, value);
         }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new[] { true, false });
-        }
     }
 }
