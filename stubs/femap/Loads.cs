@@ -78,10 +78,7 @@ namespace femap
             }
             if (next == null) return zReturnCode.FE_FAIL;
             loadCursor = next.ID;
-            var copy = (Entity)Activator.CreateInstance(next.GetType());
-            copy.m = m;
-            copy.CopyFrom(next);
-            load = copy;
+            load = next.Clone();
             return zReturnCode.FE_OK;
         }
     }
@@ -220,10 +217,7 @@ namespace femap
                 : m.All<BCNode>().FirstOrDefault(b => b.setID == ID && b.ID > bcCursor);
             if (next == null) return zReturnCode.FE_FAIL;
             bcCursor = next.ID;
-            var copy = (Entity)Activator.CreateInstance(next.GetType());
-            copy.m = m;
-            copy.CopyFrom(next);
-            bc = copy;
+            bc = next.Clone();
             return zReturnCode.FE_OK;
         }
     }
@@ -246,10 +240,7 @@ namespace femap
                 : m.All<BCNode>().FirstOrDefault(b => b.BCDefinitionID == ID && b.setID == setID && b.ID > bcCursor);
             if (next == null) return zReturnCode.FE_FAIL;
             bcCursor = next.ID;
-            var copy = (Entity)Activator.CreateInstance(next.GetType());
-            copy.m = m;
-            copy.CopyFrom(next);
-            bc = copy;
+            bc = next.Clone();
             return zReturnCode.FE_OK;
         }
     }
