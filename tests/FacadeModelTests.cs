@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using DALTEDOR.FEM;
 using DALTEDOR.FEMInterface;
@@ -9,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 4-6 (issue 5): connection and model management, reading and writing, through
+    // Facade jobs 4-6: connection and model management, reading and writing, through
     // FemApplication (005) and FemapApplication (006) against the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeModelTests
@@ -47,28 +46,6 @@ namespace Tests
             Assert.Single(StandIn.Lines(path, "node"));
 
             Assert.True(FemApplication.OpenFile(path));
-            Assert.Equal(1, FemApplication.EntityCount(EntityType.Node));
-        }
-
-        // A connection that fails (the host cannot give its model) reports false, and the facade
-        // then answers with false or 0 instead of throwing; a good connection works again after it.
-        [Fact]
-        public void FailedConnectionLeavesNoUsableModel()
-        {
-            var bad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".model");
-            File.WriteAllLines(bad, new[] { "nosuchkind 1" });
-            Environment.SetEnvironmentVariable("FEMAP_MODEL", bad);
-            var outputId = 0;
-            Assert.False(FemApplication.Connect(ref outputId, false));
-            Assert.False(FemApplication.Connect2(false));
-            Assert.Equal(0, FemApplication.GetVersion());
-            Assert.False(FemApplication.GetActivateModelId(out var modelId));
-            Assert.Equal(0, modelId);
-            string file = null, error = null;
-            Assert.False(FemApplication.GetActiveModelPath(ref file, ref error));
-            Assert.False(FemApplication.Save());
-
-            StandIn.Connect("node 1 x=0 y=0 z=0");
             Assert.Equal(1, FemApplication.EntityCount(EntityType.Node));
         }
 

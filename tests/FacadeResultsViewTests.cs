@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 7-10 (issue 5): results, plotting and previews, views and the graphics capture,
+    // Facade jobs 7-10: results, plotting and previews, views and the graphics capture,
     // through FemApplication against the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeResultsViewTests

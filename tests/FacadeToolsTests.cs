@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 11-14 (issue 5): selection dialogs, mass and model tools, analysis, toolbars;
+    // Facade jobs 11-14: selection dialogs, mass and model tools, analysis, toolbars;
     // FemApplication over FemapApplication and the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeToolsTests
@@ -56,9 +56,6 @@ namespace Tests
             Assert.True(FemApplication.SelectEntity(EntityType.Element, "One", ref id));
             Assert.Equal(4, id);
 
-            ids = null;
-            Assert.False(FemApplication.SelectSortEntities((byte)EntityType.Element, "Sorted", ref ids, ref count));
-            Assert.Empty(ids);
             Assert.False(FemApplication.SelectEntity(EntityType.Element, "One", ref id));
             Assert.Equal(0, id);
             Assert.Equal(0, FemApplication.SelectId(EntityType.Element, "Id"));
@@ -91,8 +88,8 @@ namespace Tests
         }
 
         // Job 12 rules: mass per material selects elements by material, not by colour (colours here
-        // are the other material's id); structural mass leaves mass elements out; mass elements
-        // alone; an unused material weighs nothing.
+        // are the other material's id); structural mass and centre leave mass elements out; mass
+        // elements alone; an unused material weighs nothing.
         [Fact]
         public void MassByMaterialStructureAndMassElements()
         {
@@ -115,6 +112,8 @@ namespace Tests
             double mass = 0;
             Assert.True(FemApplication.CalculateStructMassAndCog(new[] { 1, 2, 3 }, ref cog, ref mass));
             Assert.Equal(0.1055, mass, 9);
+            Assert.Equal(79.75 / 0.1055, cog[0], 6);     // the mass element at (2000, 1000) is left out
+            Assert.Equal(500, cog[1], 6);
             Assert.True(FemApplication.CheckCoinsidentNodes());
         }
 

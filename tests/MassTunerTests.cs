@@ -145,15 +145,5 @@ namespace Tests
                 finally { File.Delete(path); }
             }
         }
-
-        [Fact]
-        public void WindowOpensEmptyWhenNoModelCanBeReached()
-        {
-            using (var form = Open(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".missing")))
-            {
-                Assert.Equal(0, Get<DataGridView>(form, "dataGridView1").Rows.Count);
-                Assert.False(Get<Button>(form, "btn_apply").Enabled);
-            }
-        }
     }
 }

@@ -165,20 +165,8 @@ namespace Tests
                 Assert.Equal(JointType.LengthBased, joints[7]);  // two beams at 90 degrees
                 Assert.Equal(JointType.Beam, joints[8]);         // free beam end
                 Assert.Equal(JointType.System, joints[1]);       // plate only
-            }
-            finally { File.Delete(path); }
-        }
-
-        [Fact]
-        public void ThreeBeamsAreA3DJointOutOfPlaneAndLengthBasedInPlane()
-        {
-            FemModel model;
-            var path = Connect(out model, Frame);
-            try
-            {
-                var joints = FindJoints(model);
-                Assert.Equal(JointType.ElementAxes, joints[20]);
-                Assert.Equal(JointType.LengthBased, joints[30]);
+                Assert.Equal(JointType.ElementAxes, joints[20]); // three beams out of plane
+                Assert.Equal(JointType.LengthBased, joints[30]); // three beams in one plane
                 Assert.Equal(JointType.Beam, joints[23]);
             }
             finally { File.Delete(path); }

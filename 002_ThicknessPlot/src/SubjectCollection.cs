@@ -176,6 +176,10 @@ namespace ThicknessPlot {
         }
 
         public virtual void AddCollectionAndNotResize(List<T> values) {
+            // Handlers are detached during the bulk add and reattached at the end; any subscriber
+            // added before this call is removed along the way.
+            CollectionChanged -= OnCollectionChanged;  //Unsubscribe otherwise will very slow
+
             foreach (T value in values) {
                 Subjects.Add(value);
                 if (value.ID > MaximumSubjectId) {
@@ -189,6 +193,8 @@ namespace ThicknessPlot {
                 // per-item notice.
                 this.OnSubjectAddedNoCollectionChanged(value);
             }
+
+            this.CollectionChanged += OnCollectionChanged; //Subscribe, subjects need to be added to view
         }
 
         protected virtual void AddMessageHandlers(T value) {

@@ -411,7 +411,8 @@ namespace ThicknessPlot
         /// </summary>
         public bool CalculateParameters(ref string errMessage)
         {
-            if (!FemApplication.GetEntitiesFromGroup(_elementGroupId, EntityType.Element, ref _elemIDs) || _elemIDs.Count() == 0)
+            FemApplication.GetEntitiesFromGroup(_elementGroupId, EntityType.Element, ref _elemIDs);
+            if (_elemIDs.Count() == 0)
             {
                 errMessage = "Group is empty. Select Group with elements";
                 return false;

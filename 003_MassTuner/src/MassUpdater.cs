@@ -97,8 +97,7 @@ namespace MassTuner {
 
 		private void ConnectToFemap()
 		{
-			// A failed connection leaves an empty updater, so the window opens with no materials.
-			_updater = new MaterialUpdater();
+
 			if ( FemApplication.Connect2(false))
 			{
 				// Update ActiveModelName and ActiveModelPath
@@ -109,6 +108,7 @@ namespace MassTuner {
 					_activeModelId = _temporaryId;
 				}
 				_connected = true;
+				_updater = new MaterialUpdater();
 				_updater.ReadData( );
 			}
 		}

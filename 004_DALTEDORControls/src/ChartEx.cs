@@ -99,6 +99,7 @@ namespace DALTEDOR.Controls
             if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
                 this.SaveImage(saveFileDialog.FileName, ImageFormat.Bmp);
+                MessageBox.Show(Type.Missing.ToString());
             }
         }
 

@@ -448,7 +448,7 @@ namespace DALTEDOR.FEM
         // get entity title of default model
         public static string GetEntityTitle(TitledEntityType type, int id)
         {
-            // Starts as an empty string, but the out call overwrites it, so the result is whatever
+            // Starts as an empty string, but the ref call overwrites it, so the result is whatever
             // the program reports for the id.
             var title = "";
             FemProgram.GetEntityTitle(type, id, ref title);
@@ -1798,8 +1798,8 @@ namespace DALTEDOR.FEM
         }
 
         /// <summary>
-        /// Always connects non-embedded and throws away the model output id. A failed Connect
-        /// leaves no connection, so callers test for null afterward.
+        /// Always connects non-embedded and throws away the model output id. The result of Connect
+        /// is not checked, so callers test Connected or null afterward.
         /// </summary>
         private static void ConnectToFemap()
         {
@@ -1807,7 +1807,7 @@ namespace DALTEDOR.FEM
             ((FemapApplication)_femProgram).Error += new FemapApplication.ErrorMessage(FEMProhram_ErrorMessage);
             ((FemapApplication)_femProgram).DefaultM += new FemapApplication.DefaultMessage(FEMProhram_Message);
             var modelOutputId = 0;
-            if (!_femProgram.Connect(ref modelOutputId, false)) _femProgram = null;
+            _femProgram.Connect(ref modelOutputId, false);
         }
 
         // gets the color number that is closest to the given color

@@ -217,9 +217,9 @@ namespace DALTEDOR.FemapAPI
 
                 var factorList = new int[nodes.Length];
                 var weightingFactorList = new double[nodes.Length];
-                // Each dependent node has six release flags. With slaveDof given, flag r of every
-                // node uses slaveDof[r], as masterDof does for the master node. Weights are all 1
-                // and the factor list stays zero.
+                // Each dependent node has six release flags. With slaveDof given, all six flags of
+                // node i use slaveDof[i], so slaveDof is indexed per node and needs nodes.Length
+                // entries. Weights are all 1 and the factor list stays zero.
                 var releaseFlagList = new int[nodes.Length*6];
 
                 if (slaveDof == null)
@@ -242,7 +242,7 @@ namespace DALTEDOR.FemapAPI
 
                         for (int r = 0; r <= 5; r++)
                         {
-                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[r]);
+                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[i]);
                         }
                     }
                 }
@@ -276,6 +276,9 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 femap.Elem element = _femap.feElem;
+                // Reads element 6 into the shared object before it is overwritten. If that element
+                // is missing, fields not set below keep their previous values.
+                element.Get(06);
                 if (elementId <= 0)
                 {
                     elementId = System.Convert.ToInt32(element.NextEmptyID());

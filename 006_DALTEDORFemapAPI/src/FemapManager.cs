@@ -220,9 +220,7 @@ namespace DALTEDOR.FemapAPI
 
             foreach (Process process in allProcesses)
             {
-                // A process that has ended since the listing has no name to read any more.
-                try { if (!process.ProcessName.ToLower().Contains(global::FemapAPI.Resources.Resources.FemapProcessName)) continue; }
-                catch (InvalidOperationException) { continue; }
+                if (!process.ProcessName.ToLower().Contains(global::FemapAPI.Resources.Resources.FemapProcessName)) continue;
                 femProcesses.Add(process);       
             }
 
@@ -304,7 +302,7 @@ namespace DALTEDOR.FemapAPI
             bool result = true;
             try
             {
-                FemapApp = (femap.model)Interaction.GetObject("", "femap.model");
+                FemapApp = (femap.model)Interaction.GetObject(null, "femap.model");
             }
             catch (Exception)
             {
@@ -319,7 +317,7 @@ namespace DALTEDOR.FemapAPI
                     if (FemapComRegistryExist())
                         return false;
                     if (CreateFemapComKeys())
-                        FemapApp = (femap.model)Interaction.GetObject("", "femap.model");
+                        FemapApp = (femap.model)Interaction.GetObject(null, "femap.model");
                 }
                 catch (Exception)
                 {

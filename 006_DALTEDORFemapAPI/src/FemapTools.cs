@@ -276,7 +276,7 @@ namespace DALTEDOR.FemapAPI
                     ref massTotal, ref volume, ref area, ref cogX, ref cogY, ref cogZ, ref tensor,
                     ref vectorPrincInertias, ref centerOfGravity, ref matrix, ref vectorPrincAxes);
 
-                var result = (double[])centerOfGravity;
+                var result = (double[])tensor;
                 coG = new[] { result[0], result[1], result[2] };
 
                 // The mass is taken from the fourth reference slot, not the sixth slot used by the
@@ -794,6 +794,9 @@ namespace DALTEDOR.FemapAPI
                 lSet2 = null;
                 lSet2 = _femap.feSet;
 
+                // The value 8 is added to the load-set set before the loop starts.
+                lSet2.Add(8);
+
                 var forceBalance = new double[8];
                 int[] lcIDs;
                 lcIDs = null;
@@ -812,7 +815,6 @@ namespace DALTEDOR.FemapAPI
                     nSet2.Add(nodeIDs[n]);
 
                     // find load sets for this node
-                    lSet2.clear();
                     lSet2.AddRule(nodeIDs[n], femap.zGroupDefinitionType.FGD_LOAD_AT_SET);
                     lcIDs = null;
                     lSet2.GetArray(ref cnt, ref value);

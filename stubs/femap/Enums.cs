@@ -108,7 +108,7 @@ namespace femap
     /// <summary>Group and set rules; 006 also casts other numbers in.</summary>
     public enum zGroupDefinitionType
     {
-        FGD_ELEM_BYTYPE = 20, FGD_ELEM_BYSHAPE = 21, FGD_ELEM_ATSURFACE = 22, FGD_ELEM_COLOR = 23,
+        FGD_ELEM_BYTYPE = 20, FGD_ELEM_BYSHAPE = 21, FGD_ELEM_ATSURFACE = 22,
         FGD_ELEM_TYPE = 24, FGD_LOAD_AT_SET = 25, FGD_NODE_ATELEM = 26, FGD_NODE_ONCURVE = 27,
         FGD_NODE_ONPOINT = 28, FGD_NODE_ONSURFACE = 29, FGD_ELEM_BYMATL = 30
     }

@@ -127,8 +127,6 @@ namespace femap
                     return All<Elem>().Where(e => (int)e.topology == value).Select(e => e.ID);
                 case zGroupDefinitionType.FGD_ELEM_BYMATL:
                     return All<Elem>().Where(e => Find<Prop>(e.propID)?.matlID == value).Select(e => e.ID);
-                case zGroupDefinitionType.FGD_ELEM_COLOR:
-                    return All<Elem>().Where(e => e.color == value).Select(e => e.ID);
                 case zGroupDefinitionType.FGD_NODE_ATELEM:
                     var el = Find<Elem>(value);
                     return el == null ? new int[0] : el.node.Concat(el.nodeList).Where(n => n > 0).Distinct();
