@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -58,28 +60,68 @@ namespace Tests
             return (T) parent.Controls.Find(name, true).Single();
         }
 
+        // Raises a drag on the chart as the mouse would.
+        private class DraggedChart : ChartEx
+        {
+            public void Drag(int fromX, int fromY, int toX, int toY)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, fromX, fromY, 0));
+                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, toX, toY, 0));
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, toX, toY, 0));
+            }
+        }
+
+        // Mono's X11 clipboard takes an image but cannot hand one back (Clipboard.GetImage gives null),
+        // so the image is read where that clipboard holds it.
+        private static Image ClipboardImage()
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object held = x11.GetField("Clipboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            return (Image) held.GetType().GetMethod("GetImage").Invoke(held, null);
+        }
+
+        // No window manager runs under Xvfb to give a shown form the input focus that SendKeys needs.
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
         [Fact]
-        public void ChartExCopiesItsImage()
+        public void ChartExCopiesItsImageUnzoomsAndPans()
         {
             OnUiThread(() =>
             {
-                // Mono's System.Windows.Forms.DataVisualization leaves Chart.BeginInit and SaveImage
-                // unimplemented, so there ChartEx cannot even be built: accept only that failure.
-                Exception unbuilt = Record.Exception(() => new ChartEx().Dispose());
-                if (unbuilt != null)
+                using (var form = new Form())
                 {
-                    Assert.IsType<NotImplementedException>(unbuilt);
-                    Assert.Equal(typeof(Chart).Assembly, unbuilt.TargetSite.DeclaringType.Assembly);
-                    return;
-                }
-                using (var chart = new ChartEx { Size = new Size(320, 200) })
-                {
-                    chart.ChartAreas.Add(new ChartArea("Main"));
-                    chart.Series.Add(new Series("Mass"));
-                    chart.Series[0].Points.AddXY(1, 2);
+                    var chart = new DraggedChart { Size = new Size(400, 200) };
+                    var area = new ChartArea("Main");
+                    area.AxisX.Maximum = 10;
+                    area.AxisY.Maximum = 100;
+                    chart.ChartAreas.Add(area);
+                    form.Controls.Add(chart);
+                    form.Show();
+
                     chart.ContextMenuStrip.Items[0].PerformClick();
-                    using (Image copied = Clipboard.GetImage())
-                        Assert.Equal(chart.Size, copied.Size);
+                    Assert.Equal(chart.Size, ClipboardImage().Size);
+
+                    // Unzoom views each axis from its Minimum to its Maximum.
+                    area.AxisX.ScaleView.Zoom(2, 4);
+                    chart.ContextMenuStrip.Items[4].PerformClick();
+                    Assert.Equal(new[] { 0.0, 10, 0, 100 }, new[] { area.AxisX.ScaleView.ViewMinimum,
+                        area.AxisX.ScaleView.ViewMaximum, area.AxisY.ScaleView.ViewMinimum, area.AxisY.ScaleView.ViewMaximum });
+
+                    // A Ctrl-drag a quarter of the width right and a quarter of the height up moves the
+                    // axes a quarter of their ranges left and down. Ctrl is held by SendKeys while "a" is down.
+                    chart.KeyDown += (s, e) =>
+                    {
+                        if (e.Control && e.KeyCode == Keys.A) chart.Drag(100, 100, 200, 50);
+                    };
+                    IntPtr display = XOpenDisplay(IntPtr.Zero);
+                    XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+                    XCloseDisplay(display);
+                    chart.Focus();
+                    SendKeys.SendWait("^a");
+                    Assert.Equal(new[] { -2.5, 7.5, -25, 75 },
+                        new[] { area.AxisX.Minimum, area.AxisX.Maximum, area.AxisY.Minimum, area.AxisY.Maximum });
                 }
             });
         }
@@ -203,7 +245,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PercentageWindowRunsBeginStepToEndAndThenReportsAborting()
+        public void PercentageWindowRunsBeginStepToStopEndAndThenReportsAborting()
         {
             OnUiThread(() =>
             {
@@ -225,6 +267,8 @@ namespace Tests
                         remaining = Find<Label>(window, "lblRemainingTime").Text;
                     }));
                     abortingWhileRunning = window.IsAborting;
+                    // Stop disables the window; End closes it all the same, so ShowDialog returns.
+                    window.Invoke((MethodInvoker) (() => Find<Button>(window, "stopButton").PerformClick()));
                     window.End();
                 });
                 worker.Start();

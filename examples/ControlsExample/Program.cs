@@ -78,27 +78,13 @@ namespace ControlsExample
 
         private static Control CreateChart(Point location, Size size)
         {
-            try
-            {
-                var chart = new ChartEx { Location = location, Size = size };
-                chart.ChartAreas.Add(new ChartArea("Main"));
-                var series = new Series("Mass") { ChartType = SeriesChartType.Line };
-                for (int i = 0; i <= 10; i++)
-                    series.Points.AddXY(i, i * i);
-                chart.Series.Add(series);
-                return chart;
-            }
-            catch (NotImplementedException e)
-            {
-                // Mono's System.Windows.Forms.DataVisualization leaves Chart.BeginInit (and SaveImage,
-                // Zoom, PrintPreview) unimplemented, so ChartEx runs only on .NET Framework.
-                return new Label
-                {
-                    Location = location, Size = size, BorderStyle = BorderStyle.FixedSingle,
-                    TextAlign = ContentAlignment.MiddleCenter,
-                    Text = "ChartEx needs .NET Framework's charting: this runtime's Chart throws\n" + e.StackTrace.Split('\n')[0].Trim()
-                };
-            }
+            // One chart area with set axis limits, which ChartEx's unzoom and Ctrl-drag panning use.
+            var chart = new ChartEx { Location = location, Size = size, BackColor = Color.White };
+            var area = new ChartArea("Main");
+            area.AxisX.Maximum = 10;
+            area.AxisY.Maximum = 100;
+            chart.ChartAreas.Add(area);
+            return chart;
         }
 
         private void AddLabel(string text, int x, int y)

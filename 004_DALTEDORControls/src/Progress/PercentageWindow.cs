@@ -267,6 +267,8 @@ namespace DALTEDOR.Controls.Progress
         {
             // Close, not DialogResult, so this ends the window whether it was shown with Show or
             // ShowDialog.
+            // Stop disables the window, and under Mono a disabled form does not close.
+            Enabled = true;
             Close();
         }
 
