@@ -52,7 +52,7 @@ namespace DALTEDOR.ApplicationLevel
         {
             var arr = Application.ProductVersion.Split('.');
             var str = arr[0] + "." + arr[1];
-            return Double.Parse(str);
+            return Double.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public bool DaltedorReportingLicense { get; set; }
