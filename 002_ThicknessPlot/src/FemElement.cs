@@ -273,6 +273,12 @@ namespace ThicknessPlot
                     case DaltedorElementTopology.Volume:
                         switch (_topology)
                         {
+                            case ElementTopology.Tetra4:
+                            case ElementTopology.Tetra10:
+                                return 4;
+                            case ElementTopology.Weld:
+                            case ElementTopology.Weld15:
+                                return 5;
                             case ElementTopology.Brick:
                             case ElementTopology.Brick20:
                                 return 6;
@@ -291,10 +297,18 @@ namespace ThicknessPlot
             _topology = topology;
             _index = index;
             FemProperty = femProperty;
-            // An empty node array leaves Nodes null, so members that read Nodes throw for such
-            // elements. The orientation, release and offset arguments are not stored here.
+            // An empty node array leaves Nodes and Orientation null, so members that read Nodes
+            // throw for such elements. The release argument is not stored here.
             if (nodes.Any())
+            {
                 Nodes = nodes;
+                SetLineElementInfo(orientX, orientY, orientZ, orientNode);
+            }
+            if (offsets != null && offsets.Length >= 6)
+            {
+                _endAOffset = new[] { offsets[0], offsets[1], offsets[2] };
+                _endBOffset = new[] { offsets[3], offsets[4], offsets[5] };
+            }
         }
 
         private static int GetTrueAmount(bool[] list)
