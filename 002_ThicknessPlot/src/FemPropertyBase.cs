@@ -303,13 +303,13 @@ namespace ThicknessPlot {
         }
 
         /// <summary>
-        /// Differing Type returns true. Fields are compared up to prop's length, which throws if it
+        /// Differing Type returns false. Fields are compared up to prop's length, which throws if it
         /// is longer than this Fields.
         /// </summary>
         public override bool UpdateEquals(Subject obj) {
             var prop = (FemProperty)obj;
             if (prop == null) return false;
-            if (prop.Type != Type) return true;
+            if (prop.Type != Type) return false;
             if (prop.Fields.Where((t, i) => t != Fields[i]).Any()) {
                 return false;
             }
