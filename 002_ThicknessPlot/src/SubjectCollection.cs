@@ -176,8 +176,8 @@ namespace ThicknessPlot {
         }
 
         public virtual void AddCollectionAndNotResize(List<T> values) {
-            // Handlers are detached during the bulk add and reattached at the end; any subscriber
-            // added before this call is removed along the way.
+            // Handlers are detached during the bulk add and a reset is raised at the end; any
+            // subscriber added before this call is removed along the way.
             CollectionChanged -= OnCollectionChanged;  //Unsubscribe otherwise will very slow
 
             foreach (T value in values) {
@@ -194,7 +194,7 @@ namespace ThicknessPlot {
                 this.OnSubjectAddedNoCollectionChanged(value);
             }
 
-            this.CollectionChanged += OnCollectionChanged; //Subscribe, subjects need to be added to view
+            OnCollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)); //Notify, subjects need to be added to view
         }
 
         protected virtual void AddMessageHandlers(T value) {
@@ -231,11 +231,15 @@ namespace ThicknessPlot {
 
         public virtual T Add(T value) {
             // An existing ID swaps the entry in place and raises an update rather than an add; the
-            // replaced subject is not disposed and keeps its handlers, and SubjectIDs still points
-            // to it.
+            // replaced subject is not disposed, its handlers move to the new subject, and
+            // SubjectIDs points to the new subject.
             int existingIndex = GetSubjectIndex(value.ID);
             if (existingIndex > -1) {
+                T ref_old = Subjects[existingIndex];
+                RemoveMessageHandlers(ref ref_old);
                 Subjects[existingIndex] = value;
+                SubjectIDs[value.ID] = value;
+                AddMessageHandlers(value);
                 OnSubjectUpdated(Convert.ToInt32(value.ID), existingIndex);
                 return value;
             }
@@ -329,9 +333,9 @@ namespace ThicknessPlot {
             SubjectIDs[id] = default(T); // The same as =null
             RemoveEmptySubjects();
            
-            // The index reported is the position before the ID-0 entries were removed, so it may
-            // no longer match the list.
-            this.OnSubjectDeleted(id, indexOfDeletedElement);
+            // The index reported is shifted by the ID-0 entries removed before it, so it matches
+            // the list after those removals.
+            this.OnSubjectDeleted(id, indexOfDeletedElement - indicesOfIdZero.Count);
 
             return true;
         }
