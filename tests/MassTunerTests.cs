@@ -141,6 +141,13 @@ namespace Tests
                     Assert.Equal(30, Cell(grid, 3, 1), 6);
                     Assert.Null(grid[3, 2].Value);
                     Assert.Equal(116.5, double.Parse(Get<TextBox>(form, "txtOverallNewMass").Text), 6);
+
+                    // A cleared new mass is no longer pending: it leaves the total, and Apply keeps the density.
+                    Edit(form, grid, 3, 1, "");
+                    Assert.Equal(113.5, double.Parse(Get<TextBox>(form, "txtOverallNewMass").Text), 6);
+                    Call(form, "btn_apply_Click", form, EventArgs.Empty);
+                    Assert.Equal(8150, DensityInFile(path, 1), 6);
+                    Assert.Equal(2700, DensityInFile(path, 2), 6);
                 }
                 finally { File.Delete(path); }
             }

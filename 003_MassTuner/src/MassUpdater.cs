@@ -86,6 +86,8 @@ namespace MassTuner {
 		{
 			// Reallocated on every fill so the arrays match the current material count after a
 			// refresh.
+			if ( _updater == null )
+				return;
 			_newMass = new double[_updater.Materials.Count];
 			_newDensity = new double[_updater.Materials.Count];
 
@@ -255,6 +257,8 @@ namespace MassTuner {
             // sits right after New Mass, as the column order in the grid does.
             dataGridView1.Rows[rowIndex].Cells[columnIndex + 1].Value = string.Empty;
             dataGridView1.Rows[rowIndex].Cells[DeltaMassColumnName].Value = String.Empty;
+            _newMass[rowIndex] = 0.0;
+            _newDensity[rowIndex] = 0.0;
         }
 
         private void HighlightInvalidDensityCell(int columnIndex, int rowIndex, Color color)
@@ -264,6 +268,8 @@ namespace MassTuner {
             // New Density.
             dataGridView1.Rows[rowIndex].Cells[columnIndex - 1].Value = string.Empty;
             dataGridView1.Rows[rowIndex].Cells[DeltaMassColumnName].Value = String.Empty;
+            _newMass[rowIndex] = 0.0;
+            _newDensity[rowIndex] = 0.0;
         }
 
 
@@ -446,12 +452,12 @@ namespace MassTuner {
             foreach (var line in lines)
             {
                 double res;
-                if(Double.TryParse(line, out res))
+                if(!Double.TryParse(line, out res))
                 {
-                    return true;
+                    return false;
                 }              
             }
-            return false;
+            return lines.Length > 0;
         }
 
         private bool CheckIfLineHasMoreThanOneColumn(string[] lines)
@@ -600,6 +606,8 @@ namespace MassTuner {
 
 		private void btn_distibute_Click( object sender, EventArgs e )
 		{
+			if ( _updater == null )
+				return;
 			double newMass = 0.0;
 
 			if ( ConvertTextToNumber(txtMassToDistribute.Text, ref newMass, lblDistributeMass.Text) )
@@ -618,6 +626,8 @@ namespace MassTuner {
 		{
             // The new total comes from the updater using the pending array, so rows still at 0 are
             // handled by that method's own rule.
+            if ( _updater == null )
+                return;
             double currentOverrallMass = _updater.GetNewMassSum(_newMass);
 		    txtOverallNewMass.Text = Math.Round(currentOverrallMass, _signsAfterComa).ToString();
 		    txtDeltaMass.Text = Math.Round(currentOverrallMass - _updater.GetMassSum(), _signsAfterComa).ToString();
@@ -626,6 +636,8 @@ namespace MassTuner {
 
 		private void btn_apply_Click( object sender, EventArgs e )
 		{
+			if ( _updater == null )
+				return;
 			UpdateAndSaveNewMassAndDensity( );
 		}
 
