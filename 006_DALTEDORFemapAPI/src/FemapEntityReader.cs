@@ -1227,10 +1227,11 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 femap.Set set = _femap.feSet;
-                // The set is not cleared between iterations, so each GetArray returns everything
-                // the rules added so far.
+                // The set is cleared at the start of each iteration, so each GetArray returns only
+                // what the current rule added.
                 for (int i = 0; i <= entityIDs.Length - 1; i++)
                 {
+                    set.clear();
                     set.AddRule(entityIDs[i], rule);
                     int[] tempNodesIds = null;
                     int count = 0;
@@ -3388,7 +3389,7 @@ namespace DALTEDOR.FemapAPI
 
             double[] temValues = null;
 
-            if (GetResultsFromOutput(outputSetId, Constants.GridPointForcesOutput[0, 0], ref temValues, ref temIds) < 0)
+            if (GetResultsFromOutput(outputSetId, Constants.GridPointForcesOutput[0, 0], ref temValues, ref temIds) <= 0)
             {
                 return false;
             }
