@@ -142,6 +142,7 @@ namespace Tests
             Assert.True(FemApplication.PutProp(prop, "Plate 8", 1, new[] { 8.0 }, new int[0]));
             var load = -1;
             Assert.True(FemApplication.PutNodalLoadSet(new[] { 2 }, new[] { 0, 0, -500.0 }, EForceType.Force, "Tip", ref load));
+            Assert.False(FemApplication.PutNodalLoadSet(new[] { 2 }, new[] { -500.0 }, EForceType.Force, "Tip", ref load));
             Assert.True(FemApplication.PutConstraintSet(1, "Fixed", new[] { 1 }, new[] { 1, 1, 1, 1, 1, 1 }));
             var group = 0;
             Assert.True(FemApplication.PutGroup(EntityTypeNe.Node, new[] { 1, 2 }, ref group, "Ends"));

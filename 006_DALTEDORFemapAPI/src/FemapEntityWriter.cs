@@ -1111,10 +1111,13 @@ namespace DALTEDOR.FemapAPI
                 loadset.title = title;
                 loadset.Put(id);
 
-                // The results of the two helper calls are ignored, so a failed definition or mesh
-                // write still returns true.
-                PutLoadDefinition(id, (femap.zLoadType) forceType, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId);
-                PutNodalForceMesh(id, loadDefinitionId, nodeIDs, forces, (femap.zLoadType) forceType);
+                // The results of the two helper calls are checked, so a failed definition or mesh
+                // write returns false.
+                if (!PutLoadDefinition(id, (femap.zLoadType) forceType, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId) ||
+                    !PutNodalForceMesh(id, loadDefinitionId, nodeIDs, forces, (femap.zLoadType) forceType))
+                {
+                    return false;
+                }
             }
             catch (Exception e)
             {
@@ -1285,8 +1288,11 @@ namespace DALTEDOR.FemapAPI
                         title2 = title2 + String.Format("Csys: {0}", cSys);
                     }
 
-                    PutLoadDefinition(title2, id, forceType, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId);
-                    PutNodalForceMesh(id, loadDefinitionId, nodeList.ToArray(), vload, forceType, cSys);
+                    if (!PutLoadDefinition(title2, id, forceType, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId) ||
+                        !PutNodalForceMesh(id, loadDefinitionId, nodeList.ToArray(), vload, forceType, cSys))
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception)
@@ -1322,9 +1328,12 @@ namespace DALTEDOR.FemapAPI
                 loadset.title = loadSetTitle;
                 loadset.Put(id);
 
-                PutLoadDefinition(loadDefinitionTitle, id, (femap.zLoadType) forceType, femap.zDataType.FT_SURF_LOAD,
-                    ref loadDefinitionId);
-                PutNodalForceMesh(id, loadDefinitionId, nodeIDs, forces, (femap.zLoadType) forceType);
+                if (!PutLoadDefinition(loadDefinitionTitle, id, (femap.zLoadType) forceType, femap.zDataType.FT_SURF_LOAD,
+                    ref loadDefinitionId) ||
+                    !PutNodalForceMesh(id, loadDefinitionId, nodeIDs, forces, (femap.zLoadType) forceType))
+                {
+                    return false;
+                }
             }
             catch (Exception e)
             {
@@ -1371,8 +1380,11 @@ namespace DALTEDOR.FemapAPI
                 loadset.Put(id);
 
                 int loadDefinitionId = 0;
-                PutLoadDefinition(id, femap.zLoadType.FLT_EDISTLOAD, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId);
-                PutDistributeMesh(id, loadDefinitionId, elementIDs, forces);
+                if (!PutLoadDefinition(id, femap.zLoadType.FLT_EDISTLOAD, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId) ||
+                    !PutDistributeMesh(id, loadDefinitionId, elementIDs, forces))
+                {
+                    return false;
+                }
             }
             catch (Exception)
             {
@@ -1412,8 +1424,11 @@ namespace DALTEDOR.FemapAPI
                 loadset.Put(id);
 
                 int loadDefinitionId = 0;
-                PutLoadDefinition(id, femap.zLoadType.FLT_EPRESSURE, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId);
-                PutPressureMesh(id, loadDefinitionId, elementIDs, pressures, faces, direction);
+                if (!PutLoadDefinition(id, femap.zLoadType.FLT_EPRESSURE, femap.zDataType.FT_SURF_LOAD, ref loadDefinitionId) ||
+                    !PutPressureMesh(id, loadDefinitionId, elementIDs, pressures, faces, direction))
+                {
+                    return false;
+                }
             }
             catch (Exception)
             {
