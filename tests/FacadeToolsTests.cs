@@ -69,11 +69,13 @@ namespace Tests
             Assert.Empty(ids);
         }
 
-        // Job 12: mass and centre of gravity of the sample, its free plate edges, coincident nodes.
+        // Job 12: mass and centre of gravity of the sample, its free plate edges, coincident nodes,
+        // and the force balance of each node over only the load sets that act on it.
         [Fact]
         public void MassCentreOfGravityAndModelChecks()
         {
-            StandIn.ConnectSample("node 16 x=4000 y=2000 z=0");
+            StandIn.ConnectSample("node 16 x=4000 y=2000 z=0", "loadset 2 title=Other",
+                "loadmesh 2 setID=2 meshID=10 type=FLT_NFORCE XOn=true YOn=true ZOn=true load=10,0,0");
             double x = 0, y = 0, z = 0, mass = 0;
             Assert.True(FemApplication.CalculateMassAndCog(AllElements, ref x, ref y, ref z, ref mass));
             Assert.Equal(0.881155, mass, 6);
@@ -85,6 +87,10 @@ namespace Tests
             Assert.True(FemApplication.GetFreeEdges(Enumerable.Range(1, 8).ToArray(), ref edges));
             Assert.Equal(new[] { 1, 1, 2, 3, 4, 4, 5, 5, 6, 7, 8, 8 }, edges);
             Assert.False(FemApplication.CheckCoinsidentNodes());
+
+            var forces = new List<double[]>();
+            Assert.True(FemApplication.GetForceBalance(1, new[] { 5, 10 }, ref forces));
+            Assert.Equal(new[] { new double[] { 5, 1, 0, 0, -1000, 0, 0, 0 }, new double[] { 10, 2, 10, 0, 0, 0, 0, 0 } }, forces);
         }
 
         // Job 12 rules: mass per material selects elements by material, not by colour (colours here

@@ -815,6 +815,7 @@ namespace DALTEDOR.FemapAPI
                     nSet2.Add(nodeIDs[n]);
 
                     // find load sets for this node
+                    lSet2.clear();
                     lSet2.AddRule(nodeIDs[n], femap.zGroupDefinitionType.FGD_LOAD_AT_SET);
                     lcIDs = null;
                     lSet2.GetArray(ref cnt, ref value);
