@@ -37,7 +37,7 @@ namespace DALTEDOR.FEMInterface.Enums
         StrainEnergy = 10,
         [Description("Line Element Forces")]
         LineElementForce = 11,
-        [Description("Line Streses")]
+        [Description("Plane Element Forces")]
         Last = 12,
         [Description("Plane Element Forces")]
         PlaneElementForces = 12,
