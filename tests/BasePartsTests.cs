@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 22-27: ApplicationLevel (001) and SharedResources (008).
+    // ApplicationLevel (001) and SharedResources (008).
     public class BasePartsTests
     {
         [Fact]

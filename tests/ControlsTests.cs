@@ -21,7 +21,7 @@ namespace Tests
     {
     }
 
-    // Jobs 15-21: the controls and dialogs of 004, each run on a UI (STA) thread of its own.
+    // The controls and dialogs of 004, each run on a UI (STA) thread of its own.
     [Collection("Controls windows")]
     public class ControlsTests
     {

@@ -8,12 +8,12 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 4-6: connection and model management, reading and writing, through
+    // The facade: connection and model management, reading and writing, through
     // FemApplication (005) and FemapApplication (006) against the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeModelTests
     {
-        // Job 4: connect, version, active model, lock, work group, Save/SaveAs/Open.
+        // Connect, version, active model, lock, work group, Save/SaveAs/Open.
         [Fact]
         public void ConnectsAndManagesTheModel()
         {
@@ -49,7 +49,7 @@ namespace Tests
             Assert.Equal(1, FemApplication.EntityCount(EntityType.Node));
         }
 
-        // Job 5: nodes, elements, properties, materials, groups, loads, constraints, counts, centre.
+        // Nodes, elements, properties, materials, groups, loads, constraints, counts, centre.
         [Fact]
         public void ReadsTheSampleModel()
         {
@@ -128,7 +128,7 @@ namespace Tests
             Assert.False(FemApplication.EntityExist(EntityType.Node, 16));
         }
 
-        // Job 6: node, material, property, load set, constraint set, group, text, title, delete.
+        // Node, material, property, load set, constraint set, group, text, title, delete.
         [Fact]
         public void WritesEntitiesIntoTheModel()
         {

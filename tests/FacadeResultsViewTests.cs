@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 7-10: results, plotting and previews, views and the graphics capture,
+    // The facade: results, plotting and previews, views and the graphics capture,
     // through FemApplication against the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeResultsViewTests
@@ -33,7 +33,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job7_ResultsReadOutputSetsVectorsStressesAndForces()
+        public void ResultsReadOutputSetsVectorsStressesAndForces()
         {
             StandIn.ConnectSample(Results);
             int[] ids = null;
@@ -91,7 +91,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_PlottingAndPreviewsShowInTheViewAndOutput()
+        public void PlottingAndPreviewsShowInTheViewAndOutput()
         {
             var path = StandIn.ConnectSample(Results);
             Assert.True(FemApplication.PlotElements("Check", "Usage", new[] { 1, 2, 3 }, PlotType.Contour, new[] { 0.5, 1.5, 0.9 }));
@@ -135,7 +135,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_ViewOptionsBackgroundLocationStoreAndRestore()
+        public void ViewOptionsBackgroundLocationStoreAndRestore()
         {
             StandIn.ConnectSample();
             int[] draw = new int[10], color = new int[10], colorMode = new int[10], label = new int[10];
@@ -177,7 +177,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_CaptureCarriesTheTrialWatermarkOnlyWhenOn()
+        public void CaptureCarriesTheTrialWatermarkOnlyWhenOn()
         {
             StandIn.ConnectSample();
             Bitmap on;

@@ -11,14 +11,14 @@ using Xunit;
 
 namespace Tests
 {
-    // Facade jobs 11-14: selection dialogs, mass and model tools, analysis, toolbars;
+    // The facade: selection dialogs, mass and model tools, analysis, toolbars;
     // FemApplication over FemapApplication and the FEMAP stand-in.
     [Collection("FEMAP stand-in")]
     public class FacadeToolsTests
     {
         private static readonly int[] AllElements = Enumerable.Range(1, 12).ToArray();
 
-        // Job 11: the dialogs answer from the sample's pick lines in order; with none left, cancelled.
+        // The dialogs answer from the sample's pick lines in order; with none left, cancelled.
         [Fact]
         public void SelectionDialogsAnswerFromPicksAndCancel()
         {
@@ -41,7 +41,7 @@ namespace Tests
             Assert.False(FemApplication.SelectCoords("Point", ref xyz));
         }
 
-        // Job 11 rules: a sorted pick keeps the ids held before it, then the pick's; single picks,
+        // Rules: a sorted pick keeps the ids held before it, then the pick's; single picks,
         // the colour dialog and a cancelled vector; elements by a coordinate on one axis only.
         [Fact]
         public void SortedSingleAndCoordinatePicks()
@@ -69,7 +69,7 @@ namespace Tests
             Assert.Empty(ids);
         }
 
-        // Job 12: mass and centre of gravity of the sample, its free plate edges, coincident nodes,
+        // Mass and centre of gravity of the sample, its free plate edges, coincident nodes,
         // and the force balance of each node over only the load sets that act on it.
         [Fact]
         public void MassCentreOfGravityAndModelChecks()
@@ -93,7 +93,7 @@ namespace Tests
             Assert.Equal(new[] { new double[] { 5, 1, 0, 0, -1000, 0, 0, 0 }, new double[] { 10, 2, 10, 0, 0, 0, 0, 0 } }, forces);
         }
 
-        // Job 12 rules: mass per material selects elements by material, not by colour (colours here
+        // Rules: mass per material selects elements by material, not by colour (colours here
         // are the other material's id); structural mass and centre leave mass elements out; mass
         // elements alone; an unused material weighs nothing.
         [Fact]
@@ -123,7 +123,7 @@ namespace Tests
             Assert.True(FemApplication.CheckCoinsidentNodes());
         }
 
-        // Job 13: a buckling analysis's options go into a new analysis set over a group of the
+        // A buckling analysis's options go into a new analysis set over a group of the
         // elements, and come back from it.
         [Fact]
         public void AnalyzeAndImportBuckling()
@@ -160,7 +160,7 @@ namespace Tests
                 null, ref abort, ref group, false));
         }
 
-        // Job 13: the buckling tab shows the analysis's values.
+        // The buckling tab shows the analysis's values.
         [Fact]
         public void BucklingTabShowsTheAnalysis()
         {
@@ -194,7 +194,7 @@ namespace Tests
             Assert.Null(error);
         }
 
-        // Job 14: a toolbar with a command, then removed; removing it again fails.
+        // A toolbar with a command, then removed; removing it again fails.
         [Fact]
         public void ToolbarsAndUserCommands()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Job 1: the MassTuner window (003) over MaterialUpdater (002), FemApplication and the stand-in.
+    // The MassTuner window (003) over MaterialUpdater (002), FemApplication and the stand-in.
     [Collection("FEMAP stand-in")]
     public class MassTunerTests
     {

@@ -18,7 +18,7 @@ namespace Tests
     {
     }
 
-    // Jobs 2 and 3: ThicknessPlot and JointFinder (002) over FemModel.ReadAll, FemApplication and
+    // ThicknessPlot and JointFinder (002) over FemModel.ReadAll, FemApplication and
     // the stand-in.
     [Collection("FEMAP stand-in")]
     public class ThicknessPlotTests
