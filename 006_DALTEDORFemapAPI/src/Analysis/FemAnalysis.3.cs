@@ -19,12 +19,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.cq;
-                return num;
+                return this._FStSolIterMaxIter;
             }
             set
             {
-                this.cq = value;
+                this._FStSolIterMaxIter = value;
             }
         }
 
@@ -37,12 +36,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.cr;
-                return num;
+                return this._FStSolMemAppPct;
             }
             set
             {
-                this.cr = value;
+                this._FStSolMemAppPct = value;
             }
         }
 
@@ -51,12 +49,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.cs;
-                return num;
+                return this._FStSolMemFortranPct;
             }
             set
             {
-                this.cs = value;
+                this._FStSolMemFortranPct = value;
             }
         }
 
@@ -65,12 +62,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ct;
-                return num;
+                return this._FStSolMemIterMax;
             }
             set
             {
-                this.ct = value;
+                this._FStSolMemIterMax = value;
             }
         }
 
@@ -79,12 +75,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.cu;
-                return num;
+                return this._FStSolMemVirtMax;
             }
             set
             {
-                this.cu = value;
+                this._FStSolMemVirtMax = value;
             }
         }
 
@@ -93,12 +88,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.cv;
-                return num;
+                return this._FStSolNodeGroup;
             }
             set
             {
-                this.cv = value;
+                this._FStSolNodeGroup = value;
             }
         }
 
@@ -111,12 +105,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.cw;
-                return flag;
+                return this._FStSolOn;
             }
             set
             {
-                this.cw = value;
+                this._FStSolOn = value;
             }
         }
 
@@ -129,12 +122,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.da;
-                return flag;
+                return this._FStSolShellAuto;
             }
             set
             {
-                this.da = value;
+                this._FStSolShellAuto = value;
             }
         }
 
@@ -147,12 +139,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this.db;
-                return num;
+                return this._FStSolShellAutoAng;
             }
             set
             {
-                this.db = value;
+                this._FStSolShellAutoAng = value;
             }
         }
 
@@ -164,12 +155,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this.dc;
-                return num;
+                return this._FStSolSingCriteria;
             }
             set
             {
-                this.dc = value;
+                this._FStSolSingCriteria = value;
             }
         }
 
@@ -178,12 +168,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dd;
-                return flag;
+                return this._FStSolSingularity;
             }
             set
             {
-                this.dd = value;
+                this._FStSolSingularity = value;
             }
         }
 
@@ -192,12 +181,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.de;
-                return flag;
+                return this._FStSolSpinSoft;
             }
             set
             {
-                this.de = value;
+                this._FStSolSpinSoft = value;
             }
         }
 
@@ -206,12 +194,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.df;
-                return num;
+                return this._FStSolStiffSoftLoad;
             }
             set
             {
-                this.df = value;
+                this._FStSolStiffSoftLoad = value;
             }
         }
 
@@ -220,12 +207,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dg;
-                return flag;
+                return this._FStSolStressStiff;
             }
             set
             {
-                this.dg = value;
+                this._FStSolStressStiff = value;
             }
         }
 
@@ -234,12 +220,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dh;
-                return flag;
+                return this._FStSolVerification;
             }
             set
             {
-                this.dh = value;
+                this._FStSolVerification = value;
             }
         }
 
@@ -253,12 +238,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.di;
-                return num;
+                return this._Imaginary;
             }
             set
             {
-                this.di = value;
+                this._Imaginary = value;
             }
         }
 
@@ -267,12 +251,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.dj;
-                return num;
+                return this._IntegrationOutput;
             }
             set
             {
-                this.dj = value;
+                this._IntegrationOutput = value;
             }
         }
 
@@ -281,12 +264,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dk;
-                return flag;
+                return this._LaunchWithVisQ;
             }
             set
             {
-                this.dk = value;
+                this._LaunchWithVisQ = value;
             }
         }
 
@@ -300,8 +282,7 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this._NasAppSpecClose;
-                return num;
+                return this._NasAppSpecClose;
             }
             set
             {
@@ -318,12 +299,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.dl;
-                return num;
+                return this._NasAppSpecDamp;
             }
             set
             {
-                this.dl = value;
+                this._NasAppSpecDamp = value;
             }
         }
 
@@ -332,12 +312,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.dm;
-                return num;
+                return this._NasAppSpecFunction;
             }
             set
             {
-                this.dm = value;
+                this._NasAppSpecFunction = value;
             }
         }
 
@@ -346,12 +325,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.dn;
-                return num;
+                return this._NasAppSpecMethod;
             }
             set
             {
-                this.dn = value;
+                this._NasAppSpecMethod = value;
             }
         }
 
@@ -364,12 +342,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dp;
-                return flag;
+                return this._NasAppSpecOn;
             }
             set
             {
-                this.dp = value;
+                this._NasAppSpecOn = value;
             }
         }
 
@@ -382,12 +359,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this.dq;
-                return num;
+                return this._NasAppSpecScale;
             }
             set
             {
-                this.dq = value;
+                this._NasAppSpecScale = value;
             }
         }
 
@@ -400,12 +376,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.dr;
-                return num;
+                return this._NasAppSpecSuport;
             }
             set
             {
-                this.dr = value;
+                this._NasAppSpecSuport = value;
             }
         }
 
@@ -414,12 +389,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ds;
-                return num;
+                return this._NasAppSpecType;
             }
             set
             {
-                this.ds = value;
+                this._NasAppSpecType = value;
             }
         }
 
@@ -428,12 +402,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dt;
-                return flag;
+                return this._NasBulkAutompc;
             }
             set
             {
-                this.dt = value;
+                this._NasBulkAutompc = value;
             }
         }
 
@@ -446,12 +419,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.du;
-                return flag;
+                return this._NasBulkAutospc;
             }
             set
             {
-                this.du = value;
+                this._NasBulkAutospc = value;
             }
         }
 
@@ -464,12 +436,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                AutospcType type = this.dv;
-                return type;
+                return this._NasBulkAutospcType;
             }
             set
             {
-                this.dv = value;
+                this._NasBulkAutospcType = value;
             }
         }
 
@@ -482,12 +453,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dw;
-                return flag;
+                return this._NasBulkBoltFact;
             }
             set
             {
-                this.dw = value;
+                this._NasBulkBoltFact = value;
             }
         }
 
@@ -496,12 +466,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this.dx;
-                return num;
+                return this._NasBulkBoltFactVal;
             }
             set
             {
-                this.dx = value;
+                this._NasBulkBoltFactVal = value;
             }
         }
 
@@ -510,12 +479,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dy;
-                return flag;
+                return this._NasBulkDdrmmOff;
             }
             set
             {
-                this.dy = value;
+                this._NasBulkDdrmmOff = value;
             }
         }
 
@@ -528,12 +496,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.dz;
-                return flag;
+                return this._NasBulkDynLdAsLOADSET;
             }
             set
             {
-                this.dz = value;
+                this._NasBulkDynLdAsLOADSET = value;
             }
         }
 
@@ -542,12 +509,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ea;
-                return num;
+                return this._NasBulkEndText;
             }
             set
             {
-                this.ea = value;
+                this._NasBulkEndText = value;
             }
         }
 
@@ -559,12 +525,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.eb;
-                return flag;
+                return this._NasBulkEnfmotn;
             }
             set
             {
-                this.eb = value;
+                this._NasBulkEnfmotn = value;
             }
         }
 
@@ -573,12 +538,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ec;
-                return num;
+                return this._NasBulkEnfmotnOpt;
             }
             set
             {
-                this.ec = value;
+                this._NasBulkEnfmotnOpt = value;
             }
         }
 
@@ -587,12 +551,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.ed;
-                return flag;
+                return this._NasBulkGapsAsContact;
             }
             set
             {
-                this.ed = value;
+                this._NasBulkGapsAsContact = value;
             }
         }
 
@@ -605,12 +568,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.ee;
-                return flag;
+                return this._NasBulkGrdpnt;
             }
             set
             {
-                this.ee = value;
+                this._NasBulkGrdpnt = value;
             }
         }
 
@@ -619,12 +581,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ef;
-                return num;
+                return this._NasBulkGrdpntVal;
             }
             set
             {
-                this.ef = value;
+                this._NasBulkGrdpntVal = value;
             }
         }
 
@@ -633,12 +594,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.eg;
-                return num;
+                return this._NasBulkGroupID;
             }
             set
             {
-                this.eg = value;
+                this._NasBulkGroupID = value;
             }
         }
 
@@ -651,12 +611,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.eh;
-                return flag;
+                return this._NasBulkInrel;
             }
             set
             {
-                this.eh = value;
+                this._NasBulkInrel = value;
             }
         }
 
@@ -665,12 +624,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ei;
-                return num;
+                return this._NasBulkInrelVal;
             }
             set
             {
-                this.ei = value;
+                this._NasBulkInrelVal = value;
             }
         }
 
@@ -683,8 +641,7 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this._NasBulkK6rot;
-                return flag;
+                return this._NasBulkK6rot;
             }
             set
             {
@@ -700,8 +657,7 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this._NasBulkK6rotVal;
-                return num;
+                return this._NasBulkK6rotVal;
             }
             set
             {
@@ -714,12 +670,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.ej;
-                return flag;
+                return this._NasBulkLangle;
             }
             set
             {
-                this.ej = value;
+                this._NasBulkLangle = value;
             }
         }
 
@@ -732,12 +687,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                int num = this.ek;
-                return num;
+                return this._NasBulkLargeField;
             }
             set
             {
-                this.ek = value;
+                this._NasBulkLargeField = value;
             }
         }
 
@@ -746,12 +700,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.el;
-                return flag;
+                return this._NasBulkLgdisp;
             }
             set
             {
-                this.el = value;
+                this._NasBulkLgdisp = value;
             }
         }
 
@@ -760,12 +713,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.em;
-                return flag;
+                return this._NasBulkLgstrn;
             }
             set
             {
-                this.em = value;
+                this._NasBulkLgstrn = value;
             }
         }
 
@@ -778,8 +730,7 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this._NasBulkMaxratio;
-                return flag;
+                return this._NasBulkMaxratio;
             }
             set
             {
@@ -795,8 +746,7 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this._NasBulkMaxratioVal;
-                return num;
+                return this._NasBulkMaxratioVal;
             }
             set
             {
@@ -809,12 +759,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.en;
-                return flag;
+                return this._NasBulkModacc;
             }
             set
             {
-                this.en = value;
+                this._NasBulkModacc = value;
             }
         }
 
@@ -827,12 +776,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.eo;
-                return flag;
+                return this._NasBulkNdamp;
             }
             set
             {
-                this.eo = value;
+                this._NasBulkNdamp = value;
             }
         }
 
@@ -841,12 +789,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                double num = this.ep;
-                return num;
+                return this._NasBulkNdampVal;
             }
             set
             {
-                this.ep = value;
+                this._NasBulkNdampVal = value;
             }
         }
 
@@ -855,12 +802,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.eq;
-                return flag;
+                return this._NasBulkNofisr;
             }
             set
             {
-                this.eq = value;
+                this._NasBulkNofisr = value;
             }
         }
 
@@ -869,12 +815,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.er;
-                return flag;
+                return this._NasBulkOgeom;
             }
             set
             {
-                this.er = value;
+                this._NasBulkOgeom = value;
             }
         }
 
@@ -887,12 +832,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.es;
-                return flag;
+                return this._NasBulkOn;
             }
             set
             {
-                this.es = value;
+                this._NasBulkOn = value;
             }
         }
 
@@ -901,12 +845,11 @@ namespace DALTEDOR.FemapAPI.Analysis
         {
             get
             {
-                bool flag = this.et;
-                return flag;
+                return this._NasBulkPrgpst;
             }
             set
             {
-                this.et = value;
+                this._NasBulkPrgpst = value;
             }
         }
     }

@@ -24,13 +24,13 @@ namespace DALTEDOR.FemapAPI.Analysis
 			// setting has no side effects.
 			get
 			{
-				return this.eu;
+				return this._NasBulkQuadr;
 			}
 			// Each setter only assigns the field. There is no validation, event or dependent
 			// update, so keeping related options consistent is left to the caller.
 			set
 			{
-				this.eu = value;
+				this._NasBulkQuadr = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkResVec)]
@@ -42,11 +42,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ev;
+				return this._NasBulkResVec;
 			}
 			set
 			{
-				this.ev = value;
+				this._NasBulkResVec = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkResVecOn)]
@@ -58,11 +58,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ew;
+				return this._NasBulkResVecOn;
 			}
 			set
 			{
-				this.ew = value;
+				this._NasBulkResVecOn = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkResViner)]
@@ -74,11 +74,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ex;
+				return this._NasBulkResViner;
 			}
 			set
 			{
-				this.ex = value;
+				this._NasBulkResViner = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkRigidThermalExp)]
@@ -90,11 +90,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ey;
+				return this._NasBulkRigidThermalExp;
 			}
 			set
 			{
-				this.ey = value;
+				this._NasBulkRigidThermalExp = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkSkipBeamShape)]
@@ -106,11 +106,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ez;
+				return this._NasBulkSkipBeamShape;
 			}
 			set
 			{
-				this.ez = value;
+				this._NasBulkSkipBeamShape = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkSkipStandard)]
@@ -122,11 +122,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fa;
+				return this._NasBulkSkipStandard;
 			}
 			set
 			{
-				this.fa = value;
+				this._NasBulkSkipStandard = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkSrcomps)]
@@ -138,11 +138,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fb;
+				return this._NasBulkSrcomps;
 			}
 			set
 			{
-				this.fb = value;
+				this._NasBulkSrcomps = value;
 			}
 		}
 		/// <summary>
@@ -157,11 +157,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fc;
+				return this._NasBulkStartText;
 			}
 			set
 			{
-				this.fc = value;
+				this._NasBulkStartText = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkWriteAllLoadBCSets)]
@@ -173,11 +173,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fd;
+				return this._NasBulkWriteAllLoadBCSets;
 			}
 			set
 			{
-				this.fd = value;
+				this._NasBulkWriteAllLoadBCSets = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasBulkWtmass)]
@@ -189,11 +189,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fe;
+				return this._NasBulkWtmass;
 			}
 			set
 			{
-				this.fe = value;
+				this._NasBulkWtmass = value;
 			}
 		}
 		/// <summary>
@@ -209,11 +209,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ff;
+				return this._NasBulkWtmassVal;
 			}
 			set
 			{
-				this.ff = value;
+				this._NasBulkWtmassVal = value;
 			}
 		}
 		/// <summary>
@@ -229,11 +229,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fg;
+				return this._NasCnlArcConstraintType;
 			}
 			set
 			{
-				this.fg = value;
+				this._NasCnlArcConstraintType = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlArcDesiredIter)]
@@ -244,11 +244,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fh;
+				return this._NasCnlArcDesiredIter;
 			}
 			set
 			{
-				this.fh = value;
+				this._NasCnlArcDesiredIter = value;
 			}
 		}
 		/// <summary>
@@ -263,11 +263,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fi;
+				return this._NasCnlArcLoadScale;
 			}
 			set
 			{
-				this.fi = value;
+				this._NasCnlArcLoadScale = value;
 			}
 		}
 		/// <summary>
@@ -282,11 +282,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fj;
+				return this._NasCnlArcMaxAdjust;
 			}
 			set
 			{
-				this.fj = value;
+				this._NasCnlArcMaxAdjust = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlArcMaxSteps)]
@@ -297,11 +297,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fk;
+				return this._NasCnlArcMaxSteps;
 			}
 			set
 			{
-				this.fk = value;
+				this._NasCnlArcMaxSteps = value;
 			}
 		}
 		/// <summary>
@@ -316,11 +316,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fl;
+				return this._NasCnlArcMinAdjust;
 			}
 			set
 			{
-				this.fl = value;
+				this._NasCnlArcMinAdjust = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlBoundsRb)]
@@ -331,11 +331,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fm;
+				return this._NasCnlBoundsRb;
 			}
 			set
 			{
-				this.fm = value;
+				this._NasCnlBoundsRb = value;
 			}
 		}
 		/// <summary>
@@ -351,11 +351,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fn;
+				return this._NasCnlCreep;
 			}
 			set
 			{
-				this.fn = value;
+				this._NasCnlCreep = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlDivergenceLimit)]
@@ -366,11 +366,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fo;
+				return this._NasCnlDivergenceLimit;
 			}
 			set
 			{
-				this.fo = value;
+				this._NasCnlDivergenceLimit = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlDominantPeriodSteps)]
@@ -381,11 +381,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fp;
+				return this._NasCnlDominantPeriodSteps;
 			}
 			set
 			{
-				this.fp = value;
+				this._NasCnlDominantPeriodSteps = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlFstress)]
@@ -396,11 +396,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fq;
+				return this._NasCnlFstress;
 			}
 			set
 			{
-				this.fq = value;
+				this._NasCnlFstress = value;
 			}
 		}
 		/// <summary>
@@ -415,11 +415,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fr;
+				return this._NasCnlIncrements;
 			}
 			set
 			{
-				this.fr = value;
+				this._NasCnlIncrements = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlIntermediateOutput)]
@@ -430,11 +430,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fs;
+				return this._NasCnlIntermediateOutput;
 			}
 			set
 			{
-				this.fs = value;
+				this._NasCnlIntermediateOutput = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlKstep)]
@@ -445,11 +445,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ft;
+				return this._NasCnlKstep;
 			}
 			set
 			{
-				this.ft = value;
+				this._NasCnlKstep = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlLineSearchTolerance)]
@@ -460,11 +460,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fu;
+				return this._NasCnlLineSearchTolerance;
 			}
 			set
 			{
-				this.fu = value;
+				this._NasCnlLineSearchTolerance = value;
 			}
 		}
 		/// <summary>
@@ -479,11 +479,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fv;
+				return this._NasCnlMaxAdjust;
 			}
 			set
 			{
-				this.fv = value;
+				this._NasCnlMaxAdjust = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlMaxBisections)]
@@ -494,11 +494,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fw;
+				return this._NasCnlMaxBisections;
 			}
 			set
 			{
-				this.fw = value;
+				this._NasCnlMaxBisections = value;
 			}
 		}
 		/// <summary>
@@ -512,11 +512,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fx;
+				return this._NasCnlMaxIter;
 			}
 			set
 			{
-				this.fx = value;
+				this._NasCnlMaxIter = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlMaxLineSearch)]
@@ -527,11 +527,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fy;
+				return this._NasCnlMaxLineSearch;
 			}
 			set
 			{
-				this.fy = value;
+				this._NasCnlMaxLineSearch = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlMaxRotation)]
@@ -542,11 +542,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.fz;
+				return this._NasCnlMaxRotation;
 			}
 			set
 			{
-				this.fz = value;
+				this._NasCnlMaxRotation = value;
 			}
 		}
 		/// <summary>
@@ -562,11 +562,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ga;
+				return this._NasCnlModnewtonBisection;
 			}
 			set
 			{
-				this.ga = value;
+				this._NasCnlModnewtonBisection = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlModnewtonLineSearch)]
@@ -578,11 +578,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gb;
+				return this._NasCnlModnewtonLineSearch;
 			}
 			set
 			{
-				this.gb = value;
+				this._NasCnlModnewtonLineSearch = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlModnewtonQuasiNewton)]
@@ -594,11 +594,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gc;
+				return this._NasCnlModnewtonQuasiNewton;
 			}
 			set
 			{
-				this.gc = value;
+				this._NasCnlModnewtonQuasiNewton = value;
 			}
 		}
 		/// <summary>
@@ -614,11 +614,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gd;
+				return this._NasCnlOn;
 			}
 			set
 			{
-				this.gd = value;
+				this._NasCnlOn = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlOutputInterval)]
@@ -629,11 +629,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ge;
+				return this._NasCnlOutputInterval;
 			}
 			set
 			{
-				this.ge = value;
+				this._NasCnlOutputInterval = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlQuasiNewtonVectors)]
@@ -644,11 +644,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gf;
+				return this._NasCnlQuasiNewtonVectors;
 			}
 			set
 			{
-				this.gf = value;
+				this._NasCnlQuasiNewtonVectors = value;
 			}
 		}
 		/// <summary>
@@ -664,11 +664,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gg;
+				return this._NasCnlSkipNLPARM;
 			}
 			set
 			{
-				this.gg = value;
+				this._NasCnlSkipNLPARM = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlSolutionOverrides)]
@@ -679,11 +679,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gh;
+				return this._NasCnlSolutionOverrides;
 			}
 			set
 			{
-				this.gh = value;
+				this._NasCnlSolutionOverrides = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlSolutionStrategy)]
@@ -694,11 +694,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gi;
+				return this._NasCnlSolutionStrategy;
 			}
 			set
 			{
-				this.gi = value;
+				this._NasCnlSolutionStrategy = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlStabilityTolerance)]
@@ -709,11 +709,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gj;
+				return this._NasCnlStabilityTolerance;
 			}
 			set
 			{
-				this.gj = value;
+				this._NasCnlStabilityTolerance = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlStiffnessMethod)]
@@ -724,11 +724,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gk;
+				return this._NasCnlStiffnessMethod;
 			}
 			set
 			{
-				this.gk = value;
+				this._NasCnlStiffnessMethod = value;
 			}
 		}
 		/// <summary>
@@ -743,11 +743,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gl;
+				return this._NasCnlTime_Increment;
 			}
 			set
 			{
-				this.gl = value;
+				this._NasCnlTime_Increment = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlTimeSkipAdjust)]
@@ -758,11 +758,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gm;
+				return this._NasCnlTimeSkipAdjust;
 			}
 			set
 			{
-				this.gm = value;
+				this._NasCnlTimeSkipAdjust = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasCnlUseLoadSet)]
@@ -774,11 +774,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gn;
+				return this._NasCnlUseLoadSet;
 			}
 			set
 			{
-				this.gn = value;
+				this._NasCnlUseLoadSet = value;
 			}
 		}
 		/// <summary>
@@ -793,11 +793,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.go;
+				return this._NasDdamAccelConversion;
 			}
 			set
 			{
-				this.go = value;
+				this._NasDdamAccelConversion = value;
 			}
 		}
 		/// <summary>
@@ -828,11 +828,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gp;
+				return this._NasDdamElasticPlastic;
 			}
 			set
 			{
-				this.gp = value;
+				this._NasDdamElasticPlastic = value;
 			}
 		}
 		/// <summary>
@@ -848,11 +848,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gq;
+				return this._NasDdamEnabled;
 			}
 			set
 			{
-				this.gq = value;
+				this._NasDdamEnabled = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasDdamEquationType)]
@@ -863,11 +863,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gr;
+				return this._NasDdamEquationType;
 			}
 			set
 			{
-				this.gr = value;
+				this._NasDdamEquationType = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasDdamEquipmentLocation)]
@@ -878,11 +878,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gs;
+				return this._NasDdamEquipmentLocation;
 			}
 			set
 			{
-				this.gs = value;
+				this._NasDdamEquipmentLocation = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasDdamForceConversion)]
@@ -893,11 +893,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gt;
+				return this._NasDdamForceConversion;
 			}
 			set
 			{
-				this.gt = value;
+				this._NasDdamForceConversion = value;
 			}
 		}
 		[AnalysisProperty(AnalysisOptions.NasDdamForeAftDirection)]
@@ -908,11 +908,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gu;
+				return this._NasDdamForeAftDirection;
 			}
 			set
 			{
-				this.gu = value;
+				this._NasDdamForeAftDirection = value;
 			}
 		}
 		/// <summary>
@@ -926,11 +926,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gv;
+				return this._NasDdamGCutoff;
 			}
 			set
 			{
-				this.gv = value;
+				this._NasDdamGCutoff = value;
 			}
 		}
 		/// <summary>
@@ -986,11 +986,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gw;
+				return this._NasDdamMassToWeight;
 			}
 			set
 			{
-				this.gw = value;
+				this._NasDdamMassToWeight = value;
 			}
 		}
 	}

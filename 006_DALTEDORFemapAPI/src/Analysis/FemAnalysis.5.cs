@@ -31,11 +31,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 			// before moving a property from one group to the other.
 			get
 			{
-				return this.gx;
+				return this._NasDdamOn;
 			}
 			set
 			{
-				this.gx = value;
+				this._NasDdamOn = value;
 			}
 		}
 
@@ -72,11 +72,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gy;
+				return this._NasDdamSurfaceShip;
 			}
 			set
 			{
-				this.gy = value;
+				this._NasDdamSurfaceShip = value;
 			}
 		}
 
@@ -128,11 +128,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.gz;
+				return this._NasDdamWeightCutoffPct;
 			}
 			set
 			{
-				this.gz = value;
+				this._NasDdamWeightCutoffPct = value;
 			}
 		}
 
@@ -149,11 +149,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ha;
+				return this._NasDynDampModalMethod;
 			}
 			set
 			{
-				this.ha = value;
+				this._NasDynDampModalMethod = value;
 			}
 		}
 
@@ -165,11 +165,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hb;
+				return this._NasDynDampModalTbl;
 			}
 			set
 			{
-				this.hb = value;
+				this._NasDynDampModalTbl = value;
 			}
 		}
 
@@ -181,11 +181,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hc;
+				return this._NasDynDampOverall;
 			}
 			set
 			{
-				this.hc = value;
+				this._NasDynDampOverall = value;
 			}
 		}
 
@@ -197,11 +197,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hd;
+				return this._NasDynDampW3;
 			}
 			set
 			{
-				this.hd = value;
+				this._NasDynDampW3 = value;
 			}
 		}
 
@@ -213,11 +213,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.he;
+				return this._NasDynDampW4;
 			}
 			set
 			{
-				this.he = value;
+				this._NasDynDampW4 = value;
 			}
 		}
 
@@ -229,11 +229,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hf;
+				return this._NasDynFreqTbl;
 			}
 			set
 			{
-				this.hf = value;
+				this._NasDynFreqTbl = value;
 			}
 		}
 
@@ -250,11 +250,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hg;
+				return this._NasDynFzero;
 			}
 			set
 			{
-				this.hg = value;
+				this._NasDynFzero = value;
 			}
 		}
 
@@ -286,11 +286,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hh;
+				return this._NasDynKeepModes;
 			}
 			set
 			{
-				this.hh = value;
+				this._NasDynKeepModes = value;
 			}
 		}
 
@@ -303,11 +303,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hi;
+				return this._NasDynOn;
 			}
 			set
 			{
-				this.hi = value;
+				this._NasDynOn = value;
 			}
 		}
 
@@ -319,11 +319,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hj;
+				return this._NasDynRespSpect;
 			}
 			set
 			{
-				this.hj = value;
+				this._NasDynRespSpect = value;
 			}
 		}
 
@@ -339,11 +339,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hk;
+				return this._NasDynTranDT;
 			}
 			set
 			{
-				this.hk = value;
+				this._NasDynTranDT = value;
 			}
 		}
 
@@ -355,11 +355,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hl;
+				return this._NasDynTransOutInt;
 			}
 			set
 			{
-				this.hl = value;
+				this._NasDynTransOutInt = value;
 			}
 		}
 
@@ -371,11 +371,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hm;
+				return this._NasDynTranTimeSteps;
 			}
 			set
 			{
-				this.hm = value;
+				this._NasDynTranTimeSteps = value;
 			}
 		}
 
@@ -388,11 +388,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hn;
+				return this._NasDynUseLoadSet;
 			}
 			set
 			{
-				this.hn = value;
+				this._NasDynUseLoadSet = value;
 			}
 		}
 
@@ -405,11 +405,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ho;
+				return this._NasDynWmodal;
 			}
 			set
 			{
-				this.ho = value;
+				this._NasDynWmodal = value;
 			}
 		}
 
@@ -437,11 +437,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hp;
+				return this._NasExecEndText;
 			}
 			set
 			{
-				this.hp = value;
+				this._NasExecEndText = value;
 			}
 		}
 
@@ -454,11 +454,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hq;
+				return this._NasExecExtendedMessages;
 			}
 			set
 			{
-				this.hq = value;
+				this._NasExecExtendedMessages = value;
 			}
 		}
 
@@ -471,11 +471,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hr;
+				return this._NasExecIterSolve;
 			}
 			set
 			{
-				this.hr = value;
+				this._NasExecIterSolve = value;
 			}
 		}
 
@@ -491,11 +491,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hs;
+				return this._NasExecIterSolve2;
 			}
 			set
 			{
-				this.hs = value;
+				this._NasExecIterSolve2 = value;
 			}
 		}
 
@@ -507,11 +507,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ht;
+				return this._NasExecMaxTime;
 			}
 			set
 			{
-				this.ht = value;
+				this._NasExecMaxTime = value;
 			}
 		}
 
@@ -523,11 +523,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hu;
+				return this._NasExecMemory;
 			}
 			set
 			{
-				this.hu = value;
+				this._NasExecMemory = value;
 			}
 		}
 
@@ -545,11 +545,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hv;
+				return this._NasExecNumCPU;
 			}
 			set
 			{
-				this.hv = value;
+				this._NasExecNumCPU = value;
 			}
 		}
 
@@ -562,11 +562,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hw;
+				return this._NasExecOn;
 			}
 			set
 			{
-				this.hw = value;
+				this._NasExecOn = value;
 			}
 		}
 
@@ -615,11 +615,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hx;
+				return this._NasExecRestart;
 			}
 			set
 			{
-				this.hx = value;
+				this._NasExecRestart = value;
 			}
 		}
 
@@ -648,11 +648,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hy;
+				return this._NasExecSaveDB;
 			}
 			set
 			{
-				this.hy = value;
+				this._NasExecSaveDB = value;
 			}
 		}
 
@@ -700,11 +700,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.hz;
+				return this._NasExecScratchSize1;
 			}
 			set
 			{
-				this.hz = value;
+				this._NasExecScratchSize1 = value;
 			}
 		}
 
@@ -716,11 +716,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ia;
+				return this._NasExecScratchSize2;
 			}
 			set
 			{
-				this.ia = value;
+				this._NasExecScratchSize2 = value;
 			}
 		}
 
@@ -733,11 +733,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ib;
+				return this._NasExecSkipStandard;
 			}
 			set
 			{
-				this.ib = value;
+				this._NasExecSkipStandard = value;
 			}
 		}
 
@@ -766,11 +766,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ic;
+				return this._NasExecSolutionMonitor;
 			}
 			set
 			{
-				this.ic = value;
+				this._NasExecSolutionMonitor = value;
 			}
 		}
 
@@ -782,11 +782,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ie;
+				return this._NasExecStartText;
 			}
 			set
 			{
-				this.ie = value;
+				this._NasExecStartText = value;
 			}
 		}
 
@@ -814,11 +814,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ig;
+				return this._NasExecVersion;
 			}
 			set
 			{
-				this.ig = value;
+				this._NasExecVersion = value;
 			}
 		}
 
@@ -854,11 +854,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ih;
+				return this._NasGCheckNone;
 			}
 			set
 			{
-				this.ih = value;
+				this._NasGCheckNone = value;
 			}
 		}
 
@@ -871,11 +871,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ii;
+				return this._NasGCheckOn;
 			}
 			set
 			{
-				this.ii = value;
+				this._NasGCheckOn = value;
 			}
 		}
 
@@ -888,11 +888,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ij;
+				return this._NasGCheckSummary;
 			}
 			set
 			{
-				this.ij = value;
+				this._NasGCheckSummary = value;
 			}
 		}
 
@@ -905,11 +905,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ik;
+				return this._NasGenSpecAbsolute;
 			}
 			set
 			{
-				this.ik = value;
+				this._NasGenSpecAbsolute = value;
 			}
 		}
 
@@ -921,11 +921,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.il;
+				return this._NasGenSpecNodeGroup;
 			}
 			set
 			{
-				this.il = value;
+				this._NasGenSpecNodeGroup = value;
 			}
 		}
 
@@ -938,11 +938,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.im;
+				return this._NasGenSpecOn;
 			}
 			set
 			{
-				this.im = value;
+				this._NasGenSpecOn = value;
 			}
 		}
 
@@ -955,11 +955,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.io;
+				return this._NasMCheckDataRec;
 			}
 			set
 			{
-				this.io = value;
+				this._NasMCheckDataRec = value;
 			}
 		}
 
@@ -995,11 +995,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ip;
+				return this._NasMCheckGrndRefNode;
 			}
 			set
 			{
-				this.ip = value;
+				this._NasMCheckGrndRefNode = value;
 			}
 		}
 
@@ -1011,11 +1011,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.iq;
+				return this._NasMCheckMaxStrnEn;
 			}
 			set
 			{
-				this.iq = value;
+				this._NasMCheckMaxStrnEn = value;
 			}
 		}
 
@@ -1028,11 +1028,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.ir;
+				return this._NasMCheckOn;
 			}
 			set
 			{
-				this.ir = value;
+				this._NasMCheckOn = value;
 			}
 		}
 
@@ -1045,11 +1045,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.it;
+				return this._NasMCheckWtCG;
 			}
 			set
 			{
-				this.it = value;
+				this._NasMCheckWtCG = value;
 			}
 		}
 
@@ -1061,11 +1061,11 @@ namespace DALTEDOR.FemapAPI.Analysis
 		{
 			get
 			{
-				return this.iu;
+				return this._NasMCheckWtRefNode;
 			}
 			set
 			{
-				this.iu = value;
+				this._NasMCheckWtRefNode = value;
 			}
 		}
 	}

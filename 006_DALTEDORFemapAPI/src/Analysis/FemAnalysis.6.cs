@@ -17,8 +17,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasMCheckWtUnits)]
     public virtual int NasMCheckWtUnits
     {
-      get { return iv; }
-      set { iv = value; }
+      get { return _NasMCheckWtUnits; }
+      set { _NasMCheckWtUnits = value; }
     }
     /// <summary>
     /// This is a double with no range check, so any value typed in the grid, including negative
@@ -28,8 +28,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeDampOverall)]
     public virtual double NasModeDampOverall
     {
-      get { return iw; }
-      set { iw = value; }
+      get { return _NasModeDampOverall; }
+      set { _NasModeDampOverall = value; }
     }
     /// <summary>
     /// This is an int count taken as entered. Zero and negative values are not rejected here.
@@ -38,29 +38,29 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeDesiredRoots)]
     public virtual int NasModeDesiredRoots
     {
-      get { return ix; }
-      set { ix = value; }
+      get { return _NasModeDesiredRoots; }
+      set { _NasModeDesiredRoots = value; }
     }
     [DisplayName("NasModeEigrSet"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeEigrSet)]
     public virtual int NasModeEigrSet
     {
-      get { return iy; }
-      set { iy = value; }
+      get { return _NasModeEigrSet; }
+      set { _NasModeEigrSet = value; }
     }
     [DisplayName("NasModeEstRoots"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeEstRoots)]
     public virtual int NasModeEstRoots
     {
-      get { return iz; }
-      set { iz = value; }
+      get { return _NasModeEstRoots; }
+      set { _NasModeEstRoots = value; }
     }
     [DisplayName("NasModeMassForm"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeMassForm)]
     public virtual int NasModeMassForm
     {
-      get { return ja; }
-      set { ja = value; }
+      get { return _NasModeMassForm; }
+      set { _NasModeMassForm = value; }
     }
     /// <summary>
     /// The setting is a plain int, and the grid edits it as a raw number rather than a list of
@@ -70,15 +70,15 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeMethod)]
     public virtual int NasModeMethod
     {
-      get { return jb; }
-      set { jb = value; }
+      get { return _NasModeMethod; }
+      set { _NasModeMethod = value; }
     }
     [DisplayName("NasModeNormDOF"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeNormDOF)]
     public virtual int NasModeNormDOF
     {
-      get { return jc; }
-      set { jc = value; }
+      get { return _NasModeNormDOF; }
+      set { _NasModeNormDOF = value; }
     }
     /// <summary>
     /// This holds a plain int with no check that it matches an existing node.
@@ -87,15 +87,15 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeNormNode)]
     public virtual int NasModeNormNode
     {
-      get { return jd; }
-      set { jd = value; }
+      get { return _NasModeNormNode; }
+      set { _NasModeNormNode = value; }
     }
     [DisplayName("NasModeNormOpt"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeNormOpt)]
     public virtual int NasModeNormOpt
     {
-      get { return je; }
-      set { je = value; }
+      get { return _NasModeNormOpt; }
+      set { _NasModeNormOpt = value; }
     }
     /// <summary>
     /// YesNoBooleanConverter shows this flag in the grid through that converter instead of the
@@ -107,8 +107,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasModeOn
     {
-      get { return jf; }
-      set { jf = value; }
+      get { return _NasModeOn; }
+      set { _NasModeOn = value; }
     }
     /// <summary>
     /// This is a double tolerance with no range check. Zero and negative values are stored
@@ -118,15 +118,15 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModesComplexConverge)]
     public virtual double NasModesComplexConverge
     {
-      get { return jg; }
-      set { jg = value; }
+      get { return _NasModesComplexConverge; }
+      set { _NasModesComplexConverge = value; }
     }
     [DisplayName("NasModesComplexRegionWidth"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModesComplexRegionWidth)]
     public virtual double NasModesComplexRegionWidth
     {
-      get { return jh; }
-      set { jh = value; }
+      get { return _NasModesComplexRegionWidth; }
+      set { _NasModesComplexRegionWidth = value; }
     }
     /// <summary>
     /// This is typed bool and uses the yes/no converter like the other flags. A caller that sets it
@@ -137,24 +137,24 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasModeSolutionType
     {
-      get { return ji; }
-      set { ji = value; }
+      get { return _NasModeSolutionType; }
+      set { _NasModeSolutionType = value; }
     }
     [DisplayName("NasModesSkipEigr"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModesSkipEigr),
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasModesSkipEigr
     {
-      get { return jj; }
-      set { jj = value; }
+      get { return _NasModesSkipEigr; }
+      set { _NasModesSkipEigr = value; }
     }
     [DisplayName("NasModeXYOn"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasModeXYOn),
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasModeXYOn
     {
-      get { return jk; }
-      set { jk = value; }
+      get { return _NasModeXYOn; }
+      set { _NasModeXYOn = value; }
     }
     /// <summary>
     /// This is a bool with the yes/no converter. Only two states can be stored, and the grid offers
@@ -165,8 +165,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasModeXYRefNode
     {
-      get { return jl; }
-      set { jl = value; }
+      get { return _NasModeXYRefNode; }
+      set { _NasModeXYRefNode = value; }
     }
     /// <summary>
     /// This is a double with no lower bound, so a zero or negative value is accepted here.
@@ -175,8 +175,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNonlinDT)]
     public virtual double NasNonlinDT
     {
-      get { return jm; }
-      set { jm = value; }
+      get { return _NasNonlinDT; }
+      set { _NasNonlinDT = value; }
     }
     /// <summary>
     /// This int is stored as entered, so zero or negative values are not rejected here.
@@ -185,22 +185,22 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNonlinMaxIter)]
     public virtual int NasNonlinMaxIter
     {
-      get { return jn; }
-      set { jn = value; }
+      get { return _NasNonlinMaxIter; }
+      set { _NasNonlinMaxIter = value; }
     }
     [DisplayName("NasNonlinNDT"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNonlinNDT)]
     public virtual int NasNonlinNDT
     {
-      get { return jo; }
-      set { jo = value; }
+      get { return _NasNonlinNDT; }
+      set { _NasNonlinNDT = value; }
     }
     [DisplayName("NasNonlinNO"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNonlinNO)]
     public virtual int NasNonlinNO
     {
-      get { return jp; }
-      set { jp = value; }
+      get { return _NasNonlinNO; }
+      set { _NasNonlinNO = value; }
     }
     /// <summary>
     /// The yes/no converter applies to this flag. Turning it off does not clear the nonlinear
@@ -211,8 +211,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNonlinOn
     {
-      get { return jq; }
-      set { jq = value; }
+      get { return _NasNonlinOn; }
+      set { _NasNonlinOn = value; }
     }
     /// <summary>
     /// Unlike the virtual properties around it, this one and the others backed by an underscore
@@ -249,8 +249,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNXStratAtslows
     {
-      get { return jr; }
-      set { jr = value; }
+      get { return _NasNXStratAtslows; }
+      set { _NasNXStratAtslows = value; }
     }
     /// <summary>
     /// This is a non-virtual int setting stored unchanged.
@@ -273,8 +273,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratAtsnext)]
     public virtual int NasNXStratAtsnext
     {
-      get { return js; }
-      set { js = value; }
+      get { return _NasNXStratAtsnext; }
+      set { _NasNXStratAtsnext = value; }
     }
     [DisplayName("NasNXStratAtssubd"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratAtssubd)]
@@ -290,22 +290,22 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratAuto)]
     public virtual int NasNXStratAuto
     {
-      get { return jt; }
-      set { jt = value; }
+      get { return _NasNXStratAuto; }
+      set { _NasNXStratAuto = value; }
     }
     [DisplayName("NasNXStratBeama"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratBeama)]
     public virtual double NasNXStratBeama
     {
-      get { return ju; }
-      set { ju = value; }
+      get { return _NasNXStratBeama; }
+      set { _NasNXStratBeama = value; }
     }
     [DisplayName("NasNXStratBeame"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratBeame)]
     public virtual double NasNXStratBeame
     {
-      get { return jv; }
-      set { jv = value; }
+      get { return _NasNXStratBeame; }
+      set { _NasNXStratBeame = value; }
     }
     /// <summary>
     /// This is a non-virtual int setting with no range check.
@@ -321,15 +321,15 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratConvcri)]
     public virtual int NasNXStratConvcri
     {
-      get { return jw; }
-      set { jw = value; }
+      get { return _NasNXStratConvcri; }
+      set { _NasNXStratConvcri = value; }
     }
     [DisplayName("NasNXStratCstype"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratCstype)]
     public virtual int NasNXStratCstype
     {
-      get { return jx; }
-      set { jx = value; }
+      get { return _NasNXStratCstype; }
+      set { _NasNXStratCstype = value; }
     }
     /// <summary>
     /// This is a bool shown through the yes/no converter in the grid.
@@ -339,8 +339,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNXStratCvssval
     {
-      get { return jy; }
-      set { jy = value; }
+      get { return _NasNXStratCvssval; }
+      set { _NasNXStratCvssval = value; }
     }
     /// <summary>
     /// This is a non-virtual double stored unchanged.
@@ -357,22 +357,22 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNXStratDispopt
     {
-      get { return jz; }
-      set { jz = value; }
+      get { return _NasNXStratDispopt; }
+      set { _NasNXStratDispopt = value; }
     }
     [DisplayName("NasNXStratDmnorm"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratDmnorm)]
     public virtual double NasNXStratDmnorm
     {
-      get { return ka; }
-      set { ka = value; }
+      get { return _NasNXStratDmnorm; }
+      set { _NasNXStratDmnorm = value; }
     }
     [DisplayName("NasNXStratDnorm"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratDnorm)]
     public virtual double NasNXStratDnorm
     {
-      get { return kb; }
-      set { kb = value; }
+      get { return _NasNXStratDnorm; }
+      set { _NasNXStratDnorm = value; }
     }
     [DisplayName("NasNXStratDrillkf"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratDrillkf)]
@@ -385,8 +385,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratDtdelay)]
     public virtual double NasNXStratDtdelay
     {
-      get { return kc; }
-      set { kc = value; }
+      get { return _NasNXStratDtdelay; }
+      set { _NasNXStratDtdelay = value; }
     }
     [DisplayName("NasNXStratDtol"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratDtol)]
@@ -400,8 +400,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNXStratElcv
     {
-      get { return kd; }
-      set { kd = value; }
+      get { return _NasNXStratElcv; }
+      set { _NasNXStratElcv = value; }
     }
     /// <summary>
     /// This flag is non-virtual, unlike the other yes/no flags here, but it uses the same converter
@@ -419,8 +419,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratEnlsth)]
     public virtual double NasNXStratEnlsth
     {
-      get { return ke; }
-      set { ke = value; }
+      get { return _NasNXStratEnlsth; }
+      set { _NasNXStratEnlsth = value; }
     }
     /// <summary>
     /// The three settings ending in a, b and i are separate doubles. Setting one does not touch the
@@ -454,15 +454,15 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratEqrbar)]
     public virtual int NasNXStratEqrbar
     {
-      get { return kf; }
-      set { kf = value; }
+      get { return _NasNXStratEqrbar; }
+      set { _NasNXStratEqrbar = value; }
     }
     [DisplayName("NasNXStratEqrbe2"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratEqrbe2)]
     public virtual int NasNXStratEqrbe2
     {
-      get { return kg; }
-      set { kg = value; }
+      get { return _NasNXStratEqrbe2; }
+      set { _NasNXStratEqrbe2 = value; }
     }
     [DisplayName("NasNXStratEtol"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratEtol)]
@@ -475,22 +475,22 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratIcmode)]
     public virtual int NasNXStratIcmode
     {
-      get { return kh; }
-      set { kh = value; }
+      get { return _NasNXStratIcmode; }
+      set { _NasNXStratIcmode = value; }
     }
     [DisplayName("NasNXStratImpact"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratImpact)]
     public virtual int NasNXStratImpact
     {
-      get { return ki; }
-      set { ki = value; }
+      get { return _NasNXStratImpact; }
+      set { _NasNXStratImpact = value; }
     }
     [DisplayName("NasNXStratIrint"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratIrint)]
     public virtual int NasNXStratIrint
     {
-      get { return kj; }
-      set { kj = value; }
+      get { return _NasNXStratIrint; }
+      set { _NasNXStratIrint = value; }
     }
     /// <summary>
     /// This is a non-virtual int limit stored as entered, so zero and negative values pass through.
@@ -511,22 +511,22 @@ namespace DALTEDOR.FemapAPI.Analysis
      TypeConverter(typeof(SharedResources.YesNoBooleanConverter))]
     public virtual bool NasNXStratLdccont
     {
-      get { return kk; }
-      set { kk = value; }
+      get { return _NasNXStratLdccont; }
+      set { _NasNXStratLdccont = value; }
     }
     [DisplayName("NasNXStratLdcdisp"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratLdcdisp)]
     public virtual double NasNXStratLdcdisp
     {
-      get { return kl; }
-      set { kl = value; }
+      get { return _NasNXStratLdcdisp; }
+      set { _NasNXStratLdcdisp = value; }
     }
     [DisplayName("NasNXStratLdcdmax"), Browsable(true), Description(""),
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratLdcdmax)]
     public virtual double NasNXStratLdcdmax
     {
-      get { return km; }
-      set { km = value; }
+      get { return _NasNXStratLdcdmax; }
+      set { _NasNXStratLdcdmax = value; }
     }
     /// <summary>
     /// This is a non-virtual int. No check ties it to a valid degree-of-freedom value.
@@ -545,8 +545,8 @@ namespace DALTEDOR.FemapAPI.Analysis
      AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratLdcgrid)]
     public virtual int NasNXStratLdcgrid
     {
-      get { return kn; }
-      set { kn = value; }
+      get { return _NasNXStratLdcgrid; }
+      set { _NasNXStratLdcgrid = value; }
     }
     /// <summary>
     /// This setting is typed double even though nearby count-like settings are int. Code that reads

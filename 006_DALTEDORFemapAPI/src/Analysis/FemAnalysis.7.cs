@@ -44,8 +44,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratLsearch"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratLsearch), Browsable(true)]
         public virtual int NasNXStratLsearch
         {
-            get { return this.ko; }
-            set { this.ko = value; }
+            get { return this._NasNXStratLsearch; }
+            set { this._NasNXStratLsearch = value; }
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratMasstyp"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratMasstyp), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratMasstyp
         {
-            get { return kp; }
-            set { kp = value; }
+            get { return _NasNXStratMasstyp; }
+            set { _NasNXStratMasstyp = value; }
         }
 
         /// <summary>
@@ -84,8 +84,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratMaxDisp"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratMaxDisp), Browsable(true)]
         public virtual double NasNXStratMaxDisp
         {
-            get { return kq; }
-            set { kq = value; }
+            get { return _NasNXStratMaxDisp; }
+            set { _NasNXStratMaxDisp = value; }
         }
 
         /// <summary>
@@ -102,8 +102,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratModex"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratModex), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratModex
         {
-            get { return kr; }
-            set { kr = value; }
+            get { return _NasNXStratModex; }
+            set { _NasNXStratModex = value; }
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratModexNew"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratModexNew), Browsable(true)]
         public virtual int NasNXStratModexNew
         {
-            get { return ks; }
-            set { ks = value; }
+            get { return _NasNXStratModexNew; }
+            set { _NasNXStratModexNew = value; }
         }
 
         [DisplayName("NasNXStratMsfac"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratMsfac), Browsable(true)]
@@ -128,29 +128,29 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratMstab"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratMstab), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratMstab
         {
-            get { return kt; }
-            set { kt = value; }
+            get { return _NasNXStratMstab; }
+            set { _NasNXStratMstab = value; }
         }
 
         [DisplayName("NasNXStratNposit"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratNposit), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratNposit
         {
-            get { return ku; }
-            set { ku = value; }
+            get { return _NasNXStratNposit; }
+            set { _NasNXStratNposit = value; }
         }
 
         [DisplayName("NasNXStratNsubgrp"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratNsubgrp), Browsable(true)]
         public virtual int NasNXStratNsubgrp
         {
-            get { return kv; }
-            set { kv = value; }
+            get { return _NasNXStratNsubgrp; }
+            set { _NasNXStratNsubgrp = value; }
         }
 
         [DisplayName("NasNXStratNsupp"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratNsupp), Browsable(true)]
         public virtual int NasNXStratNsupp
         {
-            get { return kw; }
-            set { kw = value; }
+            get { return _NasNXStratNsupp; }
+            set { _NasNXStratNsupp = value; }
         }
 
         /// <summary>
@@ -160,15 +160,15 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratOn"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratOn), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratOn
         {
-            get { return kx; }
-            set { kx = value; }
+            get { return _NasNXStratOn; }
+            set { _NasNXStratOn = value; }
         }
 
         [DisplayName("NasNXStratRblcrit"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRblcrit), Browsable(true)]
         public virtual double NasNXStratRblcrit
         {
-            get { return ky; }
-            set { ky = value; }
+            get { return _NasNXStratRblcrit; }
+            set { _NasNXStratRblcrit = value; }
         }
 
         [DisplayName("NasNXStratRconsm"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRconsm), Browsable(true)]
@@ -188,22 +188,22 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratRmnorm"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRmnorm), Browsable(true)]
         public virtual double NasNXStratRmnorm
         {
-            get { return kz; }
-            set { kz = value; }
+            get { return _NasNXStratRmnorm; }
+            set { _NasNXStratRmnorm = value; }
         }
 
         [DisplayName("NasNXStratRnorm"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRnorm), Browsable(true)]
         public virtual double NasNXStratRnorm
         {
-            get { return la; }
-            set { la = value; }
+            get { return _NasNXStratRnorm; }
+            set { _NasNXStratRnorm = value; }
         }
 
         [DisplayName("NasNXStratRtalg"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRtalg), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratRtalg
         {
-            get { return lb; }
-            set { lb = value; }
+            get { return _NasNXStratRtalg; }
+            set { _NasNXStratRtalg = value; }
         }
 
         [DisplayName("NasNXStratRtol"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRtol), Browsable(true)]
@@ -216,8 +216,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratRtsubd"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratRtsubd), Browsable(true)]
         public virtual int NasNXStratRtsubd
         {
-            get { return lc; }
-            set { lc = value; }
+            get { return _NasNXStratRtsubd; }
+            set { _NasNXStratRtsubd = value; }
         }
 
         [DisplayName("NasNXStratSdofang"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratSdofang), Browsable(true)]
@@ -237,22 +237,22 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratSkipFactor"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratSkipFactor), Browsable(true)]
         public virtual int[] NasNXStratSkipFactor
         {
-            get { return ld; }
-            set { ld = value; }
+            get { return _NasNXStratSkipFactor; }
+            set { _NasNXStratSkipFactor = value; }
         }
 
         [DisplayName("NasNXStratSolver"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratSolver), Browsable(true)]
         public virtual int NasNXStratSolver
         {
-            get { return le; }
-            set { le = value; }
+            get { return _NasNXStratSolver; }
+            set { _NasNXStratSolver = value; }
         }
 
         [DisplayName("NasNXStratSpringk"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratSpringk), Browsable(true)]
         public virtual double NasNXStratSpringk
         {
-            get { return lf; }
-            set { lf = value; }
+            get { return _NasNXStratSpringk; }
+            set { _NasNXStratSpringk = value; }
         }
 
         [DisplayName("NasNXStratStol"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratStol), Browsable(true)]
@@ -270,8 +270,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratTimeIncrement"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratTimeIncrement), Browsable(true)]
         public virtual double[] NasNXStratTimeIncrement
         {
-            get { return lg; }
-            set { lg = value; }
+            get { return _NasNXStratTimeIncrement; }
+            set { _NasNXStratTimeIncrement = value; }
         }
 
         /// <summary>
@@ -281,8 +281,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratTimeSteps"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratTimeSteps), Browsable(true)]
         public virtual int[] NasNXStratTimeSteps
         {
-            get { return lh; }
-            set { lh = value; }
+            get { return _NasNXStratTimeSteps; }
+            set { _NasNXStratTimeSteps = value; }
         }
 
         [DisplayName("NasNXStratTint"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratTint), Browsable(true)]
@@ -295,43 +295,43 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratTnslcf"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratTnslcf), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratTnslcf
         {
-            get { return li; }
-            set { li = value; }
+            get { return _NasNXStratTnslcf; }
+            set { _NasNXStratTnslcf = value; }
         }
 
         [DisplayName("NasNXStratTstart"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratTstart), Browsable(true)]
         public virtual double NasNXStratTstart
         {
-            get { return lj; }
-            set { lj = value; }
+            get { return _NasNXStratTstart; }
+            set { _NasNXStratTstart = value; }
         }
 
         [DisplayName("NasNXStratUlform"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratUlform), Browsable(true)]
         public virtual int NasNXStratUlform
         {
-            get { return lk; }
-            set { lk = value; }
+            get { return _NasNXStratUlform; }
+            set { _NasNXStratUlform = value; }
         }
 
         [DisplayName("NasNXStratUpform"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratUpform), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratUpform
         {
-            get { return ll; }
-            set { ll = value; }
+            get { return _NasNXStratUpform; }
+            set { _NasNXStratUpform = value; }
         }
 
         [DisplayName("NasNXStratXdtcal"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXdtcal), Browsable(true)]
         public virtual int NasNXStratXdtcal
         {
-            get { return lm; }
-            set { lm = value; }
+            get { return _NasNXStratXdtcal; }
+            set { _NasNXStratXdtcal = value; }
         }
 
         [DisplayName("NasNXStratXdtfac"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXdtfac), Browsable(true)]
         public virtual double NasNXStratXdtfac
         {
-            get { return ln; }
-            set { ln = value; }
+            get { return _NasNXStratXdtfac; }
+            set { _NasNXStratXdtfac = value; }
         }
 
         /// <summary>
@@ -341,36 +341,36 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasNXStratXdtmin1"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXdtmin1), Browsable(true)]
         public virtual double NasNXStratXdtmin1
         {
-            get { return lo; }
-            set { lo = value; }
+            get { return _NasNXStratXdtmin1; }
+            set { _NasNXStratXdtmin1 = value; }
         }
 
         [DisplayName("NasNXStratXdtmin2"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXdtmin2), Browsable(true)]
         public virtual double NasNXStratXdtmin2
         {
-            get { return lp; }
-            set { lp = value; }
+            get { return _NasNXStratXdtmin2; }
+            set { _NasNXStratXdtmin2 = value; }
         }
 
         [DisplayName("NasNXStratXmscale"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXmscale), Browsable(true)]
         public virtual double NasNXStratXmscale
         {
-            get { return lq; }
-            set { lq = value; }
+            get { return _NasNXStratXmscale; }
+            set { _NasNXStratXmscale = value; }
         }
 
         [DisplayName("NasNXStratXstep"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXstep), Browsable(true)]
         public virtual int NasNXStratXstep
         {
-            get { return lr; }
-            set { lr = value; }
+            get { return _NasNXStratXstep; }
+            set { _NasNXStratXstep = value; }
         }
 
         [DisplayName("NasNXStratXtcurve"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasNXStratXtcurve), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasNXStratXtcurve
         {
-            get { return ls; }
-            set { ls = value; }
+            get { return _NasNXStratXtcurve; }
+            set { _NasNXStratXtcurve = value; }
         }
 
         /// <summary>
@@ -391,8 +391,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasOmodesOn"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasOmodesOn), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasOmodesOn
         {
-            get { return lt; }
-            set { lt = value; }
+            get { return _NasOmodesOn; }
+            set { _NasOmodesOn = value; }
         }
 
         /// <summary>
@@ -402,8 +402,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRandomOn"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRandomOn), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRandomOn
         {
-            get { return lu; }
-            set { lu = value; }
+            get { return _NasRandomOn; }
+            set { _NasRandomOn = value; }
         }
 
         /// <summary>
@@ -413,36 +413,36 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRandXYElemGroup"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRandXYElemGroup), Browsable(true)]
         public virtual int NasRandXYElemGroup
         {
-            get { return lv; }
-            set { lv = value; }
+            get { return _NasRandXYElemGroup; }
+            set { _NasRandXYElemGroup = value; }
         }
 
         [DisplayName("NasRandXYNodeGroup"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRandXYNodeGroup), Browsable(true)]
         public virtual int NasRandXYNodeGroup
         {
-            get { return lw; }
-            set { lw = value; }
+            get { return _NasRandXYNodeGroup; }
+            set { _NasRandXYNodeGroup = value; }
         }
 
         [DisplayName("NasRandXYOn"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRandXYOn), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRandXYOn
         {
-            get { return lx; }
-            set { lx = value; }
+            get { return _NasRandXYOn; }
+            set { _NasRandXYOn = value; }
         }
 
         [DisplayName("NasRandXYSummary"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRandXYSummary), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRandXYSummary
         {
-            get { return ly; }
-            set { ly = value; }
+            get { return _NasRandXYSummary; }
+            set { _NasRandXYSummary = value; }
         }
 
         [DisplayName("NasRotorAsyncResponse"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorAsyncResponse), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorAsyncResponse
         {
-            get { return lz; }
-            set { lz = value; }
+            get { return _NasRotorAsyncResponse; }
+            set { _NasRotorAsyncResponse = value; }
         }
 
         /// <summary>
@@ -452,22 +452,22 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRotorComplexModeOutput"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorComplexModeOutput), Browsable(true)]
         public virtual double NasRotorComplexModeOutput
         {
-            get { return ma; }
-            set { ma = value; }
+            get { return _NasRotorComplexModeOutput; }
+            set { _NasRotorComplexModeOutput = value; }
         }
 
         [DisplayName("NasRotorDoCSV"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorDoCSV), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorDoCSV
         {
-            get { return mb; }
-            set { mb = value; }
+            get { return _NasRotorDoCSV; }
+            set { _NasRotorDoCSV = value; }
         }
 
         [DisplayName("NasRotorDoGPF"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorDoGPF), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorDoGPF
         {
-            get { return mc; }
-            set { mc = value; }
+            get { return _NasRotorDoGPF; }
+            set { _NasRotorDoGPF = value; }
         }
 
         /// <summary>
@@ -477,8 +477,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRotorEnabled"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorEnabled), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorEnabled
         {
-            get { return md; }
-            set { md = value; }
+            get { return _NasRotorEnabled; }
+            set { _NasRotorEnabled = value; }
         }
 
         /// <summary>
@@ -487,29 +487,29 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRotorExcitationOrder"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorExcitationOrder), Browsable(true)]
         public virtual double NasRotorExcitationOrder
         {
-            get { return me; }
-            set { me = value; }
+            get { return _NasRotorExcitationOrder; }
+            set { _NasRotorExcitationOrder = value; }
         }
 
         [DisplayName("NasRotorFixedRefSys"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorFixedRefSys), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorFixedRefSys
         {
-            get { return mf; }
-            set { mf = value; }
+            get { return _NasRotorFixedRefSys; }
+            set { _NasRotorFixedRefSys = value; }
         }
 
         [DisplayName("NasRotorForceExcitation"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorForceExcitation), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorForceExcitation
         {
-            get { return mg; }
-            set { mg = value; }
+            get { return _NasRotorForceExcitation; }
+            set { _NasRotorForceExcitation = value; }
         }
 
         [DisplayName("NasRotorIncludePath"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorIncludePath), TypeConverter(typeof(YesNoBooleanConverter)), Browsable(true)]
         public virtual bool NasRotorIncludePath
         {
-            get { return mh; }
-            set { mh = value; }
+            get { return _NasRotorIncludePath; }
+            set { _NasRotorIncludePath = value; }
         }
 
         /// <summary>
@@ -519,8 +519,8 @@ namespace DALTEDOR.FemapAPI.Analysis
         [DisplayName("NasRotorInputUnits"), Description(""), AnalysisProperty(DALTEDOR.FEMInterface.AnalysisOptions.NasRotorInputUnits), Browsable(true)]
         public virtual int NasRotorInputUnits
         {
-            get { return mi; }
-            set { mi = value; }
+            get { return _NasRotorInputUnits; }
+            set { _NasRotorInputUnits = value; }
         }
         #endregion
     }

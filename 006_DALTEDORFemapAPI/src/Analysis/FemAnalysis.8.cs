@@ -41,11 +41,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mj;
+        return this._NasRotorOn;
       }
       set
       {
-        this.mj = value;
+        this._NasRotorOn = value;
       }
     }
 
@@ -57,11 +57,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mk;
+        return this._NasRotorOutputUnits;
       }
       set
       {
-        this.mk = value;
+        this._NasRotorOutputUnits = value;
       }
     }
 
@@ -73,11 +73,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ml;
+        return this._NasRotorPrintedOutput;
       }
       set
       {
-        this.ml = value;
+        this._NasRotorPrintedOutput = value;
       }
     }
 
@@ -90,11 +90,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mm;
+        return this._NasRotorSingleRotor;
       }
       set
       {
-        this.mm = value;
+        this._NasRotorSingleRotor = value;
       }
     }
 
@@ -110,11 +110,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mn;
+        return this._NasRotorSpeedNumSteps;
       }
       set
       {
-        this.mn = value;
+        this._NasRotorSpeedNumSteps = value;
       }
     }
 
@@ -126,11 +126,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mo;
+        return this._NasRotorSpeedStart;
       }
       set
       {
-        this.mo = value;
+        this._NasRotorSpeedStart = value;
       }
     }
 
@@ -142,11 +142,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mp;
+        return this._NasRotorSpeedStep;
       }
       set
       {
-        this.mp = value;
+        this._NasRotorSpeedStep = value;
       }
     }
 
@@ -159,11 +159,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mq;
+        return this._NasRotorSteinerInertia;
       }
       set
       {
-        this.mq = value;
+        this._NasRotorSteinerInertia = value;
       }
     }
 
@@ -175,11 +175,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mr;
+        return this._NasRotorWhirlThreshold;
       }
       set
       {
-        this.mr = value;
+        this._NasRotorWhirlThreshold = value;
       }
     }
 
@@ -196,11 +196,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ms;
+        return this._SkipStandard;
       }
       set
       {
-        this.ms = value;
+        this._SkipStandard = value;
       }
     }
 
@@ -233,11 +233,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mt;
+        return this._StartText;
       }
       set
       {
-        this.mt = value;
+        this._StartText = value;
       }
     }
 
@@ -253,11 +253,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mu;
+        return this._vBCSet;
       }
       set
       {
-        this.mu = value;
+        this._vBCSet = value;
       }
     }
 
@@ -269,11 +269,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mv;
+        return this._vFStDynFreqRange;
       }
       set
       {
-        this.mv = value;
+        this._vFStDynFreqRange = value;
       }
     }
 
@@ -290,11 +290,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mw;
+        return this._vNasCnlConvergenceFlags;
       }
       set
       {
-        this.mw = value;
+        this._vNasCnlConvergenceFlags = value;
       }
     }
 
@@ -306,11 +306,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mx;
+        return this._vNasCnlConvergenceValue;
       }
       set
       {
-        this.mx = value;
+        this._vNasCnlConvergenceValue = value;
       }
     }
 
@@ -322,11 +322,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.my;
+        return this._vNasDdamCoeffOn;
       }
       set
       {
-        this.my = value;
+        this._vNasDdamCoeffOn = value;
       }
     }
 
@@ -338,11 +338,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.mz;
+        return this._vNasDdamCoeffVal;
       }
       set
       {
-        this.mz = value;
+        this._vNasDdamCoeffVal = value;
       }
     }
 
@@ -358,11 +358,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.na;
+        return this._vNasDynFreqType;
       }
       set
       {
-        this.na = value;
+        this._vNasDynFreqType = value;
       }
     }
 
@@ -374,11 +374,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nb;
+        return this._vNasDynKeepFreq;
       }
       set
       {
-        this.nb = value;
+        this._vNasDynKeepFreq = value;
       }
     }
 
@@ -390,11 +390,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nc;
+        return this._vNasDynLogInterp;
       }
       set
       {
-        this.nc = value;
+        this._vNasDynLogInterp = value;
       }
     }
 
@@ -406,11 +406,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nd;
+        return this._vNasDynMaxFreq;
       }
       set
       {
-        this.nd = value;
+        this._vNasDynMaxFreq = value;
       }
     }
 
@@ -422,11 +422,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ne;
+        return this._vNasDynNoFreq;
       }
       set
       {
-        this.ne = value;
+        this._vNasDynNoFreq = value;
       }
     }
 
@@ -438,11 +438,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nf;
+        return this._vNasDynSpreadCluster;
       }
       set
       {
-        this.nf = value;
+        this._vNasDynSpreadCluster = value;
       }
     }
 
@@ -454,11 +454,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ng;
+        return this._vNasGCheckMsg;
       }
       set
       {
-        this.ng = value;
+        this._vNasGCheckMsg = value;
       }
     }
 
@@ -470,11 +470,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nh;
+        return this._vNasGCheckTest;
       }
       set
       {
-        this.nh = value;
+        this._vNasGCheckTest = value;
       }
     }
 
@@ -486,11 +486,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ni;
+        return this._vNasGCheckTol;
       }
       set
       {
-        this.ni = value;
+        this._vNasGCheckTol = value;
       }
     }
 
@@ -502,11 +502,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nj;
+        return this._vNasGenSpecRequest;
       }
       set
       {
-        this.nj = value;
+        this._vNasGenSpecRequest = value;
       }
     }
 
@@ -518,11 +518,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nk;
+        return this._vNasMCheckGrndDOFSet;
       }
       set
       {
-        this.nk = value;
+        this._vNasMCheckGrndDOFSet = value;
       }
     }
 
@@ -534,11 +534,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nl;
+        return this._vNasMCheckWtDOFSet;
       }
       set
       {
-        this.nl = value;
+        this._vNasMCheckWtDOFSet = value;
       }
     }
 
@@ -550,11 +550,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nm;
+        return this._vNasModeFreqRange;
       }
       set
       {
-        this.nm = value;
+        this._vNasModeFreqRange = value;
       }
     }
 
@@ -566,11 +566,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nn;
+        return this._vNasModeImagFreqRange;
       }
       set
       {
-        this.nn = value;
+        this._vNasModeImagFreqRange = value;
       }
     }
 
@@ -582,11 +582,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.no;
+        return this._vNasModeXYRequest;
       }
       set
       {
-        this.no = value;
+        this._vNasModeXYRequest = value;
       }
     }
 
@@ -598,11 +598,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.np;
+        return this._vNasNonlinEps;
       }
       set
       {
-        this.np = value;
+        this._vNasNonlinEps = value;
       }
     }
 
@@ -614,11 +614,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nq;
+        return this._vNasNonlinEpsFlag;
       }
       set
       {
-        this.nq = value;
+        this._vNasNonlinEpsFlag = value;
       }
     }
 
@@ -630,11 +630,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nr;
+        return this._vNasRandomRequest;
       }
       set
       {
-        this.nr = value;
+        this._vNasRandomRequest = value;
       }
     }
 
@@ -646,11 +646,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ns;
+        return this._vNasRandXYRequest;
       }
       set
       {
-        this.ns = value;
+        this._vNasRandXYRequest = value;
       }
     }
 
@@ -662,11 +662,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nt;
+        return this._vOutput;
       }
       set
       {
-        this.nt = value;
+        this._vOutput = value;
       }
     }
 
@@ -683,11 +683,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nu;
+        return this._AnsDOFOn;
       }
       set
       {
-        this.nu = value;
+        this._AnsDOFOn = value;
       }
     }
 
@@ -699,11 +699,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nv;
+        return this._AnsDOFDoSet;
       }
       set
       {
-        this.nv = value;
+        this._AnsDOFDoSet = value;
       }
     }
 
@@ -715,11 +715,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nw;
+        return this._AnsDOFAutomatic;
       }
       set
       {
-        this.nw = value;
+        this._AnsDOFAutomatic = value;
       }
     }
 
@@ -731,11 +731,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nx;
+        return this._AnsDOFNoRotation;
       }
       set
       {
-        this.nx = value;
+        this._AnsDOFNoRotation = value;
       }
     }
 
@@ -747,11 +747,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ny;
+        return this._AnsDOFSetID;
       }
       set
       {
-        this.ny = value;
+        this._AnsDOFSetID = value;
       }
     }
 
@@ -763,11 +763,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.nz;
+        return this._AnsDOFNumber;
       }
       set
       {
-        this.nz = value;
+        this._AnsDOFNumber = value;
       }
     }
 
@@ -779,11 +779,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oa;
+        return this._AnsModesOn;
       }
       set
       {
-        this.oa = value;
+        this._AnsModesOn = value;
       }
     }
 
@@ -795,11 +795,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ob;
+        return this._AnsModesNumModes;
       }
       set
       {
-        this.ob = value;
+        this._AnsModesNumModes = value;
       }
     }
 
@@ -811,11 +811,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oc;
+        return this._AnsModesMinFreq;
       }
       set
       {
-        this.oc = value;
+        this._AnsModesMinFreq = value;
       }
     }
 
@@ -827,11 +827,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.od;
+        return this._AnsModesMaxFreq;
       }
       set
       {
-        this.od = value;
+        this._AnsModesMaxFreq = value;
       }
     }
 
@@ -847,11 +847,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oe;
+        return this._AnsModesModalMethod;
       }
       set
       {
-        this.oe = value;
+        this._AnsModesModalMethod = value;
       }
     }
 
@@ -863,11 +863,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.of;
+        return this._AnsModesElemResults;
       }
       set
       {
-        this.of = value;
+        this._AnsModesElemResults = value;
       }
     }
 
@@ -879,11 +879,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.og;
+        return this._AnsHeatOn;
       }
       set
       {
-        this.og = value;
+        this._AnsHeatOn = value;
       }
     }
 
@@ -899,11 +899,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oh;
+        return this._AnsHeatEndTime;
       }
       set
       {
-        this.oh = value;
+        this._AnsHeatEndTime = value;
       }
     }
 
@@ -915,11 +915,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oi;
+        return this._AnsHeatTimeStep;
       }
       set
       {
-        this.oi = value;
+        this._AnsHeatTimeStep = value;
       }
     }
 
@@ -931,11 +931,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oj;
+        return this._AnsHeatOutputFreq;
       }
       set
       {
-        this.oj = value;
+        this._AnsHeatOutputFreq = value;
       }
     }
 
@@ -951,11 +951,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ok;
+        return this._MaxIterPerStep;
       }
       set
       {
-        this.ok = value;
+        this._MaxIterPerStep = value;
       }
     }
 
@@ -967,11 +967,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.ol;
+        return this._IncrementsNumber;
       }
       set
       {
-        this.ol = value;
+        this._IncrementsNumber = value;
       }
     }
 
@@ -983,11 +983,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.om;
+        return this._StiffnessIterNum;
       }
       set
       {
-        this.om = value;
+        this._StiffnessIterNum = value;
       }
     }
 
@@ -1004,11 +1004,11 @@ namespace DALTEDOR.FemapAPI.Analysis
     {
       get
       {
-        return this.oo;
+        return this._ArcLengthMethod;
       }
       set
       {
-        this.oo = value;
+        this._ArcLengthMethod = value;
       }
     }
         #endregion
