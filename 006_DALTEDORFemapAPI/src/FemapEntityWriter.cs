@@ -2233,8 +2233,7 @@ namespace DALTEDOR.FemapAPI
         {
             try
             {
-                dynamic titledObject = FemapObjectFactory.CreateTitled(this._femap,
-                    (DALTEDOR.FEMInterface.TitledEntityType) type);
+                dynamic titledObject = FemapObjectFactory.CreateTitled(this._femap, type);
                 if (titledObject == null)
                 {
                     return false;
