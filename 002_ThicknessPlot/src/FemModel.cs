@@ -127,15 +127,15 @@ namespace ThicknessPlot {
                     if (elType == FemElementType.Fitting && Elements.Count == FemApplication.EntityCount(EntityType.Element)) continue;
 
 
-                    int[] femapElements = null;
+                    int[] femapElementsOrientationNodes = null;
                     int[] femapElementIds = null;
                     FemElementType[] femapTypes = null;
                     int[] femapTopologies = null;
                     int[] femapProps = null;
-                    double[] femapElementsPositions = null;
+                    double[] femapElementsOrientationVectors = null;
                     int[] femapElementsNodes = null;
-                    int[] femapElementsFaces = null;
-                    double[] femapElementsOrientation = null;
+                    int[] femapElementsReleases = null;
+                    double[] femapElementsOffsets = null;
                     int[] femapPlateLayers = null;
 
                     FemApplication.GetElements(elType,
@@ -144,17 +144,17 @@ namespace ThicknessPlot {
                        ref femapProps,
                        ref femapTypes,
                        ref femapTopologies,
-                       ref femapElementsPositions,
-                       ref femapElements,
+                       ref femapElementsOrientationVectors,
+                       ref femapElementsOrientationNodes,
                        ref femapElementsNodes,
-                       ref femapElementsFaces,
-                       ref femapElementsOrientation,
+                       ref femapElementsReleases,
+                       ref femapElementsOffsets,
                        ref femapPlateLayers);
 
                     //get nodes for element
                     var curElNodes = new int[20];
-                    // Each element owns a fixed 20-slot node block, 12 face slots, 6 orientation
-                    // values and 3 position values in the flat arrays, so element i starts at
+                    // Each element owns a fixed 20-slot node block, 12 release slots, 6 offset
+                    // values and 3 orientation values in the flat arrays, so element i starts at
                     // i*20, i*12, i*6 and i*3.
                     for (var i = 0; i < count; i++) {
                         var repr = 0;
@@ -166,10 +166,10 @@ namespace ThicknessPlot {
                         //Get property for element
                         var currentProperty = GetPropertyForElement(propertiesDictionaries, femapProps, i, elType);
 
-                        var curElFaces = new Int32[12];
-                        Array.Copy(femapElementsFaces, i * 12, curElFaces, 0, 12);
-                        var curElOrientation = new double[6];
-                        Array.Copy(femapElementsOrientation, i * 6, curElOrientation, 0, 6);
+                        var curElReleases = new Int32[12];
+                        Array.Copy(femapElementsReleases, i * 12, curElReleases, 0, 12);
+                        var curElOffsets = new double[6];
+                        Array.Copy(femapElementsOffsets, i * 6, curElOffsets, 0, 6);
 
                         // index keeps running across element types, giving each element its
                         // position in the whole collection.
@@ -177,13 +177,13 @@ namespace ThicknessPlot {
                             index,
                             (ElementTopology)femapTopologies[i],
                             currentProperty,
-                            femapElementsPositions[i * 3],
-                            femapElementsPositions[i * 3 + 1],
-                            femapElementsPositions[i * 3 + 2],
-                            Nodes.SubjectById(femapElements[i]),
+                            femapElementsOrientationVectors[i * 3],
+                            femapElementsOrientationVectors[i * 3 + 1],
+                            femapElementsOrientationVectors[i * 3 + 2],
+                            Nodes.SubjectById(femapElementsOrientationNodes[i]),
                             GetElementNodes(curElNodes, Nodes),
-                            curElFaces,
-                            curElOrientation) {
+                            curElReleases,
+                            curElOffsets) {
                                 Layer = femapPlateLayers[i]
                             };
 

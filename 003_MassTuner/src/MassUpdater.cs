@@ -221,22 +221,21 @@ namespace MassTuner {
             int rowIndex = dataGridView1.CurrentCell.RowIndex;
             if (dataGridView1[columnIndex, rowIndex].Value != null && dataGridView1[columnIndex, rowIndex].Value.ToString().Trim().Length != 0)
             {
-                double newMass = 0;
-                // The value read here is a density; the local name and the "New Mass" label in the
-                // parse message are shared with the mass path.
-                if (ConvertTextToNumber(dataGridView1[columnIndex, rowIndex].Value.ToString(), ref newMass, "New Mass"))
+                double newDensity = 0;
+                // The "New Mass" label in the parse message is shared with the mass path.
+                if (ConvertTextToNumber(dataGridView1[columnIndex, rowIndex].Value.ToString(), ref newDensity, "New Mass"))
                 {
-                    if (newMass < 0)
+                    if (newDensity < 0)
                     {
                         HighlightInvalidDensityCell(columnIndex, rowIndex, _redColor);
                         MessageBox.Show("New density can`t be negative number", "Warning");
                     }
-                    else if (newMass == 0)
+                    else if (newDensity == 0)
                     {
                         HighlightInvalidDensityCell(columnIndex, rowIndex, _redColor);
                         MessageBox.Show("New density can`t be a zero", "Warning");
                     }
-                    else if (newMass > 0)
+                    else if (newDensity > 0)
                     {
                         dataGridView1.Rows[rowIndex].Cells[columnIndex].Style.BackColor = Color.White;
                         CalculateNewMass(columnIndex, rowIndex);
