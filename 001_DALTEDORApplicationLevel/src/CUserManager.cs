@@ -78,7 +78,7 @@ namespace DALTEDOR.ApplicationLevel
             {
                 // The next number comes from the last element's name, so "User7" gives User8. A
                 // last element not named UserN makes the conversion throw.
-                string s = Convert.ToString(xDocument.Root.Elements().Last().Name.ToString());
+                string s = xDocument.Root.Elements().Last().Name.ToString();
                 n = Convert.ToInt32(s.Replace("User", ""));
             }
 

@@ -123,8 +123,8 @@ namespace DALTEDOR.Controls
         }
         private void imUnZoom_Click(object sender, EventArgs e)
         {
-            ChartAreas [0].AxisX.ScaleView.Zoom(ChartAreas [0].AxisX.Minimum, Convert.ToDouble(ChartAreas [0].AxisX.Maximum));
-            ChartAreas [0].AxisY.ScaleView.Zoom(Convert.ToDouble(ChartAreas [0].AxisY.Minimum), Convert.ToDouble(ChartAreas [0].AxisY.Maximum));
+            ChartAreas [0].AxisX.ScaleView.Zoom(ChartAreas [0].AxisX.Minimum, ChartAreas [0].AxisX.Maximum);
+            ChartAreas [0].AxisY.ScaleView.Zoom(ChartAreas [0].AxisY.Minimum, ChartAreas [0].AxisY.Maximum);
         }
         private void ChartEx2_MouseDown(object sender, MouseEventArgs e)
         {

@@ -32,10 +32,8 @@ namespace SharedResources
 
             foreach (var value in values)
             {
-                var valuef = (float)value;
-
-                if (System.Math.Abs(maximum) < System.Math.Abs(valuef))
-                    maximum = valuef;
+                if (System.Math.Abs(maximum) < System.Math.Abs(value))
+                    maximum = value;
             }
 
             return maximum;

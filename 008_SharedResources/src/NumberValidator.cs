@@ -82,7 +82,7 @@ namespace SharedResources
                     return false;
             }
             else
-                throw new Exception(Convert.ToString(Properties.Resources.Error_SourceIsNothing));
+                throw new Exception(Properties.Resources.Error_SourceIsNothing);
 
             // only here if not success
             return false; 
@@ -96,7 +96,7 @@ namespace SharedResources
             //              Text field. RETURN: TRUE: if field is Empty
 
             if (source == null)
-                throw new Exception(Convert.ToString(Properties.Resources.Error_SourceIsNothing)); 
+                throw new Exception(Properties.Resources.Error_SourceIsNothing); 
 
             // Any character, whitespace included, counts as not empty. A box holding only spaces
             // passes and is copied to target.
@@ -324,12 +324,12 @@ namespace SharedResources
             // accented and other Unicode letters.
             if (includeSpace) pattern = "[^a-zA-Z0-9 ]";
 
-            System.Text.RegularExpressions.Regex alphaNumeric =
+            System.Text.RegularExpressions.Regex disallowedChar =
                         new System.Text.RegularExpressions.Regex(pattern);
 
             // The pattern matches any character that is not allowed, so no match means valid. An
             // empty string returns true.
-            return !alphaNumeric.IsMatch(strToCheck);
+            return !disallowedChar.IsMatch(strToCheck);
         }
         public static string IsCorrectString(string input)
         {

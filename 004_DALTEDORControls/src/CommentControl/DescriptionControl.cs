@@ -6,34 +6,34 @@ namespace DALTEDOR.Controls.CommentControl
 {
     public partial class DescriptionControl : UserControl
     {
-        private readonly Popup _complex;
+        private readonly Popup _popup;
         
         public string Description
         {
             get
             {
                 // Returns whichever is longer: the text box text or the popup text.
-                return this._complex == null ? "" 
-                    : this.txtComment.Text.Length > this._complex.EnteredText()
+                return this._popup == null ? "" 
+                    : this.txtComment.Text.Length > this._popup.EnteredText()
                     .Length ? this.txtComment.Text 
-                    : this._complex.EnteredText();
+                    : this._popup.EnteredText();
             }
 
             set
             {
-                if (this._complex == null)
+                if (this._popup == null)
                     return;
 
-                this._complex.SetText(value);
-                this.UpdateTextFile();
+                this._popup.SetText(value);
+                this.UpdateCommentBox();
             }
         }
 
         public DescriptionControl()
         {
             InitializeComponent();
-            this._complex = new Popup(new PopupComment()) { Resizable = true };
-            this._complex.Closed += new ToolStripDropDownClosedEventHandler(this.OnPopupClosed);
+            this._popup = new Popup(new PopupComment()) { Resizable = true };
+            this._popup.Closed += new ToolStripDropDownClosedEventHandler(this.OnPopupClosed);
         }
 
         private void btnShowPopup_Click(object sender, EventArgs e)
@@ -46,21 +46,21 @@ namespace DALTEDOR.Controls.CommentControl
             this.btnUp.Visible = true;
             this.btnDown.Visible = false;
             this.txtComment.ReadOnly = true;
-            this._complex.SetPopupWidth(this.Size.Width);
+            this._popup.SetPopupWidth(this.Size.Width);
 
             // The text box holds only a short form of a multi-line text. It is copied back only
             // when the popup text is single-line, so longer text is kept.
-            if (this._complex.IsSingleLine())
-                this._complex.SetText(this.txtComment.Text);
+            if (this._popup.IsSingleLine())
+                this._popup.SetText(this.txtComment.Text);
 
-            this._complex.Show(this.txtComment);
+            this._popup.Show(this.txtComment);
         }
 
         private void OnPopupClosed(object sender, ToolStripDropDownClosedEventArgs args)
         {
             this.btnUp.Visible = false;
             this.btnDown.Visible = true;
-            this.UpdateTextFile();
+            this.UpdateCommentBox();
         }
 
         private void btnUp_Click(object sender, EventArgs e)
@@ -68,21 +68,21 @@ namespace DALTEDOR.Controls.CommentControl
             this.btnUp.Visible = false;
             this.btnDown.Visible = true;
             this.txtComment.ReadOnly = false;
-            this._complex.CloseControl();
+            this._popup.CloseControl();
         }
 
         public void SetText(string text)
         {
-            this._complex.SetText(text);
-            this.UpdateTextFile();
+            this._popup.SetText(text);
+            this.UpdateCommentBox();
         }
 
-        private void UpdateTextFile()
+        private void UpdateCommentBox()
         {
             // Multi-line descriptions can only be edited in the popup, so the text box becomes
             // read-only.
-            this.txtComment.ReadOnly = !this._complex.IsSingleLine();
-            this.txtComment.Text = this._complex.GetShortDescription();
+            this.txtComment.ReadOnly = !this._popup.IsSingleLine();
+            this.txtComment.Text = this._popup.GetShortDescription();
 
             if (!this.txtComment.ReadOnly)
                 this.txtComment.Select(this.txtComment.Text.Length, 0);

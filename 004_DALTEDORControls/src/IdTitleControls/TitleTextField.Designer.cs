@@ -102,12 +102,12 @@ namespace DALTEDOR.Controls.IdTitleControls
             Regex r = new Regex(pattern);
             if (r.IsMatch(Text))
             {
-                string input = String.Format(SharedResources.Properties.Resources.ObjectOnlyLettersDigitsUnderscore, FieldTitle);
+                string message = String.Format(SharedResources.Properties.Resources.ObjectOnlyLettersDigitsUnderscore, FieldTitle);
                 if (AdditionalChars.Length > 0)
                 {
-                    input = input + ", " + AdditionalChars;
+                    message = message + ", " + AdditionalChars;
                 }
-                MessageBox.Show(input, SharedResources.Properties.Resources.DALTEDORVerifierProgram, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, SharedResources.Properties.Resources.DALTEDORVerifierProgram, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             else

@@ -280,11 +280,11 @@ namespace DALTEDOR.Controls.ListSelectors
         private void ApplyFilter(string filterValue)
         {
             // Case-insensitive substring match. An empty filter keeps every title.
-            _filteredTitles = _titles.Where(title => title.ToLower().Contains(filterValue.ToLower())).Select(title => title).ToList();
+            _filteredTitles = _titles.Where(title => title.ToLower().Contains(filterValue.ToLower())).ToList();
             lstEntities.Items.Clear();
             lstEntities.CausesValidation = false;
             lstEntities.Sorting = SortOrder.None;
-            foreach (var item in _filteredTitles.Select(item => new ListViewItem(Convert.ToString(item))).ToArray())
+            foreach (var item in _filteredTitles.Select(item => new ListViewItem(item)).ToArray())
                 this.lstEntities.Items.Add(item);
             // Checks are rebuilt from IsSelected, so ticks made since the last OK are lost when
             // the filter changes.
@@ -356,8 +356,7 @@ namespace DALTEDOR.Controls.ListSelectors
 
         public void btnUnselectAll_Click(System.Object sender, System.EventArgs e)
         {
-            int i = 0;
-            for (i = 0; i <= lstEntities.Items.Count - 1; i++)
+            for (int i = 0; i <= lstEntities.Items.Count - 1; i++)
             {
                 this.lstEntities.Items[i].Checked = false;
             }
