@@ -181,9 +181,9 @@ namespace ThicknessPlot
                 // Only line (First) elements with at least two nodes have a length; it is measured
                 // between node 0 and node 1, ignoring end offsets. All other elements give 0.
                 if (DaltedorTopology == DaltedorElementTopology.First & Nodes.Length > 1)
-                    return Vector.Length(Convert.ToDouble(Nodes[1].X - Nodes[0].X),
+                    return Vector.Length(Nodes[1].X - Nodes[0].X,
                                             Nodes[1].Y - Nodes[0].Y,
-                                            Convert.ToDouble(Nodes[1].Z - Nodes[0].Z));
+                                            Nodes[1].Z - Nodes[0].Z);
 
                 return 0;
             }
@@ -502,15 +502,15 @@ namespace ThicknessPlot
             // neighbour shares the face and it is not free.
             for (int j = 0; j <= elemsInNode[nodes[0].ID].Count() - 1; j++)
             {
-                bool k = true;
+                bool sharesAllFaceNodes = true;
                 for (int r = 1; r < nodes.Count; r++)
                 {
                     if (!elemsInNode[nodes[r].ID].Contains(elemsInNode[nodes[0].ID][j]))
                     {
-                        k = false;
+                        sharesAllFaceNodes = false;
                     }
                 }
-                if (k)
+                if (sharesAllFaceNodes)
                 {
                     n++;
                 }
@@ -534,15 +534,15 @@ namespace ThicknessPlot
             }
             for (int j = 0; j <= elemsInNode[nodes[0].ID].Count() - 1; j++)
             {
-                bool k = true;
+                bool sharesAllFaceNodes = true;
                 for (int r = 1; r <= nodes.Count - 1; r++)
                 {
                     if (!elemsInNode[nodes[r].ID].Contains(elemsInNode[nodes[0].ID][j]))
                     {
-                        k = false;
+                        sharesAllFaceNodes = false;
                     }
                 }
-                if (k)
+                if (sharesAllFaceNodes)
                 {
                     n++;
                 }

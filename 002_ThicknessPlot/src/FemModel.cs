@@ -75,14 +75,14 @@ namespace ThicknessPlot {
             String[] propTitles = null;
             int[] propColors = null;
             double[][] doubleProps = null;
-            int[][] intProps = null;
+            int[][] propFlags = null;
             int[] propTypes = null;
             double[][] doubleOutlineProps = null;
-            int[] propOutlineColors = null;
+            int[] propMaterialIds = null;
 
 
             if (!FemApplication.GetProperties(ref propIds, ref propTitles, ref doubleProps, ref
-                intProps, ref propTypes, ref doubleOutlineProps, ref propColors, ref propOutlineColors)) return false;
+                propFlags, ref propTypes, ref doubleOutlineProps, ref propColors, ref propMaterialIds)) return false;
 
             if (propIds != null && propIds.Length != 0) {
                 Properties.DefineMaxId(propIds.Max());
@@ -92,7 +92,7 @@ namespace ThicknessPlot {
                         (ElementType)propTypes[i],
                         propTitles[i],
                         doubleProps[i],
-                        intProps[i],
+                        propFlags[i],
                         doubleOutlineProps[i],
                         propColors[i])
                         );
@@ -209,7 +209,7 @@ namespace ThicknessPlot {
                 ElementsInNode[femNode.ID] = new List<int>();
             }
             foreach (var element in Elements) {
-                foreach (var nodeID in element.Nodes.Select(node => Convert.ToInt32(node.ID))) {
+                foreach (var nodeID in element.Nodes.Select(node => node.ID)) {
                     // Throws if an element references a node ID with no FemNode, since that slot
                     // stays null.
                     ElementsInNode[nodeID].Add(element.ID);
@@ -217,12 +217,12 @@ namespace ThicknessPlot {
             }
         }
 
-        private FemProperty GetPropertyForElement(Dictionary<int, FemProperty> propertiesDictionaries, int[] propIDs, int i, FemElementType n) {
+        private FemProperty GetPropertyForElement(Dictionary<int, FemProperty> propertiesDictionaries, int[] propIDs, int i, FemElementType elementType) {
             FemProperty currentProperty;
             //Check if there is no property, create an empty one (should be not empty only for fictive)
             if (!propertiesDictionaries.TryGetValue(propIDs[i], out currentProperty)) {
-                if ((n == FemElementType.RigidElement) |
-                    (n == FemElementType.RigidLink)) {
+                if ((elementType == FemElementType.RigidElement) |
+                    (elementType == FemElementType.RigidLink)) {
                     currentProperty = new FemProperty(0, "Fictive");
                 }
             }

@@ -87,16 +87,16 @@ namespace ThicknessPlot {
             if (lineElements.Count <= 2) return false;
             // Needs at least two neighbours; with three or more line elements that holds.
             FemNode firstNode = neighboursNodes[0], secondNode = neighboursNodes[1], thirdNode = null;
-            var mark = false;
+            var foundNonCollinearNode = false;
             for (var i = 2; i <= neighboursNodes.Count - 1; i++) {
                 thirdNode = neighboursNodes[i];
                 // Looks for the first neighbour not collinear with the first two, to define a
                 // plane.
                 if (Vector.IsSameDirections(CalculateDirection(firstNode, secondNode), CalculateDirection(secondNode, thirdNode), AngleTolerance)) continue;
-                mark = true;
+                foundNonCollinearNode = true;
                 break;
             }
-            if (!mark) return false;
+            if (!foundNonCollinearNode) return false;
             var surfaceNormal = Vector.GetSurfaceNormal(firstNode.Xyz, secondNode.Xyz, thirdNode.Xyz);
             for (var i = 2; i <= neighboursNodes.Count - 1; i++) {
                 var angle = Vector.AngleBetweenSurfaceAndLine(surfaceNormal, new[] { neighboursNodes[i].X - secondNode.X, neighboursNodes[i].Y - secondNode.Y, neighboursNodes[i].Z - secondNode.Z });
@@ -196,19 +196,19 @@ namespace ThicknessPlot {
         /// </summary>
         private static double[] CalculateDirection(FemElement elem) {
             var direction = new double[3];
-            direction[0] = Convert.ToDouble(elem.Nodes[0].X - elem.Nodes[1].X);
-            direction[1] = Convert.ToDouble(elem.Nodes[0].Y - elem.Nodes[1].Y);
-            direction[2] = Convert.ToDouble(elem.Nodes[0].Z - elem.Nodes[1].Z);
+            direction[0] = elem.Nodes[0].X - elem.Nodes[1].X;
+            direction[1] = elem.Nodes[0].Y - elem.Nodes[1].Y;
+            direction[2] = elem.Nodes[0].Z - elem.Nodes[1].Z;
             var length = Math.Sqrt(direction[0] * direction[0] + direction[1] * direction[1] + direction[2] * direction[2]);
             if (direction[0] != 0)
             {
-                if (direction[0] < 0) length = Convert.ToDouble(-length);
+                if (direction[0] < 0) length = -length;
             }
             else if (direction[1] != 0)
             {
-                if (direction[1] < 0) length = Convert.ToDouble(-length);
+                if (direction[1] < 0) length = -length;
             }
-            else if (direction[2] < 0) length = Convert.ToDouble(-length);
+            else if (direction[2] < 0) length = -length;
             direction[0] /= length;
             direction[1] /= length;
             direction[2] /= length;
@@ -223,13 +223,13 @@ namespace ThicknessPlot {
             var length = Math.Sqrt(direction[0] * direction[0] + direction[1] * direction[1] + direction[2] * direction[2]);
             if (direction[0] != 0)
             {
-                if (direction[0] < 0) length = Convert.ToDouble(-length);
+                if (direction[0] < 0) length = -length;
             }
             else if (direction[1] != 0)
             {
-                if (direction[1] < 0) length = Convert.ToDouble(-length);
+                if (direction[1] < 0) length = -length;
             }
-            else if (direction[2] < 0) length = Convert.ToDouble(-length);
+            else if (direction[2] < 0) length = -length;
             direction[0] /= length;
             direction[1] /= length;
             direction[2] /= length;

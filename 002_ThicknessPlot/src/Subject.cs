@@ -16,7 +16,7 @@ namespace ThicknessPlot {
             return false;
         }
 
-        public virtual void Copy(ISubject sourceMomentShearForce) {
+        public virtual void Copy(ISubject source) {
             
         }
 

@@ -69,13 +69,13 @@ namespace ThicknessPlot {
         }
 
         public List<T> GetEntitiesByIDs(IList<int> ids) {
-            var transformIds = new List<T>(ids.Count);
+            var foundSubjects = new List<T>(ids.Count);
             // SubjectById runs twice per ID; unknown IDs are dropped, so the result may be shorter
             // than ids.
-            transformIds.AddRange(ids.Where(t => SubjectById(t) != null)
+            foundSubjects.AddRange(ids.Where(t => SubjectById(t) != null)
                 .Select(t => SubjectById(t)));
 
-            return transformIds;
+            return foundSubjects;
         }
 
         public void RecalculateMaxId() {
@@ -142,7 +142,7 @@ namespace ThicknessPlot {
 
             Subjects.Insert(index, value);
             if (value.ID > MaximumSubjectId) {
-                MaximumSubjectId = Convert.ToInt32(value.ID);
+                MaximumSubjectId = value.ID;
                 // The array grows only to the new highest ID, keeping length MaximumSubjectId + 1.
                 Array.Resize(ref SubjectIDs, MaximumSubjectId + 1);
             }
@@ -166,7 +166,7 @@ namespace ThicknessPlot {
 
             Subjects.Add(value);
             if (value.ID > MaximumSubjectId) {
-                MaximumSubjectId = Convert.ToInt32(value.ID);
+                MaximumSubjectId = value.ID;
                 Array.Resize(ref SubjectIDs, MaximumSubjectId + 1);
             }
 
@@ -240,13 +240,13 @@ namespace ThicknessPlot {
                 Subjects[existingIndex] = value;
                 SubjectIDs[value.ID] = value;
                 AddMessageHandlers(value);
-                OnSubjectUpdated(Convert.ToInt32(value.ID), existingIndex);
+                OnSubjectUpdated(value.ID, existingIndex);
                 return value;
             }
 
             Subjects.Add(value);
             if (value.ID > MaximumSubjectId) {
-                MaximumSubjectId = Convert.ToInt32(value.ID);
+                MaximumSubjectId = value.ID;
                 Array.Resize(ref SubjectIDs, MaximumSubjectId + 1);
             }
 
@@ -396,7 +396,7 @@ namespace ThicknessPlot {
         /// recorded after each removal.
         /// </summary>
         public virtual bool RemoveRange(List<int> ids) {
-            var idsOfRemovedObjects = new List<int>();
+            var indexesOfRemovedObjects = new List<int>();
 
 
             for (int i = 0; i < ids.Count; i++) {
@@ -412,7 +412,7 @@ namespace ThicknessPlot {
                         RemoveMessageHandlers(ref ref_obj);
                         Subjects[j].Dispose();
                         Subjects.RemoveAt(j);
-                        idsOfRemovedObjects.Add(j);
+                        indexesOfRemovedObjects.Add(j);
                         break;
                     }
                     if (Subjects[j].ID == 0) indicesOfIdZero.Add(j);
@@ -427,16 +427,16 @@ namespace ThicknessPlot {
                     Subjects[indicesOfIdZero[k]].Dispose();
                     Subjects.RemoveAt(indicesOfIdZero[k]);
                     SubjectIDs[removedSubjectId] = default(T);
-                    idsOfRemovedObjects.Add(indicesOfIdZero[k]);
+                    indexesOfRemovedObjects.Add(indicesOfIdZero[k]);
                 }
 
                 SubjectIDs[ids[i]] = default(T); 
                 RemoveEmptySubjects();
                 // Adds the position in ids whether or not a match was found.
-                idsOfRemovedObjects.Add(i);
+                indexesOfRemovedObjects.Add(i);
             }
 
-            this.OnRangeDeleted(ids, idsOfRemovedObjects);
+            this.OnRangeDeleted(ids, indexesOfRemovedObjects);
             return true;
         }
 
@@ -496,9 +496,9 @@ namespace ThicknessPlot {
 
             // Moving the earlier neighbour behind the subject only changes list order; IDs and
             // SubjectIDs stay the same.
-            T loadCase = Subjects[currentIndex - 1];
+            T movedSubject = Subjects[currentIndex - 1];
             Subjects.RemoveAt(currentIndex - 1);
-            Subjects.Insert(currentIndex, loadCase);
+            Subjects.Insert(currentIndex, movedSubject);
         }
 
         public void MoveSubjectDown(int currentId) {
@@ -508,9 +508,9 @@ namespace ThicknessPlot {
             if (currentIndex == -1 || currentIndex == Subjects.Count - 1) {
                 return;
             }
-            T loadCase = Subjects[currentIndex];
+            T movedSubject = Subjects[currentIndex];
             Subjects.RemoveAt(currentIndex);
-            Subjects.Insert(currentIndex + 1, loadCase);
+            Subjects.Insert(currentIndex + 1, movedSubject);
         }
 
         #endregion
@@ -565,7 +565,7 @@ namespace ThicknessPlot {
 
             if (previousId != subject.ID) {
                 if (subject.ID > MaximumSubjectId) {
-                    MaximumSubjectId = Convert.ToInt32(subject.ID);
+                    MaximumSubjectId = subject.ID;
                     Array.Resize(ref SubjectIDs, MaximumSubjectId + 1);
                 }
             }
@@ -641,7 +641,7 @@ namespace ThicknessPlot {
                 // 2, 3, the maximum becomes 3, and the array is rebuilt with length 4.
                 Subjects[i].ID = i+1;
             }
-            this.MaximumSubjectId = Convert.ToInt32(Subjects[ Subjects.Count-1].ID);
+            this.MaximumSubjectId = Subjects[ Subjects.Count-1].ID;
             this.SubjectIDs = new T[MaximumSubjectId + 1];
             for (int i = 0; i <= Subjects.Count - 1; i++) {
                 SubjectIDs[Subjects[i].ID] = Subjects[i];

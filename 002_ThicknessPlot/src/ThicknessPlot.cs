@@ -24,7 +24,7 @@ namespace ThicknessPlot
         public bool SingleLoad { get; set; }
 
         public int FontId { get; set; }
-        private const bool Thickness = false;
+        private const bool RememberLabels = false;
         #endregion
 
         public bool ViewBased
@@ -300,9 +300,9 @@ namespace ThicknessPlot
                     {
                         // Distance is measured to the first node of each boundary edge. The 1e6
                         // entry keeps Min defined when Edges is empty.
-                        double distanceToNearEdgeMin = Edges.Select(edge => Math.Sqrt(Math.Pow(Convert.ToDouble(edge.Node1.X - elem.Center.X), 2)
-                                                                                  + Math.Pow(Convert.ToDouble(edge.Node1.Y - elem.Center.Y), 2)
-                                                                                  + Math.Pow(Convert.ToDouble(edge.Node1.Z - elem.Center.Z), 2))).Concat(new[] { 1e6 }).Min();
+                        double distanceToNearEdgeMin = Edges.Select(edge => Math.Sqrt(Math.Pow(edge.Node1.X - elem.Center.X, 2)
+                                                                                  + Math.Pow(edge.Node1.Y - elem.Center.Y, 2)
+                                                                                  + Math.Pow(edge.Node1.Z - elem.Center.Z, 2))).Concat(new[] { 1e6 }).Min();
 
                         // Picks the element whose centre is farthest from its nearest boundary
                         // node. If every distance is 0, the first element is kept.
@@ -347,7 +347,7 @@ namespace ThicknessPlot
         {
             try
             {
-                System.Collections.Generic.List<CPropertyElementsGroup> dataList = new System.Collections.Generic.List<CPropertyElementsGroup>();
+                System.Collections.Generic.List<CPropertyElementsGroup> propertyGroups = new System.Collections.Generic.List<CPropertyElementsGroup>();
                 for (int i = 0; i <= elemIDs.Count() - 1; i++)
                 {
 
@@ -362,13 +362,13 @@ namespace ThicknessPlot
                     // has a normal within Tolerance radians, with either orientation accepted. For
                     // example, with a tolerance of 0.05, an angle of 3.12 passes because pi - 3.12
                     // is about 0.02.
-                    var peGroups = dataList.Where(peGroup => peGroup.PropertyId == elem.PropertyId)
+                    var peGroups = propertyGroups.Where(peGroup => peGroup.PropertyId == elem.PropertyId)
                                            .Select(
                                                peGroup =>
                                                new
                                                {
                                                    peGroup,
-                                                   commonEdgeIndex = Convert.ToInt32(peGroup.GetCommonOuterEdgeIndex(elem))
+                                                   commonEdgeIndex = peGroup.GetCommonOuterEdgeIndex(elem)
                                                }).Where(d => d.commonEdgeIndex > -1).Where(
                                                    d =>
                                                    Vector.AngleBetweenVectors(d.peGroup.EdgesElementsNormals[d.commonEdgeIndex], elemNormal)
@@ -386,16 +386,16 @@ namespace ThicknessPlot
 
                         for (int j = 1; j <= peGroups.Count - 1; j++)
                         {
-                            dataList.Remove(peGroups[j]);
+                            propertyGroups.Remove(peGroups[j]);
                         }
                     }
                     else
                     {
-                        dataList.Add(new CPropertyElementsGroup(elem.PropertyId, elem));
+                        propertyGroups.Add(new CPropertyElementsGroup(elem.PropertyId, elem));
                     }
                 }
 
-                return dataList;
+                return propertyGroups;
 
             }
             catch (Exception)
@@ -441,14 +441,14 @@ namespace ThicknessPlot
 
 
         /// <summary>
-        /// Writes one label per group. The texts, colours, frame styles and coordinates lists stay
-        /// index-aligned.
+        /// Writes one label per group. The texts, colours, frame colours and coordinates lists
+        /// stay index-aligned.
         /// </summary>
         public bool Preview(ref string errMessage, bool reportMode)
         {
             if (!CalculateParameters(ref errMessage)) return false;
-            var dataList = GetPropertyGroups(_elemIDs);
-            if (dataList == null) return false;
+            var propertyGroups = GetPropertyGroups(_elemIDs);
+            if (propertyGroups == null) return false;
 
             FemApplication.SetElementColorProperty();
             // _plotGroupId is passed by ref, so the group ID returned here is the one the texts
@@ -457,12 +457,12 @@ namespace ThicknessPlot
 
             _texts.Clear();
 
-            List<int> textColors = new List<int>();
+            List<int> labelBackgroundColors = new List<int>();
 
-            List<int> textFrameStyles = new List<int>();
+            List<int> frameColors = new List<int>();
             List<double[]> textCoords = new List<double[]>();
 
-            foreach (var element in dataList)
+            foreach (var group in propertyGroups)
             {
 
                 switch (_plotType)
@@ -470,28 +470,28 @@ namespace ThicknessPlot
                     case ThicknessPlotType.thickness:
                         // Numbers use the invariant culture, so the decimal separator does not
                         // follow the user's locale.
-                        _texts.Add(Model.Properties.SubjectById(element.PropertyId).T1.ToString(CultureInfo.InvariantCulture));
+                        _texts.Add(Model.Properties.SubjectById(group.PropertyId).T1.ToString(CultureInfo.InvariantCulture));
                         break;
                     case ThicknessPlotType.id:
-                        _texts.Add(Model.Properties.SubjectById(element.PropertyId).ID.ToString(CultureInfo.InvariantCulture));
+                        _texts.Add(Model.Properties.SubjectById(group.PropertyId).ID.ToString(CultureInfo.InvariantCulture));
                         break;
                     case ThicknessPlotType.idTitle:
-                        _texts.Add(Model.Properties.SubjectById(element.PropertyId).IdTitle);
+                        _texts.Add(Model.Properties.SubjectById(group.PropertyId).IdTitle);
                         break;
                     case ThicknessPlotType.idTitleThickness:
-                        _texts.Add(Model.Properties.SubjectById(element.PropertyId).IdTitle + Environment.NewLine + Model.Properties.SubjectById(element.PropertyId).T1);
+                        _texts.Add(Model.Properties.SubjectById(group.PropertyId).IdTitle + Environment.NewLine + Model.Properties.SubjectById(group.PropertyId).T1);
                         break;
                     default:
-                        _texts.Add(Model.Properties.SubjectById(element.PropertyId).T1.ToString(CultureInfo.InvariantCulture));
+                        _texts.Add(Model.Properties.SubjectById(group.PropertyId).T1.ToString(CultureInfo.InvariantCulture));
                         break;
                 }
 
-                Vector labelCoord = element.LabelCoord;
+                Vector labelCoord = group.LabelCoord;
 
-                int currentColor = Model.Properties.SubjectById(element.PropertyId).Color;
-                textColors.Add(currentColor);
+                int currentColor = Model.Properties.SubjectById(group.PropertyId).Color;
+                labelBackgroundColors.Add(currentColor);
 
-                textFrameStyles.Add(0);
+                frameColors.Add(0);
 
                 textCoords.Add(labelCoord.Xyz);
 
@@ -499,8 +499,8 @@ namespace ThicknessPlot
 
             }
 
-            FemApplication.PutTexts(_texts.ToArray(), textCoords.ToArray(), _plotGroupId, ThicknessPlot.Thickness, textColors.ToArray(),
-                                    null, textFrameStyles.ToArray(), FontId);
+            FemApplication.PutTexts(_texts.ToArray(), textCoords.ToArray(), _plotGroupId, ThicknessPlot.RememberLabels, labelBackgroundColors.ToArray(),
+                                    null, frameColors.ToArray(), FontId);
 
             return true;
         }

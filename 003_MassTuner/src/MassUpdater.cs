@@ -118,9 +118,9 @@ namespace MassTuner {
 		private void GetModelName()
 		{
 			string path = "";
-			string name = "";
-			// Get active model name and path
-			if ( FemApplication.GetActiveModelPath( ref path, ref name ))
+			string errMessage = "";
+			// Get active model path
+			if ( FemApplication.GetActiveModelPath( ref path, ref errMessage ))
 			{
 				txtModel.Text = path;
 				toolTip1.SetToolTip( txtModel, path );
@@ -511,7 +511,7 @@ namespace MassTuner {
 			return true;
 		}
 
-		private int CheckNotZeroElements()
+		private int CountNonZeroMassMaterials()
 		{
 			// call linq to count all not 0 masses
 			return _updater.Materials.Count(t => t.Mass != 0.0);
@@ -527,7 +527,7 @@ namespace MassTuner {
 		{
 			double massToDistribution;
 			double separatedMassForOneMaterial = 0;
-			var notZeroMaterialsCount = CheckNotZeroElements();
+			var notZeroMaterialsCount = CountNonZeroMassMaterials();
 			if ( double.TryParse( txtMassToDistribute.Text, out massToDistribution ) )
 			{
 				separatedMassForOneMaterial = massToDistribution/notZeroMaterialsCount;
@@ -539,13 +539,13 @@ namespace MassTuner {
 
 		private void FillNewMassWIthMassToDistribute()
 		{
-			var newMass = DistributeMass();
+			var massShare = DistributeMass();
 			for ( var i = 0; i < dataGridView1.Rows.Count; i++ )
 			{
 				// Zero-mass materials get no share, matching the count used in the split.
 				if ( _updater.Materials[i].Mass == 0 )
 					continue;
-				_newMass[i] = _updater.Materials[i].Mass + newMass;
+				_newMass[i] = _updater.Materials[i].Mass + massShare;
 					dataGridView1[NEW_MASS_COLUMN_INDEX, i].Value = Math.Round(_newMass[i], _signsAfterComa);
 					CalculateNewDensity(NEW_MASS_COLUMN_INDEX, i);
 			}
@@ -553,14 +553,14 @@ namespace MassTuner {
 
 		private void ChangeSignsAfterComa( )
 		{
-			int n;
+			int digits;
 
-			if ( int.TryParse(txtSignsAfterComa.Text, out n))
+			if ( int.TryParse(txtSignsAfterComa.Text, out digits))
 			{
 				// Math.Round accepts at most 15 fractional digits, and larger values throw.
-				if (n >= 0 && n <= 15)
+				if (digits >= 0 && digits <= 15)
 				{
-					_signsAfterComa = n;
+					_signsAfterComa = digits;
 					for (var i = 0; i < dataGridView1.Rows.Count; i++)
 					{
 						// Pending values of 0 mean the row is untouched, so its new cells are left
@@ -607,12 +607,12 @@ namespace MassTuner {
 		{
 			if ( _updater == null )
 				return;
-			double newMass = 0.0;
+			double massToDistribute = 0.0;
 
-			if ( ConvertTextToNumber(txtMassToDistribute.Text, ref newMass, lblDistributeMass.Text) )
+			if ( ConvertTextToNumber(txtMassToDistribute.Text, ref massToDistribute, lblDistributeMass.Text) )
 			{
                 // Zero is refused too, though the message mentions only negative values.
-                if (newMass > 0)
+                if (massToDistribute > 0)
                 {
                     FillNewMassWIthMassToDistribute();
                     CalculateOverallData();
@@ -627,9 +627,9 @@ namespace MassTuner {
             // handled by that method's own rule.
             if ( _updater == null )
                 return;
-            double currentOverrallMass = _updater.GetNewMassSum(_newMass);
-		    txtOverallNewMass.Text = Math.Round(currentOverrallMass, _signsAfterComa).ToString();
-		    txtDeltaMass.Text = Math.Round(currentOverrallMass - _updater.GetMassSum(), _signsAfterComa).ToString();
+            double newOverallMass = _updater.GetNewMassSum(_newMass);
+		    txtOverallNewMass.Text = Math.Round(newOverallMass, _signsAfterComa).ToString();
+		    txtDeltaMass.Text = Math.Round(newOverallMass - _updater.GetMassSum(), _signsAfterComa).ToString();
 
 		}
 

@@ -515,8 +515,8 @@ namespace DALTEDOR.FEM
 
             try
             {
-                var connected = FemProgram.GetPropertyFields(propId, out pval, out flags, out matlid, out propType, out outline, out propColor);
-                if (!connected)
+                var fieldsRead = FemProgram.GetPropertyFields(propId, out pval, out flags, out matlid, out propType, out outline, out propColor);
+                if (!fieldsRead)
                 {
                     return false;
                 }
@@ -538,8 +538,8 @@ namespace DALTEDOR.FEM
             {
                 // This list call goes through _femProgram directly, so it does not re-activate the
                 // model. A missing connection throws here and ends in the catch with false.
-                var connected = _femProgram.GetProperties(ref ids, ref titles);
-                if (!connected)
+                var propertiesRead = _femProgram.GetProperties(ref ids, ref titles);
+                if (!propertiesRead)
                 {
                     return false;
                 }
@@ -595,8 +595,8 @@ namespace DALTEDOR.FEM
 
         public static bool GetMaterials(ref int[] ids, ref string[] titles, ref double[][] prop)
         {
-            var connected = FemProgram.GetMaterials(ref ids, ref titles);
-            if (!connected)
+            var materialsRead = FemProgram.GetMaterials(ref ids, ref titles);
+            if (!materialsRead)
             {
                 return false;
             }
@@ -849,7 +849,6 @@ namespace DALTEDOR.FEM
             return FemProgram.Apply(draw, color, colorMode, label, transparency, plotType, max, min, deformationPercent, actual, digits, deformedFormat, contourColor, whiteBackground, femapViewId);
         }
 
-        //US126427
         public static bool RefreshView()
         {
             return FemProgram.Refresh();
@@ -1073,7 +1072,7 @@ namespace DALTEDOR.FEM
         /// <param name="groupId">id of the group</param>
         /// <param name="bringToFront">flag indicating if the application shall be brought to front after the processing of Femap</param>
         /// <param name="femapViewId">id of the view on which the plot will be applied</param>
-        public static bool PreviewEntities(EntityType entityType, int[] ids, DisplayMethod previewMode, //US126315
+        public static bool PreviewEntities(EntityType entityType, int[] ids, DisplayMethod previewMode,
                                           bool autoScale, bool showIDs, bool thickness, double[] center,
                                           double[] rotation, double magnification, int groupId, bool bringToFront, int femapViewId)
         {
