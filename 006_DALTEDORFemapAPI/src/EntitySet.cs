@@ -61,43 +61,37 @@ namespace DALTEDOR.FemapAPI
         {
             // The bound filter must run before the flag lookup so that out-of-range IDs are never
             // used as indexes.
-            List<int> list = ids.Where(t => t < _entityIDs.Length).Where(t => _entityIDs[t]).ToList();
-            return list;
+            return ids.Where(t => t < _entityIDs.Length).Where(t => _entityIDs[t]).ToList();
         }
 
         public List<int> GetCommonIDs(List<int> ids)
         {
-            List<int> list = ids.Where(t => t < _entityIDs.Length).Where(t => _entityIDs[t]).ToList();
-            return list;
+            return ids.Where(t => t < _entityIDs.Length).Where(t => _entityIDs[t]).ToList();
         }
 
         public List<int> GetIDsExcept(int[] ids)
         {
             // Out-of-range IDs are dropped, not returned as missing.
-            List<int> list = ids.Where(t => t < _entityIDs.Length).Where(t => !_entityIDs[t]).ToList();
-            return list;
+            return ids.Where(t => t < _entityIDs.Length).Where(t => !_entityIDs[t]).ToList();
         }
 
         public List<int> GetIDsExcept(List<int> ids)
         {
-            List<int> list = ids.Where(t => t < _entityIDs.Length).Where(t => !_entityIDs[t]).ToList();
-            return list;
+            return ids.Where(t => t < _entityIDs.Length).Where(t => !_entityIDs[t]).ToList();
         }
 
         public int GetFirstAvailableId(int[] ids)
         {
             // Returns the first listed ID that is in range and not in the set. If there is none,
             // it returns 0, the default for int.
-            int id = ids.Where(t => t < _entityIDs.Length)
+            return ids.Where(t => t < _entityIDs.Length)
                 .FirstOrDefault(t => !_entityIDs[t]);
-            return id;
         }
 
         public int GetFirstAvailableId(List<int> ids)
         {
-            int id = ids.Where(t => t < _entityIDs.Length)
+            return ids.Where(t => t < _entityIDs.Length)
                 .FirstOrDefault(t => !_entityIDs[t]);
-            return id;
         }
 
         public void Dispose()

@@ -1102,12 +1102,12 @@ namespace DALTEDOR.FemapAPI
                 // nodes
                 bcSet.ResetNextBCDef(false, femap.zDataType.FED_BC_NODE);
                 nodes = new List<int>();
-                List<int> pointsIdsFromNodeDefinitions = new List<int>();
+                List<int> nodeIdsFromNodeDefinitions = new List<int>();
                 bcDefObj = null;
                 while (bcSet.NextBCDef(ref bcDefObj) == femap.zReturnCode.FE_OK)
                 {
                     bcDef = (femap.BCDefinition)bcDefObj;
-                    pointsIdsFromNodeDefinitions = new List<int>();
+                    nodeIdsFromNodeDefinitions = new List<int>();
                     definitionNames.Add(bcDef.ID + ".." + bcDef.title);
                     bcDefObj = null;
                     while (bcDef.NextBC(ref bcDefObj) == femap.zReturnCode.FE_OK)
@@ -1116,17 +1116,17 @@ namespace DALTEDOR.FemapAPI
                         // dofs keeps only the last constraint's DoF vector. That vector is what
                         // the row shows for the whole definition.
                         dofs = (int[])bcNode.dofvec;
-                        pointsIdsFromNodeDefinitions.Add(bcNode.ID);
+                        nodeIdsFromNodeDefinitions.Add(bcNode.ID);
                         bcDefObj = null;
                     }
 
 
                     // An empty definition still gets a DoF row and an item row, so the lists stay
                     // aligned with definitionNames.
-                    if (pointsIdsFromNodeDefinitions.Count > 0)
+                    if (nodeIdsFromNodeDefinitions.Count > 0)
                     {
                         definitionDoFs.Add(ConvertToDofString(dofs));
-                        definitionItems.Add(pointsIdsFromNodeDefinitions.Count + " " +
+                        definitionItems.Add(nodeIdsFromNodeDefinitions.Count + " " +
                                             SharedResources.Properties.Resources.Selector_Nodes);
                     }
                     else
@@ -1134,7 +1134,7 @@ namespace DALTEDOR.FemapAPI
                         definitionDoFs.Add("");
                         definitionItems.Add(SharedResources.Properties.Resources.Empty);
                     }
-                    nodes.AddRange(pointsIdsFromNodeDefinitions.ToArray());
+                    nodes.AddRange(nodeIdsFromNodeDefinitions.ToArray());
                     bcDefObj = null;
                 }
 
@@ -1287,17 +1287,17 @@ namespace DALTEDOR.FemapAPI
                 selectedElements.AddArray(elementIDs.Length, elementIDs);
 
                 //nodes of selected elements
-                femap.Set elementsBCSet = _femap.feSet;
-                elementsBCSet.AddSetRule(selectedElements.ID, femap.zGroupDefinitionType.FGD_NODE_ATELEM);
+                femap.Set elementNodesSet = _femap.feSet;
+                elementNodesSet.AddSetRule(selectedElements.ID, femap.zGroupDefinitionType.FGD_NODE_ATELEM);
                 //elements of type 29
-                femap.Set bcSetType = _femap.feSet;
-                bcSetType.AddRule(29, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE);
+                femap.Set rigidElementsSet = _femap.feSet;
+                rigidElementsSet.AddRule(29, femap.zGroupDefinitionType.FGD_ELEM_BYTYPE);
                 //nodes of these elements
-                femap.Set bcSetMasses = _femap.feSet;
-                bcSetMasses.AddSetRule(bcSetType.ID, femap.zGroupDefinitionType.FGD_NODE_ATELEM);
+                femap.Set rigidElementNodesSet = _femap.feSet;
+                rigidElementNodesSet.AddSetRule(rigidElementsSet.ID, femap.zGroupDefinitionType.FGD_NODE_ATELEM);
 
                 //to list
-                List<int> masNodes = new List<int>();
+                List<int> constrainedNodes = new List<int>();
                 femap.BCSet bcSet = _femap.feBCSet;
                 object obj;
                 bcSet.ResetNextBC(femap.zDataType.FED_BC_NODE, false, false);
@@ -1309,22 +1309,22 @@ namespace DALTEDOR.FemapAPI
                     while (bcSet.NextBC(ref obj) == femap.zReturnCode.FE_OK)
                     {
                         femap.BCNode bc = (femap.BCNode)obj;
-                        masNodes.Add(bc.ID);
+                        constrainedNodes.Add(bc.ID);
                     }
                 }
 
 
                 //transfer to set
-                femap.Set masNodesSet = _femap.feSet;
-                masNodesSet.AddArray(masNodes.Count, masNodes.ToArray());
+                femap.Set constrainedNodesSet = _femap.feSet;
+                constrainedNodesSet.AddArray(constrainedNodes.Count, constrainedNodes.ToArray());
                 //remove excluded nodes
-                elementsBCSet.RemoveSet(bcSetMasses.ID);
-                elementsBCSet.RemoveSet(masNodesSet.ID);
+                elementNodesSet.RemoveSet(rigidElementNodesSet.ID);
+                elementNodesSet.RemoveSet(constrainedNodesSet.ID);
 
                 int count = 0;
                 int[] nodeIds = null;
                 object temp = null;
-                elementsBCSet.GetArray(ref count, ref temp);
+                elementNodesSet.GetArray(ref count, ref temp);
                 if (count == 0)
                 {
                     return new int[0];
@@ -3148,9 +3148,9 @@ namespace DALTEDOR.FemapAPI
         /// <returns>Always true.</returns>
         public bool GetBeamAxialForces(int outputSet, ref int[] beamIDs, ref double[] endAValues, ref double[] endBValues, int version)
         {
-            GetResultsFromOutput(outputSet, 3022, ref endAValues, ref beamIDs);
+            GetResultsFromOutput(outputSet, Constants.LineElementForceOutput[0, 0], ref endAValues, ref beamIDs);
             // Both calls write beamIDs, so the IDs returned are those of the end-B read.
-            GetResultsFromOutput(outputSet, 3023, ref endBValues, ref beamIDs);
+            GetResultsFromOutput(outputSet, Constants.LineElementForceOutput[1, 0], ref endBValues, ref beamIDs);
             return true;
         }
 

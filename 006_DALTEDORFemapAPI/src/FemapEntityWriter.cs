@@ -1205,25 +1205,25 @@ namespace DALTEDOR.FemapAPI
                     }
                     else
                     {
-                        var listConstraint = new List<int>();
-                        foreach (var groupedDictKey in setupDictionary.Keys)
+                        var groupNodeIds = new List<int>();
+                        foreach (var setupKey in setupDictionary.Keys)
                         {
                             // The same key is compared against every key of setupDictionary, so
                             // all nodes carrying an equal force vector, load type and coordinate
                             // system are collected into one list. This makes the grouping
                             // quadratic in the number of node and force pairs.
-                            if (((double[]) groupedDictKey[0]).SequenceEqual((double[]) key[0]) &&
-                                Convert.ToInt32(groupedDictKey[1]) == Convert.ToInt32(key[1]) &&
-                                Convert.ToInt32(groupedDictKey[2]) == Convert.ToInt32(key[2]))
+                            if (((double[]) setupKey[0]).SequenceEqual((double[]) key[0]) &&
+                                Convert.ToInt32(setupKey[1]) == Convert.ToInt32(key[1]) &&
+                                Convert.ToInt32(setupKey[2]) == Convert.ToInt32(key[2]))
                             {
                                 // Recovers the node ID by position, relying on Keys and Values of
                                 // the same unmodified Dictionary being enumerated in matching
                                 // order.
-                                listConstraint.Add((setupDictionary.Values.ToList())[setupDictionary.Keys.ToList().IndexOf(groupedDictKey)]);
+                                groupNodeIds.Add((setupDictionary.Values.ToList())[setupDictionary.Keys.ToList().IndexOf(setupKey)]);
                             }
                         }
 
-                        groupedDict.Add(key, listConstraint);
+                        groupedDict.Add(key, groupNodeIds);
                     }
                 }
 
@@ -1464,8 +1464,8 @@ namespace DALTEDOR.FemapAPI
                     materialProperties[Constants.MaterialPropIndexes[i] + 2] = props[i];
                 }
 
-                materialProperties[56] = props[3];
-                materialProperties[49] = props[4];
+                materialProperties[Constants.MaterialPropIndexes[3]] = props[3];
+                materialProperties[Constants.MaterialPropIndexes[4]] = props[4];
 
                 material.mmat = materialProperties;
                 material.Put(id);
@@ -2328,14 +2328,14 @@ namespace DALTEDOR.FemapAPI
                 set.AddAll(femap.zDataType.FT_POINT);
                 set.AddAll(femap.zDataType.FT_SURF_LOAD);
                 set.AddAll(femap.zDataType.FT_LOAD_DIR);
-                // The numbered data types are passed to the set as raw values, alongside the named
-                // ones.
-                set.AddAll((femap.zDataType) 46);
+                // Data types with no zDataType name here are passed as the project's EntityType
+                // values, which are the same codes.
+                set.AddAll((femap.zDataType) EntityType.LoadDefinition);
                 set.AddAll(femap.zDataType.FT_GEOM_LOAD);
-                set.AddAll((femap.zDataType) 80);
-                set.AddAll((femap.zDataType) 20);
-                set.AddAll((femap.zDataType) 19);
-                set.AddAll((femap.zDataType) 17);
+                set.AddAll((femap.zDataType) EntityType.ConstraintDefinition);
+                set.AddAll((femap.zDataType) EntityType.ConstraintEquation);
+                set.AddAll((femap.zDataType) EntityType.ConstraintGeometry);
+                set.AddAll((femap.zDataType) EntityType.ConstraintSet);
                 set.AddAll(femap.zDataType.FT_CSYS);
                 group.SetAddOpt(femap.zDataType.FT_SURFACE, set.ID, 1);
                 group.SetAddOpt(femap.zDataType.FT_CURVE, set.ID, 1);

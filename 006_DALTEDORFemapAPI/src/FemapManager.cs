@@ -80,8 +80,8 @@ namespace DALTEDOR.FemapAPI
         {
             int count = 0;
             object ids = null, titles = null;
-            string[] vTitles = null;
-            int[] iList = null;
+            string[] groupTitles = null;
+            int[] groupIds = null;
 
             var grp = FemapApp.feGroup;
             grp.GetTitleList(0, 0, ref count, ref ids, ref titles);
@@ -90,15 +90,15 @@ namespace DALTEDOR.FemapAPI
             // count being 0 when they stay null.
             if (count > 0)
             {
-                iList = ((int[])ids);
-                vTitles = ((string[])titles);
+                groupIds = ((int[])ids);
+                groupTitles = ((string[])titles);
             }
 
             for (int i=0; i < count; i++)
             {
-                if (vTitles[i] != "DALTEDOR.WorkGroup") continue;
+                if (groupTitles[i] != "DALTEDOR.WorkGroup") continue;
 
-                id = iList[i];
+                id = groupIds[i];
                 _modelGroupId = id;
                 return true;
             }
@@ -416,10 +416,8 @@ namespace DALTEDOR.FemapAPI
             // Rebuilds the two-digit minor part with its digits swapped, using integer division.
             // For minor 2: (2-0)*10+0 = 20, so version 10.2 gives 10*100+20 = 1020. For minor 12:
             // (12-1)*10+1 = 111.
-            minor = Convert.ToInt32(((minor - minor / 10) * 10 + minor / 10));
-            int val = major * 100 + minor;
-
-            return val;
+            minor = (minor - minor / 10) * 10 + minor / 10;
+            return major * 100 + minor;
         }
 
 

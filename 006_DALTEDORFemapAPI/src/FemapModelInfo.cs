@@ -139,9 +139,9 @@ namespace DALTEDOR.FemapAPI
             // back to EntityType; the factory must therefore recognise that code as an EntityType
             // value, otherwise it returns null.
             dynamic feEntity = FemapObjectFactory.Create(_femap, (EntityType)Constants.Entity2ZDataType[(int) type]);
-            // Femap signals true with -1 (FE_OK style), so only -1 counts as deletable; no null
-            // check here, so an unmapped type throws instead of returning false.
-            return (int)feEntity.deletable(id) == -1;
+            // Only FE_OK counts as deletable; no null check here, so an unmapped type throws
+            // instead of returning false.
+            return (int)feEntity.deletable(id) == (int)RetCode.FE_OK;
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace DALTEDOR.FemapAPI
                 {
                     more(view);
                 }
-            }, Convert.ToString(Resources.Femap_DisplayPlotFailed));
+            }, Resources.Femap_DisplayPlotFailed);
 
             if (shown && bringToFront && !_embed)
             {
@@ -274,7 +274,7 @@ namespace DALTEDOR.FemapAPI
 
             if (ids == null || ids.Length == 0)
             {
-                OnErrorMessage(Convert.ToString(Resources.Elements_NothingToPreview));
+                OnErrorMessage(Resources.Elements_NothingToPreview);
                 return false;
             }
 
@@ -447,7 +447,7 @@ namespace DALTEDOR.FemapAPI
             {
                 if (!ShowGroup(entityWriter, viewManager, groupId, elementIDs, nodeIDs))
                 {
-                    OnErrorMessage(Convert.ToString(Resources.Femap_DisplayPlotFailed));
+                    OnErrorMessage(Resources.Femap_DisplayPlotFailed);
                     return false;
                 }
 
@@ -460,7 +460,7 @@ namespace DALTEDOR.FemapAPI
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.Femap_DisplayPlotFailed));
+                OnErrorMessage(Resources.Femap_DisplayPlotFailed);
                 return false;
             }
         }
@@ -469,7 +469,7 @@ namespace DALTEDOR.FemapAPI
         public bool SetPlotType(PlotType plotType, FemapViewManager viewManager)
         {
             return viewManager.ChangeView(0, view => view.Contour = FemapViewManager.ContourStyle(plotType),
-                Convert.ToString(Resources.Femap_DisplayPlotFailed));
+                Resources.Femap_DisplayPlotFailed);
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace DALTEDOR.FemapAPI
                 {
                     view.ContourLevels = numberOfLevels;
                 }
-            }, Convert.ToString(Resources.Femap_SetPlotLimitsFailed));
+            }, Resources.Femap_SetPlotLimitsFailed);
         }
 
         /// <summary>Draws a text at screen position x, y with justification h, v; returns its ID, or -1.</summary>
@@ -519,7 +519,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_DrawLegendFailed));
+            OnErrorMessage(Resources.Femap_DrawLegendFailed);
             return -1;
         }
 
@@ -562,7 +562,7 @@ namespace DALTEDOR.FemapAPI
         public bool PlotBeamBarRelease(FemapViewManager viewManager, bool bringToTop)
         {
             bool shown = viewManager.ChangeView(0, view => view.set_Draw(Opt(EViewOptions.Element_Offset), true),
-                Convert.ToString(Resources.Femap_DisplayPlotFailed));
+                Resources.Femap_DisplayPlotFailed);
             if (shown && bringToTop && !_embed)
             {
                 viewManager.BringToTop(true);
@@ -764,7 +764,7 @@ namespace DALTEDOR.FemapAPI
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.Femap_DisplayPlotFailed));
+                OnErrorMessage(Resources.Femap_DisplayPlotFailed);
                 return false;
             }
         }

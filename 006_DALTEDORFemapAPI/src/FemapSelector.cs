@@ -120,7 +120,7 @@ namespace DALTEDOR.FemapAPI
             catch (Exception)
             {
                 ids = new int[0];
-                OnErrorMessage(Convert.ToString(Resources.SelectEntitiesFailed));
+                OnErrorMessage(Resources.SelectEntitiesFailed);
                 return false;
             }
         }
@@ -149,13 +149,11 @@ namespace DALTEDOR.FemapAPI
 
                 // The result depends only on the return code; id holds whatever the pick left in
                 // it.
-                var success = (result == femap.zReturnCode.FE_OK);
-
-                return success;
+                return result == femap.zReturnCode.FE_OK;
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.SelectEntityFailed));
+                OnErrorMessage(Resources.SelectEntityFailed);
                 return false;
             }
         }
@@ -261,9 +259,8 @@ namespace DALTEDOR.FemapAPI
             }
             catch
             {
-                OnErrorMessage(string.Format(Convert.ToString(Resources.Object_NotSelected), Resources.Femap_Vector));
-                var result = new double[3];
-                return result;
+                OnErrorMessage(string.Format(Resources.Object_NotSelected, Resources.Femap_Vector));
+                return new double[3];
             }
         }
 

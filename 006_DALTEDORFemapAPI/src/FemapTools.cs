@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.ApplicationServices;
 using DALTEDOR.FEMInterface.Enums;
+using DALTEDOR.FemapAPI.Enums;
 using SharedResources.Properties;
 
 namespace DALTEDOR.FemapAPI
@@ -33,20 +34,20 @@ namespace DALTEDOR.FemapAPI
                 // trusted.
                 if (retCode == 0)
                 {
-                    errMessage = Convert.ToString(Resources.Femap_FailedToGetPath);
+                    errMessage = Resources.Femap_FailedToGetPath;
                     return false;
                 }
 
                 if (modelCount == 0)
                 {
-                    errMessage = Convert.ToString(Resources.Femap_NoModels);
+                    errMessage = Resources.Femap_NoModels;
                     return false;
                 }
 
                 retCode = _femap.feAppGetModelName(activeModel, ref modelFileName);
                 if (retCode == 0)
                 {
-                    errMessage = Convert.ToString(Resources.Femap_FailedToGetPath);
+                    errMessage = Resources.Femap_FailedToGetPath;
                     return false;
                 }
 
@@ -54,7 +55,7 @@ namespace DALTEDOR.FemapAPI
                 // ignores case, so a saved path never matches it.
                 if (modelFileName.ToLower() == "untitled")
                 {
-                    errMessage = Convert.ToString(Resources.Femap_ModelNotSaved);
+                    errMessage = Resources.Femap_ModelNotSaved;
                     return false;
                 }
 
@@ -62,7 +63,7 @@ namespace DALTEDOR.FemapAPI
             }
             catch (Exception)
             {
-                errMessage = Convert.ToString(Resources.Femap_FailedToGetPathCheckFemap);
+                errMessage = Resources.Femap_FailedToGetPathCheckFemap;
                 return false;
             }
         }
@@ -108,8 +109,7 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 var arrId = (int[])arrIds;
-                var mass = CalculateMass(arrId);
-                return mass;
+                return CalculateMass(arrId);
             }
             catch (Exception)
             {
@@ -120,7 +120,7 @@ namespace DALTEDOR.FemapAPI
         public double GetMassOfMassElements()
         {
             var elems = _femap.feSet;
-            elems.AddRule(27, femap.zGroupDefinitionType.FGD_ELEM_TYPE);
+            elems.AddRule((int)FemapElementType.LMass, femap.zGroupDefinitionType.FGD_ELEM_TYPE);
             int arrayCount = 0;
             object arrIds = null;
             elems.GetArray(ref arrayCount, ref arrIds);
@@ -128,9 +128,7 @@ namespace DALTEDOR.FemapAPI
             try
             {
                 var arrId = (int[])arrIds;
-                var mass = CalculateMass(arrId);
-
-                return mass;
+                return CalculateMass(arrId);
             }
             catch (Exception)
             {
@@ -148,26 +146,24 @@ namespace DALTEDOR.FemapAPI
                 var elementIdSet = _femap.feSet;
                 elementIdSet.AddArray(elementIDs.Count, elementIDs);
 
-                double cogX = 0;
-                double cogY = 0;
-                double cogZ = 0;
-                double massTotal = 0;
-                double volume = 0;
+                double length = 0;
                 double area = 0;
-                object tensor = null;
-                object centerOfGravity = null;
-                object vectorPrincInertias = null;
-                object matrix = null;
-                object vectorPrincAxes = null;
+                double volume = 0;
+                double structuralMass = 0;
+                double nonStructuralMass = 0;
+                double totalMass = 0;
+                object structuralCog = null;
+                object nonStructuralCog = null;
+                object totalCog = null;
+                object inertia = null;
+                object principalAxes = null;
 
                 _femap.feMeasureMeshMassProp(elementIdSet.ID, 0, false, false,
-                    ref massTotal, ref volume, ref area, ref cogX, ref cogY, ref cogZ, ref tensor,
-                    ref centerOfGravity, ref vectorPrincInertias, ref matrix, ref vectorPrincAxes);
+                    ref length, ref area, ref volume, ref structuralMass, ref nonStructuralMass,
+                    ref totalMass, ref structuralCog, ref nonStructuralCog, ref totalCog,
+                    ref inertia, ref principalAxes);
 
-                // The mass-properties call fills cogZ in its sixth reference slot, and that value
-                // is what this method returns as the mass. Callers summing mass depend on this
-                // slot order.
-                return cogZ;
+                return totalMass;
             }
             catch (Exception)
             {
@@ -182,25 +178,26 @@ namespace DALTEDOR.FemapAPI
                 var elementIdSet = _femap.feSet;
                 elementIdSet.AddArray(elementIDs.Length, elementIDs);
 
-                double cogX = 0;
-                double cogY = 0;
-                double cogZLocal = 0;
-                double massTotal = 0;
-                double volume = 0;
+                double length = 0;
                 double area = 0;
-                object tensor = null;
-                object centerOfGravity = null;
-                object vectorPrincInertias = null;
-                object matrix = null;
-                object vectorPrincAxes = null;
+                double volume = 0;
+                double structuralMass = 0;
+                double nonStructuralMass = 0;
+                double totalMass = 0;
+                object structuralCog = null;
+                object nonStructuralCog = null;
+                object totalCog = null;
+                object inertia = null;
+                object principalAxes = null;
 
                 _femap.feMeasureMeshMassProp(elementIdSet.ID, 0, false, false,
-                    ref massTotal, ref volume, ref area, ref cogX, ref cogY, ref cogZLocal, ref tensor,
-                    ref vectorPrincInertias, ref centerOfGravity, ref matrix, ref vectorPrincAxes);
+                    ref length, ref area, ref volume, ref structuralMass, ref nonStructuralMass,
+                    ref totalMass, ref structuralCog, ref nonStructuralCog, ref totalCog,
+                    ref inertia, ref principalAxes);
 
                 // The cast throws if the call returned no array, and the catch then turns that
                 // into false with the outputs left unchanged.
-                var result = (double[])centerOfGravity;
+                var result = (double[])totalCog;
                 coGx = result[0];
                 coGy = result[1];
                 cogZ = result[2];
@@ -221,29 +218,28 @@ namespace DALTEDOR.FemapAPI
                 var elementIdSet = _femap.feSet;
                 elementIdSet.AddArray(elementIDs.Length, elementIDs);
 
-                double cogX = 0;
-                double cogY = 0;
-                double cogZLocal = 0;
-                double massTotal = 0;
-                double volume = 0;
+                double length = 0;
                 double area = 0;
-                object tensor = null;
-                object centerOfGravity = null;
-                object vectorPrincInertias = null;
-                object matrix = null;
-                object vectorPrincAxes = null;
+                double volume = 0;
+                double structuralMass = 0;
+                double nonStructuralMass = 0;
+                double totalMass = 0;
+                object structuralCog = null;
+                object nonStructuralCog = null;
+                object totalCog = null;
+                object inertia = null;
+                object principalAxes = null;
 
                 _femap.feMeasureMeshMassProp(elementIdSet.ID, 0, false, false,
-                    ref massTotal, ref volume, ref area, ref cogX, ref cogY, ref cogZLocal, ref tensor,
-                    ref vectorPrincInertias, ref centerOfGravity, ref matrix, ref vectorPrincAxes);
+                    ref length, ref area, ref volume, ref structuralMass, ref nonStructuralMass,
+                    ref totalMass, ref structuralCog, ref nonStructuralCog, ref totalCog,
+                    ref inertia, ref principalAxes);
 
-                var result = (double[])centerOfGravity;
+                var result = (double[])totalCog;
                 coGx = result[0];
                 coGy = result[1];
                 cogZ = result[2];
-                // The mass is taken from the value written into the sixth reference slot, the same
-                // slot CalculateMass(IList<int>) returns.
-                mass = cogZLocal;
+                mass = totalMass;
 
                 return true;
             }
@@ -260,28 +256,27 @@ namespace DALTEDOR.FemapAPI
                 var elementIdSet = _femap.feSet;
                 elementIdSet.AddArray(elementIDs.Length, elementIDs);
 
-                double cogX = 0;
-                double cogY = 0;
-                double cogZ = 0;
-                double massTotal = 0;
-                double volume = 0;
+                double length = 0;
                 double area = 0;
-                object tensor = null;
-                object centerOfGravity = null;
-                object vectorPrincInertias = null;
-                object matrix = null;
-                object vectorPrincAxes = null;
+                double volume = 0;
+                double structuralMass = 0;
+                double nonStructuralMass = 0;
+                double totalMass = 0;
+                object structuralCog = null;
+                object nonStructuralCog = null;
+                object totalCog = null;
+                object inertia = null;
+                object principalAxes = null;
 
                 _femap.feMeasureMeshMassProp(elementIdSet.ID, 0, false, false,
-                    ref massTotal, ref volume, ref area, ref cogX, ref cogY, ref cogZ, ref tensor,
-                    ref vectorPrincInertias, ref centerOfGravity, ref matrix, ref vectorPrincAxes);
+                    ref length, ref area, ref volume, ref structuralMass, ref nonStructuralMass,
+                    ref totalMass, ref structuralCog, ref nonStructuralCog, ref totalCog,
+                    ref inertia, ref principalAxes);
 
-                var result = (double[])tensor;
+                var result = (double[])structuralCog;
                 coG = new[] { result[0], result[1], result[2] };
 
-                // The mass is taken from the fourth reference slot, not the sixth slot used by the
-                // other mass methods. Keep both in step with the argument order of the call above.
-                mass = cogX;
+                mass = structuralMass;
 
                 return true;
             }
@@ -295,11 +290,11 @@ namespace DALTEDOR.FemapAPI
         {
             try
             {
-                var vector1 = new double[3];
+                var normal = new double[3];
                 // direction is an axis index and must be 0, 1 or 2; any other value throws and the
                 // method returns false. For example, direction 2 gives the normal (0,0,1).
-                vector1[direction] = 1;
-                var g1 = new double[3];
+                normal[direction] = 1;
+                var basePoint = new double[3];
                 var cs = _femap.feSet;
                 cs.AddGroup(femap.zDataType.FT_SOLID, groupId);
                 cs.AddGroup(femap.zDataType.FT_SURFACE, groupId);
@@ -307,11 +302,11 @@ namespace DALTEDOR.FemapAPI
                 {
                     // Only the chosen axis of the plane origin changes between cuts. For direction
                     // 0 and coordinates {10, 20}, the cuts go through (10,0,0) and then (20,0,0).
-                    g1[direction] = coordinates[i];
+                    basePoint[direction] = coordinates[i];
                     // Solids and surfaces of the group are collected once before the loop, so
                     // every cut works on the same set. An empty coordinates array makes no cut and
                     // still returns true.
-                    _femap.feSolidSlice(cs.ID, g1, vector1, true);
+                    _femap.feSolidSlice(cs.ID, basePoint, normal, true);
                 }
             }
             catch (Exception)
@@ -357,20 +352,20 @@ namespace DALTEDOR.FemapAPI
         /// </summary>
         public bool SetDefaultPlotOptions(FemapViewManager viewManager)
         {
-            int[] dispXyzFormat;
-            int[] rVectForm;
-            int[] rPlotOption;
-            int[] vectForm;
-            int[] saSize;
+            int[] color;
+            int[] colorMode;
+            int[] label;
+            int[] draw;
+            int[] contourColor;
             try
             {
-                dispXyzFormat = null;
-                rVectForm = null;
-                rPlotOption = null;
-                vectForm = null;
-                saSize = null;
+                color = null;
+                colorMode = null;
+                label = null;
+                draw = null;
+                contourColor = null;
 
-                viewManager.GetViewOptions(ref vectForm, ref dispXyzFormat, ref rVectForm, ref rPlotOption, ref saSize);
+                viewManager.GetViewOptions(ref draw, ref color, ref colorMode, ref label, ref contourColor);
 
                 // The loop below zeroes only this local array, so it changes no option that is
                 // passed to SetViewOptions.
@@ -382,19 +377,19 @@ namespace DALTEDOR.FemapAPI
                 }
 
                 // points
-                rVectForm[9] = 3;
+                colorMode[9] = 3;
 
                 // velocity On
-                rVectForm[26] = 1;
+                colorMode[26] = 1;
 
                 // deformed On
-                rVectForm[48] = 1;
+                colorMode[48] = 1;
 
                 // local results coordinates to global
-                rPlotOption[0] = 4;
+                label[0] = 4;
 
-                // null is passed for the fifth array, so saSize as read above is not written back.
-                viewManager.SetViewOptions(vectForm, dispXyzFormat, rVectForm, rPlotOption, null);
+                // null is passed for the fifth array, so contourColor as read above is not written back.
+                viewManager.SetViewOptions(draw, color, colorMode, label, null);
             }
             catch (Exception)
             {
@@ -410,11 +405,11 @@ namespace DALTEDOR.FemapAPI
                 int[] selId = null;
                 int selCount = 0;
                 selector.SelectEntities(Convert.ToByte(EntityType.Element),
-                    Convert.ToString(Resources.Femap_SelectElementsforCOG), ref selId, ref selCount,
+                    Resources.Femap_SelectElementsforCOG, ref selId, ref selCount,
                     viewManager);
                 if (selCount == 0)
                 {
-                    MessageBox.Show(Convert.ToString(Resources.ElementsNotSelected));
+                    MessageBox.Show(Resources.ElementsNotSelected);
                     return false;
                 }
 
@@ -437,7 +432,7 @@ namespace DALTEDOR.FemapAPI
                 cogZ = Math.Round(cogZ, 2);
                 #endregion
 
-                var returnCode = 0;
+                var textId = 0;
 
                 var text = "COG" + Environment.NewLine + "x = " + Convert.ToString(cogX) +
                            Environment.NewLine + "y = " + Convert.ToString(cogY) + Environment.NewLine +
@@ -445,7 +440,7 @@ namespace DALTEDOR.FemapAPI
 
                 // The text sits 10 model units above the centre of gravity in z, with a leader
                 // pointing back to the centre of gravity itself.
-                entityWriter.PutText(text, cogX, cogY, cogZ + 10, ref returnCode, true, cogX, cogY, cogZ,
+                entityWriter.PutText(text, cogX, cogY, cogZ + 10, ref textId, true, cogX, cogY, cogZ,
                     EViewColor.White, true, true, EViewColor.White, EViewColor.Red, 3);
             }
             catch (Exception)
@@ -541,16 +536,16 @@ namespace DALTEDOR.FemapAPI
                 var destinationPath = new ConsoleApplicationBase().Info.DirectoryPath;
 
                 destinationPath = destinationPath + "\\DALTEDORVerifierSendMessage.exe";
-                var returnCode = 0;
+                var commandIndex = 0;
 
                 // Deleting the command first means a rerun replaces it rather than failing on a
                 // duplicate name.
                 _femap.feDeleteUserCommand(commandName);
                 _femap.feAddUserCommand(commandName, destinationPath, argument, "");
-                // returnCode receives the index of the new toolbar button, and the next call uses
+                // commandIndex receives the index of the new toolbar button, and the next call uses
                 // it to give that button its title.
-                _femap.feAddToolbarUserCommand(toolbarName, 0, commandName, bitmapPath, ref returnCode);
-                _femap.feSetToolbarCommandTitle(toolbarName, returnCode, commandName, commandDescription,
+                _femap.feAddToolbarUserCommand(toolbarName, 0, commandName, bitmapPath, ref commandIndex);
+                _femap.feSetToolbarCommandTitle(toolbarName, commandIndex, commandName, commandDescription,
                     commandDescription);
             }
             catch (Exception)
@@ -569,16 +564,16 @@ namespace DALTEDOR.FemapAPI
                 var destinationPath = new ConsoleApplicationBase().Info.DirectoryPath;
 
                 destinationPath = destinationPath + "\\" + toolFileName;
-                var returnCode = 0;
+                var commandIndex = 0;
 
                 _femap.feDeleteUserCommand(commandName);
                 _femap.feAddUserCommand(commandName, destinationPath, argument, "");
                 // The bitmap path is joined to the application directory here, whereas
                 // AddCommandToToolbar passes bitmapPath as given.
                 _femap.feAddToolbarUserCommand(toolbarName, 0, commandName,
-                    new ConsoleApplicationBase().Info.DirectoryPath + "\\" + bitmapPath, ref returnCode);
+                    new ConsoleApplicationBase().Info.DirectoryPath + "\\" + bitmapPath, ref commandIndex);
 
-                _femap.feSetToolbarCommandTitle(toolbarName, returnCode, commandName, commandDescription,
+                _femap.feSetToolbarCommandTitle(toolbarName, commandIndex, commandName, commandDescription,
                     commandDescription);
             }
             catch (Exception)
@@ -599,7 +594,7 @@ namespace DALTEDOR.FemapAPI
             }
 
             // Fast output delete is switched on before the loop and is not restored afterwards.
-            _femap.Pref_FastOutputDelete = 1;
+            _femap.Pref_FastOutputDelete = (byte)EComboPref.eComboPref_Always;
             outSet.Reset();
             while (Convert.ToBoolean(outSet.Next()))
             {
@@ -670,45 +665,45 @@ namespace DALTEDOR.FemapAPI
                 femap.zReturnCode returnCode;
 
                 //get active view
-                var view = 0;
+                var viewId = 0;
 
-                var view1 = _femap.feView;
-                returnCode = _femap.feAppGetActiveView(ref view);
-                returnCode = view1.Get(view);
+                var view = _femap.feView;
+                returnCode = _femap.feAppGetActiveView(ref viewId);
+                returnCode = view.Get(viewId);
                 for (var rot = 0; rot <= 2; rot++)
                 {
                     // Each of the three axis angles snaps to the nearest multiple of 90 within
                     // -180..180. For example, -50 becomes -90, 44 becomes 0 and 170 becomes 180.
-                    if (view1.get_rotation(rot) < -135)
+                    if (view.get_rotation(rot) < -135)
                     {
-                        view1.set_rotation(rot, -180);
+                        view.set_rotation(rot, -180);
                     }
-                    else if (view1.get_rotation(rot) < -45)
+                    else if (view.get_rotation(rot) < -45)
                     {
-                        view1.set_rotation(rot, -90);
+                        view.set_rotation(rot, -90);
                     }
-                    else if (view1.get_rotation(rot) < 45)
+                    else if (view.get_rotation(rot) < 45)
                     {
-                        view1.set_rotation(rot, 0);
+                        view.set_rotation(rot, 0);
                     }
-                    else if (view1.get_rotation(rot) < 135)
+                    else if (view.get_rotation(rot) < 135)
                     {
-                        view1.set_rotation(rot, 90);
+                        view.set_rotation(rot, 90);
                     }
                     else
                     {
-                        view1.set_rotation(rot, 180);
+                        view.set_rotation(rot, 180);
                     }
                 }
                 // The new angles exist only on the local view object until Put saves them and
                 // Regenerate redraws the view.
-                returnCode = view1.Put(view);
-                returnCode = view1.Regenerate();
-                OnDefaultMessage(Convert.ToString(Resources.Femap_Snap));
+                returnCode = view.Put(viewId);
+                returnCode = view.Regenerate();
+                OnDefaultMessage(Resources.Femap_Snap);
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.Femap_SnapFailed));
+                OnErrorMessage(Resources.Femap_SnapFailed);
                 return false;
             }
             return true;
@@ -786,13 +781,9 @@ namespace DALTEDOR.FemapAPI
             {
                 #region find load cases
 
-                femap.Set nSet2;
-                nSet2 = null;
-                nSet2 = _femap.feSet;
+                femap.Set nSet2 = _femap.feSet;
 
-                femap.Set lSet2;
-                lSet2 = null;
-                lSet2 = _femap.feSet;
+                femap.Set lSet2 = _femap.feSet;
 
                 // The value 8 is added to the load-set set before the loop starts.
                 lSet2.Add(8);
@@ -804,7 +795,7 @@ namespace DALTEDOR.FemapAPI
                 object value;
                 cnt = 0;
                 value = null;
-                var returnCode = 0;
+                var balanceCount = 0;
 
                 #endregion
 
@@ -817,7 +808,6 @@ namespace DALTEDOR.FemapAPI
                     // find load sets for this node
                     lSet2.clear();
                     lSet2.AddRule(nodeIDs[n], femap.zGroupDefinitionType.FGD_LOAD_AT_SET);
-                    lcIDs = null;
                     lSet2.GetArray(ref cnt, ref value);
                     lcIDs = (int[])value;
 
@@ -831,7 +821,7 @@ namespace DALTEDOR.FemapAPI
                         lSet2.Add(lcIDs[i]);
                         object outputBalVals = null;
                         _femap.feOutputForceBalance(-1, nSet2.ID, lSet2.ID, 0,
-                            forceLocation1.xyz, ref returnCode, ref outputBalVals);
+                            forceLocation1.xyz, ref balanceCount, ref outputBalVals);
 
                         var result = (double[])outputBalVals;
                         // Each row is [node, load set, six balance values]. The eighth slot is
@@ -844,7 +834,7 @@ namespace DALTEDOR.FemapAPI
                         {
                             // Only the first six values of the returned array are copied; fewer
                             // than six throws and ends the method with false.
-                            forceBalance[s + 2] = Convert.ToDouble(result[s]);
+                            forceBalance[s + 2] = result[s];
                         }
 
                         // Rows added before an exception stay in forces even though the method
@@ -868,9 +858,7 @@ namespace DALTEDOR.FemapAPI
 
             // Apart from filling the set, nothing is transformed here, and the method always
             // returns 1 whatever its inputs.
-            const int numElems = 1;
-
-            return numElems;
+            return 1;
         }
     }
 }

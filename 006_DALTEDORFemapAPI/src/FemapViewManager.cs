@@ -249,11 +249,11 @@ namespace DALTEDOR.FemapAPI
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.Femap_ActivateGroupFailed));
+                OnErrorMessage(Resources.Femap_ActivateGroupFailed);
                 return false;
             }
 
-            return ChangeView(0, view => view.Group = id, Convert.ToString(Resources.Femap_ActivateGroupFailed));
+            return ChangeView(0, view => view.Group = id, Resources.Femap_ActivateGroupFailed);
         }
 
         /// <summary>As ActivateGroup(int); automaticAdd sets whether new entities are added to the active group.</summary>
@@ -359,7 +359,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            OnErrorMessage(Resources.Femap_SetCurrentViewFailed);
             return false;
         }
 
@@ -381,7 +381,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetViewSettingsFailed));
+            OnErrorMessage(Resources.Femap_GetViewSettingsFailed);
             return false;
         }
 
@@ -401,7 +401,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_RestoreViewSettingsFailed));
+            OnErrorMessage(Resources.Femap_RestoreViewSettingsFailed);
             return false;
         }
 
@@ -425,7 +425,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_StoreDefaultViewFailed));
+            OnErrorMessage(Resources.Femap_StoreDefaultViewFailed);
             return false;
         }
 
@@ -444,7 +444,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_RestoreDefaultViewFailed));
+            OnErrorMessage(Resources.Femap_RestoreDefaultViewFailed);
             return false;
         }
 
@@ -487,7 +487,7 @@ namespace DALTEDOR.FemapAPI
                     view.WindowBackColor = (femap.zColor)EViewColor.White;
                     view.WindowShadeBack = false;
                 }
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>Reads the whole view state of view sourceViewId (0 = active), the counterpart of Apply.</summary>
@@ -526,7 +526,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetViewSettingsFailed));
+            OnErrorMessage(Resources.Femap_GetViewSettingsFailed);
             return false;
         }
 
@@ -547,7 +547,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetViewSettingsFailed));
+            OnErrorMessage(Resources.Femap_GetViewSettingsFailed);
             return false;
         }
 
@@ -555,7 +555,7 @@ namespace DALTEDOR.FemapAPI
         public bool SetViewOptions(int[] draw, int[] color, int[] colorMode, int[] label, int[] contourColor)
         {
             return ChangeView(0, view => WriteOptions(view, draw, color, colorMode, label, contourColor),
-                Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+                Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>Options for plot views: contour legend and post titles shown, undeformed outline hidden.</summary>
@@ -566,7 +566,7 @@ namespace DALTEDOR.FemapAPI
                 view.set_Draw(Opt(EViewOptions.Contour_Legend), true);
                 view.set_Draw(Opt(EViewOptions.Post_Titles), true);
                 view.set_Draw(Opt(EViewOptions.Undeformed), false);
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace DALTEDOR.FemapAPI
                 {
                     view.set_Draw(Opt(option), true);
                 }
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>
@@ -605,7 +605,7 @@ namespace DALTEDOR.FemapAPI
                 view.set_Draw(Opt(EViewOptions.Contour_Legend), true);
                 view.set_Draw(Opt(EViewOptions.Label), true);
                 view.set_ColorMode(Opt(EViewOptions.Element), (int)ElementColorMode.Element);
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         #endregion
@@ -615,7 +615,7 @@ namespace DALTEDOR.FemapAPI
         public bool SetElementColor(ElementColorMode elemColor)
         {
             return ChangeView(0, view => view.set_ColorMode(Opt(EViewOptions.Element), (int)elemColor),
-                Convert.ToString(Resources.Femap_SetElementColorFailed));
+                Resources.Femap_SetElementColorFailed);
         }
 
         /// <summary>Colours the elements by their property.</summary>
@@ -661,7 +661,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetColorFailed));
+            OnErrorMessage(Resources.Femap_GetColorFailed);
             return false;
         }
 
@@ -694,7 +694,7 @@ namespace DALTEDOR.FemapAPI
             }
             catch (Exception)
             {
-                OnErrorMessage(Convert.ToString(Resources.Femap_SetColorFailed));
+                OnErrorMessage(Resources.Femap_SetColorFailed);
                 return false;
             }
 
@@ -702,14 +702,14 @@ namespace DALTEDOR.FemapAPI
             {
                 view.set_ColorMode(Opt(EViewOptions.Element), elemColorMode);
                 view.Contour = contourMode;
-            }, Convert.ToString(Resources.Femap_SetColorFailed));
+            }, Resources.Femap_SetColorFailed);
         }
 
         /// <summary>Shows or hides plate thicknesses and beam cross sections (element shape mode 2, or line/plane only).</summary>
         public bool ShowThickness(bool show)
         {
             return ChangeView(0, view => view.set_ColorMode(Opt(EViewOptions.Element_Orient), show ? 2 : 0),
-                Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+                Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>
@@ -741,13 +741,13 @@ namespace DALTEDOR.FemapAPI
                 }
 
                 view.set_Draw(Opt(EViewOptions.Element), true);
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         public bool ShowNodes(bool show)
         {
             return ChangeView(0, view => view.set_Draw(Opt(EViewOptions.Node), show),
-                Convert.ToString(Resources.Femap_ShowNodesFailed));
+                Resources.Femap_ShowNodesFailed);
         }
 
         public bool ShowLoadAndConstraint(bool show)
@@ -758,7 +758,7 @@ namespace DALTEDOR.FemapAPI
                 {
                     view.set_Draw(Opt(option), show);
                 }
-            }, Convert.ToString(Resources.Femap_ShowLoadsAndConstraintsFailed));
+            }, Resources.Femap_ShowLoadsAndConstraintsFailed);
         }
 
         /// <summary>0 to 100 percent.</summary>
@@ -768,7 +768,7 @@ namespace DALTEDOR.FemapAPI
             {
                 view.TransparencyPercent = percent;
                 view.set_Draw(Opt(EViewOptions.Transparency), percent > 0);
-            }, Convert.ToString(Resources.Femap_SetTransperancyFailed));
+            }, Resources.Femap_SetTransperancyFailed);
         }
 
         #endregion
@@ -779,14 +779,14 @@ namespace DALTEDOR.FemapAPI
         public bool DisplayLegend(bool showLegend)
         {
             return ChangeView(0, view => view.set_Draw(Opt(EViewOptions.Contour_Legend), showLegend),
-                Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+                Resources.Femap_SetCurrentViewFailed);
         }
 
         /// <summary>Uses the contour palette without magenta.</summary>
         public bool SetNoMagenta()
         {
             return ChangeView(0, view => view.ContourPalette = (int)PaletteContour.NoMagenta,
-                Convert.ToString(Resources.Femap_SetNoMagentaFailed));
+                Resources.Femap_SetNoMagentaFailed);
         }
 
         /// <summary>
@@ -802,7 +802,7 @@ namespace DALTEDOR.FemapAPI
                 view.CriteriaMin = minimum;
                 view.CriteriaMax = maximum;
                 view.CriteriaAbsolute = absolute;
-            }, Convert.ToString(Resources.Femap_SetPlotLimitsFailed));
+            }, Resources.Femap_SetPlotLimitsFailed);
         }
 
         /// <summary>How output is converted for contours: EDataConversion code, no averaging, element corner data.</summary>
@@ -813,7 +813,7 @@ namespace DALTEDOR.FemapAPI
                 view.ContourConversion = conversion;
                 view.ContourNoAveraging = noAveraging;
                 view.ContourUseCorner = useElementCorner;
-            }, Convert.ToString(Resources.Femap_SetDataConversionFailed));
+            }, Resources.Femap_SetDataConversionFailed);
         }
 
         #endregion
@@ -833,7 +833,7 @@ namespace DALTEDOR.FemapAPI
                 view.WindowBackColor2 = (femap.zColor)color2;
                 view.WindowBackColor3 = (femap.zColor)color3;
                 view.WindowShadeBack = shadeBack;
-            }, Convert.ToString(Resources.Femap_SetColorFailed));
+            }, Resources.Femap_SetColorFailed);
         }
 
         /// <summary>The background of the active view; solid is the shading flag that SetBackground takes.</summary>
@@ -855,7 +855,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetColorFailed));
+            OnErrorMessage(Resources.Femap_GetColorFailed);
             return false;
         }
 
@@ -896,7 +896,7 @@ namespace DALTEDOR.FemapAPI
             {
             }
 
-            OnErrorMessage(Convert.ToString(Resources.Femap_GetViewSettingsFailed));
+            OnErrorMessage(Resources.Femap_GetViewSettingsFailed);
             return false;
         }
 
@@ -913,7 +913,7 @@ namespace DALTEDOR.FemapAPI
                 view.set_rotation(1, ry);
                 view.set_rotation(2, rz);
                 view.Magnification = magnification;
-            }, Convert.ToString(Resources.Femap_SetLocationFailed));
+            }, Resources.Femap_SetLocationFailed);
         }
 
         /// <summary>Gives the active view the title (when not empty), centre, rotation and magnification.</summary>
@@ -933,7 +933,7 @@ namespace DALTEDOR.FemapAPI
                 }
 
                 view.Magnification = magnification;
-            }, Convert.ToString(Resources.Femap_SetCurrentViewFailed));
+            }, Resources.Femap_SetCurrentViewFailed);
         }
 
         #endregion
