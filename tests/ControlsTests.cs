@@ -220,8 +220,7 @@ namespace Tests
                 {
                     form.Show();
                     Find<ListView>(form, "lstEntities").Items[1].Checked = true;
-                    // A filter leaves only the matching rows, rebuilt from the caller's ticks (the tick
-                    // above is dropped), and OK writes only those rows back.
+                    // A filter leaves only the matching rows; the tick above, now hidden, is kept.
                     Find<TextBox>(form, "txtSearch").Text = "beam";
                     form.txtSearch_KeyUp(null, null);
                     var list = Find<ListView>(form, "lstEntities");
@@ -229,17 +228,18 @@ namespace Tests
                     list.Items[0].Checked = true;
                     form.AcceptButton.PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
-                    Assert.Equal(new[] { true, false, true }, ticks);
+                    Assert.Equal(new[] { true, true, true }, ticks);
                 }
 
-                // Esc (the cancel button) leaves the caller's ticks as they were.
+                // Esc (the cancel button) leaves the caller's ticks as they were, even after a filter.
                 using (var form = new SelectEntitiesForm(titles, ticks, null))
                 {
                     form.Show();
                     Find<ListView>(form, "lstEntities").Items[0].Checked = false;
+                    form.txtSearch_KeyUp(null, null);
                     form.CancelButton.PerformClick();
                     Assert.Equal(DialogResult.Cancel, form.DialogResult);
-                    Assert.Equal(new[] { true, false, true }, ticks);
+                    Assert.Equal(new[] { true, true, true }, ticks);
                 }
             });
         }

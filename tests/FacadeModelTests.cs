@@ -18,6 +18,7 @@ namespace Tests
         public void ConnectsAndManagesTheModel()
         {
             var path = StandIn.Connect("app 1 version=1140", "node 1 x=0 y=0 z=0");
+            Assert.False(new DALTEDOR.FemapAPI.FemapApplication().Connected);
             var outputId = 0;
             Assert.True(FemApplication.Connect(ref outputId, false));
             Assert.Throws<Exception>(() => FemApplication.OpenFile(path + ".missing"));
@@ -144,6 +145,8 @@ namespace Tests
             Assert.True(FemApplication.PutNodalLoadSet(new[] { 2 }, new[] { 0, 0, -500.0 }, EForceType.Force, "Tip", ref load));
             Assert.False(FemApplication.PutNodalLoadSet(new[] { 2 }, new[] { -500.0 }, EForceType.Force, "Tip", ref load));
             Assert.True(FemApplication.PutConstraintSet(1, "Fixed", new[] { 1 }, new[] { 1, 1, 1, 1, 1, 1 }));
+            var rigid = 0;
+            Assert.True(FemApplication.PutRigidElement(1, new[] { 2 }, ref rigid, null, new[] { true, false, false, false, false, false }));
             var group = 0;
             Assert.True(FemApplication.PutGroup(EntityTypeNe.Node, new[] { 1, 2 }, ref group, "Ends"));
             var text = 0;
@@ -162,6 +165,7 @@ namespace Tests
             Assert.Single(StandIn.Lines(path, "bcnode"));
             Assert.Single(StandIn.Lines(path, "group"), l => l.Contains("title=Ends") && l.Contains("node=1,2"));
             Assert.Single(StandIn.Lines(path, "text"), l => l.Contains("Hello"));
+            Assert.Single(StandIn.Lines(path, "elem"), l => l.Contains("listDof=1,0,0,0,0,0"));
         }
 
         // Deleting keeps what elements or properties use, entity by entity; a title is put only

@@ -1526,10 +1526,9 @@ namespace DALTEDOR.FemapAPI
         }
 
         /// <summary>
-        /// This property throws before Connect because FemapManager is still null then. It is not a
-        /// safe way to test for a connection in that state.
+        /// False before Connect, when FemapManager is still null.
         /// </summary>
-        public bool Connected => FemapManager.Connected;
+        public bool Connected => FemapManager != null && FemapManager.Connected;
 
         public bool EvaluateProperty(int propertyId, ref double warping, ref double yOffset, ref double zOffset)
         {

@@ -217,9 +217,9 @@ namespace DALTEDOR.FemapAPI
 
                 var factorList = new int[nodes.Length];
                 var weightingFactorList = new double[nodes.Length];
-                // Each dependent node has six release flags. With slaveDof given, all six flags of
-                // node i use slaveDof[i], so slaveDof is indexed per node and needs nodes.Length
-                // entries. Weights are all 1 and the factor list stays zero.
+                // Each dependent node has six release flags. With slaveDof given, flag r of every
+                // node uses slaveDof[r], so slaveDof needs six entries like masterDof. Weights are
+                // all 1 and the factor list stays zero.
                 var releaseFlagList = new int[nodes.Length*6];
 
                 if (slaveDof == null)
@@ -242,7 +242,7 @@ namespace DALTEDOR.FemapAPI
 
                         for (int r = 0; r <= 5; r++)
                         {
-                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[i]);
+                            releaseFlagList[i*6 + r] = Convert.ToInt32(slaveDof[r]);
                         }
                     }
                 }

@@ -193,8 +193,8 @@ namespace DALTEDOR.Controls.ListSelectors
         #region Instance Variables
 
         /// <summary>
-        /// IsPlot and IsSelected both hold the caller's checkedItems array itself, so writing one
-        /// changes the other and the caller's copy.
+        /// IsPlot holds the caller's checkedItems array itself and is written only by OK. IsSelected
+        /// is a copy that keeps the ticks of rows a filter hides.
         /// </summary>
         public bool[] IsPlot;
         private readonly List<string> _titles;
@@ -227,7 +227,7 @@ namespace DALTEDOR.Controls.ListSelectors
 
             _titles = titles.ToList();
 
-            IsSelected = checkedItems;
+            IsSelected = (bool[])checkedItems.Clone();
             if (ids != null)
             {
                 _ids = ids.ToList();
@@ -260,10 +260,11 @@ namespace DALTEDOR.Controls.ListSelectors
 
         public void btnOK_Click(System.Object sender, System.EventArgs e)
         {
+            // Hidden rows keep the ticks they had when a filter hid them.
+            Array.Copy(IsSelected, IsPlot, _titles.Count);
             for (int i = 0; i <= lstEntities.Items.Count - 1; i++)
             {
-                // Rows are matched back by title because the list may be filtered. Only visible
-                // rows are written: with titles A, B, C filtered to "b", OK sets only IsPlot[1].
+                // Rows are matched back by title because the list may be filtered.
                 IsPlot[_titles.IndexOf(lstEntities.Items[i].Text)] = lstEntities.Items[i].Checked;
             }
 
@@ -281,13 +282,14 @@ namespace DALTEDOR.Controls.ListSelectors
         {
             // Case-insensitive substring match. An empty filter keeps every title.
             _filteredTitles = _titles.Where(title => title.ToLower().Contains(filterValue.ToLower())).ToList();
+            foreach (ListViewItem item in lstEntities.Items)
+                IsSelected[_titles.IndexOf(item.Text)] = item.Checked;
             lstEntities.Items.Clear();
             lstEntities.CausesValidation = false;
             lstEntities.Sorting = SortOrder.None;
             foreach (var item in _filteredTitles.Select(item => new ListViewItem(item)).ToArray())
                 this.lstEntities.Items.Add(item);
-            // Checks are rebuilt from IsSelected, so ticks made since the last OK are lost when
-            // the filter changes.
+            // Checks are rebuilt from IsSelected, which holds the ticks of the rows just shown.
             for (int i = 0; i <= _filteredTitles.Count() - 1; i++)
                 lstEntities.Items[i].Checked = IsSelected[_titles.IndexOf(_filteredTitles[i])];
         }
